@@ -1,0 +1,52 @@
+using Zennenex.LX.View;
+using Zennenex.LXCamera;
+
+namespace Zennenex.LX.Plugin
+{
+    /// <summary>
+    /// Each numbered subclass only fixes the data type and source name passed to the base viewer,
+    /// so that four separate instances can be created.
+    /// </summary>
+    public class ImageSourceViewer1 : ImageSourceViewer
+    {
+        //Image
+        public ImageSourceViewer1() : base(LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource1")
+        {
+
+        }
+
+
+    }
+    /// <summary>
+    /// The source name must be unique per instance; the number in the name matches the class
+    /// suffix.
+    /// </summary>
+    public class ImageSourceViewer2 : ImageSourceViewer
+    {
+
+        //Image
+        public ImageSourceViewer2() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource2")
+        {
+        }
+
+    }
+    public class ImageSourceViewer3 : ImageSourceViewer
+    {
+
+
+        //Image
+        public ImageSourceViewer3() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource3")
+        {
+        }
+
+    }
+    public class ImageSourceViewer4 : ImageSourceViewer
+    {
+
+
+        //Image
+        public ImageSourceViewer4() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource4")
+        {
+        }
+    }
+}
