@@ -192,20 +192,19 @@ public bool SaveToFile(string imgFile)
 
             string ext = System.IO.Path.GetExtension(imgFile);
 
-            // The path is built with a backslash, so this naming assumes Windows paths.
-            string filepath1 = "" + dir + '\\' + pureFileName + "_1" + ext;
+            string filepath1 = System.IO.Path.Combine(dir, pureFileName + "_1" + ext);
 
             bool res1 = SaveImageDataToFile(_imgData1, filepath1);
 
-            string filepath2 = "" + dir + '\\' + pureFileName + "_2" + ext;
+            string filepath2 = System.IO.Path.Combine(dir, pureFileName + "_2" + ext);
 
             bool res2 = SaveImageDataToFile(_imgData2, filepath2);
 
-            string filepath3 = "" + dir + '\\' + pureFileName + "_3" + ext;
+            string filepath3 = System.IO.Path.Combine(dir, pureFileName + "_3" + ext);
 
             bool res3 = SaveImageDataToFile2(_imgData3, filepath3);
 
-            string filepath4 = "" + dir + '\\' + pureFileName + "_4" + ext;
+            string filepath4 = System.IO.Path.Combine(dir, pureFileName + "_4" + ext);
 
             bool res4 = SaveImageDataToFile2(_imgData4, filepath4);
             if (res1 && res2 && res3 && res4)

@@ -57,7 +57,7 @@ public LX_CAMERA_DATA_TYPE DataType
 #endregion
 /// <summary>
 /// Profile, intensity and image use file types 2, 4 and 1. Other types do nothing, and _dataType is
-/// not changed.
+/// not changed; a loaded type becomes the set's data type.
 /// </summary>
 public void LoadFromFile(string[] imgFile, LX_CAMERA_DATA_TYPE type)
 {
@@ -67,15 +67,21 @@ public void LoadFromFile(string[] imgFile, LX_CAMERA_DATA_TYPE type)
         case LX_CAMERA_DATA_TYPE.Profile:
             _profile = new ProfileImageData(imgFile, 2);
 
+            _dataType = type;
+
             break;
 
         case LX_CAMERA_DATA_TYPE.Intensity:
             _intensity = new ImageData(imgFile, 4);
 
+            _dataType = type;
+
             break;
 
         case LX_CAMERA_DATA_TYPE.Image:
             _image = new ImageData(imgFile, 1);
+
+            _dataType = type;
 
             break;
 
@@ -126,9 +132,7 @@ public ImageDataSet()
 
     System.DateTime now = System.DateTime.Now;
 
-    // The timestamp uses "hh", a 12-hour clock, so morning and afternoon times of the same day can
-    // match.
-    _timeStamp = now.ToString("yyyyMMddhhmmssffff");
+    _timeStamp = now.ToString("yyyyMMddHHmmssffff");
 
 }
 

@@ -279,15 +279,13 @@ namespace Zennenex.LX
         {
             FileStream stream;
             BinaryWriter writer;
-            // The calibration block has a fixed size of 1024 bytes.
-            byte[] calibData = new byte[1024];
+            // The calibration block has a fixed size of 2048 bytes.
+            byte[] calibData = new byte[2048];
             if ((int)(this.ReadCalibData(calibData)) == 0)
             {
-                // OpenOrCreate does not truncate, so an existing longer file keeps its bytes
-                // beyond offset 1024.
-                stream = new FileStream(filePath, FileMode.OpenOrCreate);
+                stream = new FileStream(filePath, FileMode.Create);
                 writer = new BinaryWriter(stream, System.Text.Encoding.ASCII);
-                writer.Write(calibData, 0, 1024);
+                writer.Write(calibData, 0, 2048);
                 writer.Flush();
                 writer.Close();
                 stream.Close();
@@ -536,9 +534,9 @@ namespace Zennenex.LX
             lxCameraLib* cam = this.lxCam;
             if (cam != null)
             {
-                // Native cleanup runs last, after Close and after the handles are freed. The
-                // handle is not set to null afterwards.
+                // Native cleanup runs last, after Close and after the handles are freed.
                 Module1.bev(cam);
+                this.lxCam = null;
             }
             GC.KeepAlive(this);
         }

@@ -58,6 +58,17 @@ namespace Zennenex.LX
         {
             get { return _parameter; }
         }
+
+        internal unsafe LXFeature(string name, lxFeatureNode* node, LXParameterBase parameter)
+        {
+            _featureType = (LX_FEATURE_TYPE)node->type;
+            _featureName = name;
+            _featureIndex = node->index;
+            _featureLevel = (Int16)node->visibility;
+            _displayName = new string(node->displayName);
+            _toolTip = new string(node->toolTip);
+            _parameter = parameter;
+        }
     }
 }
 #endregion

@@ -248,27 +248,33 @@ public partial class LXLaserCalib
     public bool EnableCorrection
     {
         get { return _enableCorrection; }
+        set { _enableCorrection = value; }
     }
 
     public bool EnableCorrectionX
     {
         get { return _enableCorrectionX; }
+        set { _enableCorrectionX = value; }
     }
 
     public double CorrectionAngle {
         get { return _correctionAngle; }
+        set { _correctionAngle = value; }
     }
 
     public double CorrectionOffset {
         get { return _correctionOffset; }
+        set { _correctionOffset = value; }
     }
 
     public double CorrectionAngleX {
         get { return _correctionAngleX; }
+        set { _correctionAngleX = value; }
     }
 
     public double CorrectionOffsetX {
         get { return _correctionOffsetX; }
+        set { _correctionOffsetX = value; }
     }
 
     /// <summary>
