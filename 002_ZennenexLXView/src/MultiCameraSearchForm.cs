@@ -127,9 +127,9 @@ namespace Zennenex.LX.View
             {
                 LogManager.Instance.Log(Common.Resource.GetString("SearchCamera"), LogLevel.Information);
 
-                // A failed discovery or zero devices retries at once with no delay. The loop ends
+                // A failed discovery or zero devices retries after a short pause. The loop ends
                 // only on a find with stop-on-found set, or when the flag is cleared elsewhere.
-                if (LXCamera.DiscoverDevices(ref devDiscover) == LX_CAMERA_STATUS.LX_OK)
+                if (LXCamera.DiscoverDevices(ref devDiscover) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     if (devDiscover.DeviceFound > 0)
                     {
@@ -142,7 +142,7 @@ namespace Zennenex.LX.View
                         }
                     }
                 }
-
+                System.Threading.Thread.Sleep(200);
             }
 
             // Clearing the flag here lets the next timer tick reset the progress bar and stop the
@@ -294,7 +294,7 @@ namespace Zennenex.LX.View
 
                     // A failed camera is reported and skipped while the rest are still opened. The
                     // dialog returns OK even if every open failed.
-                    if (status != LX_CAMERA_STATUS.LX_OK)
+                    if (status != LX_CAMERA_STATUS.SUCCESS)
                     {
                         MessageBox.Show(status.ToString());
                     }
@@ -349,7 +349,7 @@ namespace Zennenex.LX.View
             this.gridSensor.AllowUserToResizeRows = false;
             this.gridSensor.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.gridSensor.BackgroundColor = Color.FromArgb(255, 255, 255);
-            this.gridSensor.BorderStyle = BorderStyle.None;
+            this.gridSensor.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.gridSensor.CellBorderStyle = DataGridViewCellBorderStyle.None;
             this.gridSensor.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             headerStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
