@@ -111,6 +111,7 @@ namespace CycleDropoutTest
 
                 if (findIndex == -1)
                 {
+                    TestStatus = 1;
                     break;
                 }
 
@@ -124,8 +125,8 @@ namespace CycleDropoutTest
                 try
                 {
                     LX_CAMERA_STATUS ret =
-                        LXCamera.OpenDevice(ref m_LXCamera, findIndex, LX_CAMERA_OPEN_MODE.MONITOR);
-                    if (ret != LX_CAMERA_STATUS.LX_OK)
+                        LXCamera.OpenDevice(ref m_LXCamera, findIndex, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR);
+                    if (ret != LX_CAMERA_STATUS.SUCCESS)
                     {
                         TestStatus = 2;
                         LogManager.Instance.Log(string.Format("打开相机失败,{0}！", ret));
@@ -175,7 +176,7 @@ namespace CycleDropoutTest
 
                     LXFeature laserOn;
                     ret = m_LXCamera.GetFeatureInfo("LaserOn", out laserOn);
-                    if (ret == LX_CAMERA_STATUS.LX_OK)
+                    if (ret == LX_CAMERA_STATUS.SUCCESS)
                     {
                         laserOn.Parameter.SetParameterValue(true);
                     }
@@ -189,14 +190,14 @@ namespace CycleDropoutTest
                     ImageDataSet imageData;
                     ret = m_LXCamera.SnapImage(out imageData);
                     int takeTimes = 0;
-                    while (takeTimes < 5 && ret != LX_CAMERA_STATUS.LX_OK)
+                    while (takeTimes < 5 && ret != LX_CAMERA_STATUS.SUCCESS)
                     {
                         ret = m_LXCamera.SnapImage(out imageData);
                         takeTimes++;
                         Thread.Sleep(100);
                     }
 
-                    if (ret != LX_CAMERA_STATUS.LX_OK)
+                    if (ret != LX_CAMERA_STATUS.SUCCESS)
                     {
                         LogManager.Instance.Log(string.Format("采集图像异常，{0}！", ret));
                         TestStatus = 6;
@@ -290,9 +291,9 @@ namespace CycleDropoutTest
                 for (uint regAddress = 0; regAddress < 126; regAddress++)
                 {
                     regValue = 0;
-                    ZENNENEX.LX.Common.SetFeatureValue(curCam, SensorRegisterAddress, regAddress);
+                    Common.SetIntFeatureValue(curCam, SensorRegisterAddress, (int)regAddress);
 
-                    ZENNENEX.LX.Common.GetIntFeatureValue(curCam, SensorRegisterValueHex, ref regValue);
+                    Common.GetIntFeatureValue(curCam, SensorRegisterValueHex, ref regValue);
                     sw.WriteLine("{0:X4}\t{1:X4}", regAddress, regValue);
                 }
 
@@ -316,9 +317,9 @@ namespace CycleDropoutTest
             for (uint i = startReg; i <= endReg; i += 4)
             {
                 regValue = 0;
-                ZENNENEX.LX.Common.SetFeatureValue(curCam, MemoryAddress, i);
+                Common.SetIntFeatureValue(curCam, MemoryAddress, (int)i);
 
-                ZENNENEX.LX.Common.GetIntFeatureValue(curCam, MemoryValueHex, ref regValue);
+                Common.GetIntFeatureValue(curCam, MemoryValueHex, ref regValue);
                 sw.WriteLine("{0:X4}\t{1:X8}", i, regValue);
             }
 

@@ -9,8 +9,7 @@ namespace CycleDropoutTest
         public static void InitConfig()
         {
             var configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            // The opened configuration is not read; Language is always "Chinese" after this call.
-            Language = "Chinese";
+            Language = configuration.AppSettings.Settings["Language"].Value;
         }
     }
 }

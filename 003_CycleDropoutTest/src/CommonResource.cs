@@ -38,7 +38,6 @@ namespace CycleDropoutTest
 
                 Zennenex.LX.Plugin.CommonResource.GetLanguage(CommonConfiguration.Language);
                 Zennenex.LX.View.Utility.Common.GetLanguage(CommonConfiguration.Language);
-                ZENNENEX.LX.Common.GetLanguage(CommonConfiguration.Language);
             }
             catch (Exception)
             { }

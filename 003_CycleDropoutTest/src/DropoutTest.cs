@@ -57,16 +57,18 @@ namespace CycleDropoutTest
 
         /// <summary>
         /// Blocks the UI thread until the previous cycle's worker clears _isTesting, setting
-        /// _stopCurTest each pass so its discovery loop exits.
+        /// _stopCurTest and each camera's StopCurTest each pass so its loops exit.
         /// </summary>
         private void CycleTimer_Tick(object sender, EventArgs e)
         {
-            // Called directly from TestCamera's worker thread as well as from the timer, so this
-            // wait can also run off the UI thread.
             while (_isTesting)
             {
                 System.Threading.Thread.Sleep(100);
                 _stopCurTest = true;
+                foreach (var item in _camEntities)
+                {
+                    item.StopCurTest = true;
+                }
             }
 
             UpdateStaticsInfo();
@@ -94,12 +96,14 @@ namespace CycleDropoutTest
             foreach (var item in _camEntities)
             {
                 item.StopCurTest = false;
+                // Not found until discovery finds every listed serial.
+                item.TestStatus = 1;
             }
             // Set only after the stop flags are cleared, so a waiting tick or stop click sees the
             // new cycle before it can ask it to stop.
             _isTesting = true;
 
-            LogManager.Instance.Log($"开始第{_testTimes}次测试：", LogLevel.Info);
+            LogManager.Instance.Log($"开始第{_testTimes}次测试：", LogLevel.Information);
             // Repeats discovery until every listed serial is found or a stop is requested; with no
             // end condition otherwise, a missing camera keeps this loop running until the next
             // tick or Stop.
@@ -107,7 +111,7 @@ namespace CycleDropoutTest
             {
                 // Fewer devices than listed serials cannot satisfy the match, so the per-serial
                 // check is skipped.
-                if ((LXCamera.DiscoverDevices(ref deviceDiscover) == LX_CAMERA_STATUS.LX_SUCCESS) && (deviceDiscover.DeviceFound >= _camEntities.Count))
+                if ((LXCamera.DiscoverDevices(ref deviceDiscover) == LX_CAMERA_STATUS.SUCCESS) && (deviceDiscover.DeviceFound >= _camEntities.Count))
                 {
                     int findCam = 0;
                     for (int i = 0; i < deviceDiscover.DeviceFound; i++)
@@ -131,9 +135,9 @@ namespace CycleDropoutTest
 
                         foreach (var item in _camEntities)
                         {
-                            LogManager.Instance.Log($"相机：{item.SN} 测试中", LogLevel.Info);
+                            LogManager.Instance.Log($"相机：{item.SN} 测试中", LogLevel.Information);
                             item.Test(deviceDiscover, _testTimes);
-                            LogManager.Instance.Log($"相机：{item.SN} 测试结束", LogLevel.Info);
+                            LogManager.Instance.Log($"相机：{item.SN} 测试结束", LogLevel.Information);
                         }
 
                         _stopCurTest = true;
@@ -149,25 +153,28 @@ namespace CycleDropoutTest
                 }
             }
             var result = CamDropoutEntity.TestSuccess(_camEntities);
-            LogManager.Instance.Log($"结束第{_testTimes}次测试，测试{(result ? "成功" : "失败")}！", result ? LogLevel.Info : LogLevel.Critical);
+            LogManager.Instance.Log($"结束第{_testTimes}次测试，测试{(result ? "成功" : "失败")}！", result ? LogLevel.Information : LogLevel.Critical);
             _isTesting = false;
 
-            // chkStopError is read from this worker thread.
-            if (!result && chkStopError.Checked)
+            // The question, the timer and the controls belong to the UI thread.
+            this.Invoke(new Action(() =>
             {
-                _cycleTimer.Stop();
-                if (MessageBox.Show("当前测试失败，是否结束测试", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (!result && chkStopError.Checked)
                 {
-                    btnStopTest_Click(null, null);
+                    _cycleTimer.Stop();
+                    if (MessageBox.Show("当前测试失败，是否结束测试", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        btnStopTest_Click(null, null);
+                    }
+                    else
+                    {
+                        _cycleTimer.Start();
+                        // Restarts the timer and begins a new cycle at once instead of waiting a full
+                        // interval.
+                        CycleTimer_Tick(null, null);
+                    }
                 }
-                else
-                {
-                    _cycleTimer.Start();
-                    // Restarts the timer and begins a new cycle at once instead of waiting a full
-                    // interval.
-                    CycleTimer_Tick(null, null);
-                }
-            }
+            }));
         }
 
         private void UpdateStaticsInfo()

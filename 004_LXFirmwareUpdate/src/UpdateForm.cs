@@ -133,7 +133,14 @@ namespace LXFirmwareUpdate
 
         private void Cam_LogOutput(object sender, Zennenex.LX.LogOutputEventArgs e)
         {
-            Zennenex.LX.Core.LogManager.Instance.Log(e.Log, e.Level);
+            LogLevel level = LogLevel.Information;
+            switch (e.Level)
+            {
+                case LX_LOG_LEVEL.LX_LOG_DEBUG: level = LogLevel.Debug; break;
+                case LX_LOG_LEVEL.LX_LOG_WARNING: level = LogLevel.Warning; break;
+                case LX_LOG_LEVEL.LX_LOG_ERROR: level = LogLevel.Error; break;
+            }
+            Zennenex.LX.Core.LogManager.Instance.Log(e.Log, level);
         }
 
         /// <summary>
@@ -151,6 +158,55 @@ namespace LXFirmwareUpdate
         }
 
         /// <summary>
+        /// Picks a camera in the search dialog; the first camera it opened is used.
+        /// </summary>
+        private void btnOpenCamera_Click(object sender, EventArgs e)
+        {
+            using (MultiCameraSearchForm searchForm = new MultiCameraSearchForm())
+            {
+                searchForm.ShowSimulateBtn = false;
+                if (DialogResult.OK != searchForm.ShowDialog())
+                {
+                    return;
+                }
+                ICamera carrier = searchForm.CarrierLst.Find(c => c is ICamera) as ICamera;
+                if (carrier == null)
+                {
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
+                    return;
+                }
+                OpenCamera(carrier.Cam);
+            }
+        }
+
+        /// <summary>
+        /// Takes over an opened camera: its logs and events, its laser type, its EEPROM fields and
+        /// today's date for the MAC and serial.
+        /// </summary>
+        private void OpenCamera(LXCamera cam)
+        {
+            _curCam = cam;
+            _curCam.LogOutput += Cam_LogOutput;
+            _curCam.CameraEventChanged += CameraEventChanged;
+
+            UInt64 laserType = 0;
+            if (Common.GetIntFeatureValue(_curCam, "LaserType", ref laserType))
+            {
+                LoadLaserMode((LXLaserType)laserType);
+            }
+            ReadbackEEPROM();
+
+            this.txtYear.Text = DateTime.Now.Year.ToString();
+            this.txtMonth.Text = DateTime.Now.Month.ToString();
+            this.txtDate.Text = DateTime.Now.Day.ToString();
+            this.btnOpenCamera.Enabled = false;
+            this.btnCloseCamera.Enabled = true;
+            this.txtProductIndex.Enabled = true;
+            this.chkEnable.Enabled = true;
+            this.btnSetProductInfo.Enabled = true;
+        }
+
+        /// <summary>
         /// Refused while a single-image update is running, so the camera is not closed mid-write.
         /// </summary>
         private void btnCloseCamera_Click(object sender, EventArgs e)
@@ -163,7 +219,10 @@ namespace LXFirmwareUpdate
 
             if (_curCam != null)
             {
+                _curCam.LogOutput -= Cam_LogOutput;
+                _curCam.CameraEventChanged -= CameraEventChanged;
                 _curCam.Close();
+                _curCam = null;
                 this.btnCloseCamera.Enabled = false;
                 this.btnOpenCamera.Enabled = true;
                 this.txtProductIndex.Enabled = false;
@@ -263,7 +322,7 @@ namespace LXFirmwareUpdate
 
             byte[] LASERRUNSECONDS1VALUE = new byte[4];
             LX_CAMERA_STATUS Status = _curCam.WriteToEEPROM(LASERRUNSECONDS1ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (Status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS1ADDR address error, {0}", Status), LogLevel.Error);
             }
@@ -273,7 +332,7 @@ namespace LXFirmwareUpdate
             }
 
             Status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK1ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (Status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK1ADDR address error, {0}", Status), LogLevel.Error);
             }
@@ -283,7 +342,7 @@ namespace LXFirmwareUpdate
             }
 
             Status = _curCam.WriteToEEPROM(LASERRUNSECONDS2ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (Status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS2ADDR address error, {0}", Status), LogLevel.Error);
             }
@@ -293,7 +352,7 @@ namespace LXFirmwareUpdate
             }
 
             Status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK2ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (Status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK2ADDR address error, {0}", Status), LogLevel.Error);
             }
@@ -307,7 +366,7 @@ namespace LXFirmwareUpdate
         {
             byte[] macAddr = new byte[MacLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(MacAddr, macAddr);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get Mac address error, {0}", status), LogLevel.Error);
                 return string.Empty;
@@ -328,7 +387,7 @@ namespace LXFirmwareUpdate
         {
             byte[] serialAddr = new byte[SerialNumberLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(SerialNumberAddr, serialAddr);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get Serial number error, {0}", status), LogLevel.Error);
                 return string.Empty;
@@ -344,7 +403,7 @@ namespace LXFirmwareUpdate
         {
             byte[] serialAddr = new byte[CMOSSerialNumberLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(CMOSSerialNumberAddr, serialAddr);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get CMOS Serial number error, {0}", status), LogLevel.Error);
                 return string.Empty;
@@ -360,7 +419,7 @@ namespace LXFirmwareUpdate
         {
             byte[] serialAddr = new byte[LaserSerialNumberLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(LaserSerialNumberAddr, serialAddr);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get Laser Serial number error, {0}", status), LogLevel.Error);
                 return string.Empty;
@@ -376,7 +435,7 @@ namespace LXFirmwareUpdate
         {
             byte[] xmlUrl = new byte[FirstXmlUrlLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(FirstXmlUrlAddr, xmlUrl);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get First xml url error, {0}", status), LogLevel.Error);
                 return string.Empty;
@@ -412,7 +471,7 @@ namespace LXFirmwareUpdate
             }
 
             LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(MacAddr, macArray);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set Mac address error, {0}", status), LogLevel.Error);
                 return false;
@@ -435,7 +494,7 @@ namespace LXFirmwareUpdate
             byte[] serialArray = new byte[SerialNumberLength];
             Array.Copy(serialByte, serialArray, serialByte.Length < SerialNumberLength ? serialByte.Length : SerialNumberLength);
             LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(SerialNumberAddr, serialArray);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set Serial number error, {0}", status), LogLevel.Error);
                 return false;
@@ -453,7 +512,7 @@ namespace LXFirmwareUpdate
             byte[] serialArray = new byte[CMOSSerialNumberLength];
             Array.Copy(serialByte, serialArray, serialByte.Length < CMOSSerialNumberLength ? serialByte.Length : CMOSSerialNumberLength);
             LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(CMOSSerialNumberAddr, serialArray);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set CMOS Serial number error, {0}", status), LogLevel.Error);
                 return false;
@@ -471,7 +530,7 @@ namespace LXFirmwareUpdate
             byte[] serialArray = new byte[LaserSerialNumberLength];
             Array.Copy(serialByte, serialArray, serialByte.Length < LaserSerialNumberLength ? serialByte.Length : LaserSerialNumberLength);
             LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(LaserSerialNumberAddr, serialArray);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set Laser Serial number error, {0}", status), LogLevel.Error);
                 return false;
@@ -492,7 +551,7 @@ namespace LXFirmwareUpdate
             byte[] urlArray = new byte[FirstXmlUrlLength];
             Array.Copy(urlByte, urlArray, urlByte.Length < FirstXmlUrlLength ? urlByte.Length : FirstXmlUrlLength);
             LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(FirstXmlUrlAddr, urlArray);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Set first xml url error, {0}", status), LogLevel.Error);
                 return false;
@@ -787,7 +846,7 @@ namespace LXFirmwareUpdate
                     LXLaserType value;
                     if (Enum.TryParse(dataInfo[1], true, out value))
                     {
-                        if (!ZENNENEX.LX.Common.SetFeatureValue(_curCam, "LaserType", value))
+                        if (!Common.SetIntFeatureValue(_curCam, "LaserType", (int)value))
                         {
                             LogManager.Instance.Log("设置激光型号失败", LogLevel.Error);
                             return;
@@ -964,7 +1023,7 @@ namespace LXFirmwareUpdate
                     byte[] binaryBytes = br.ReadBytes((int)fs.Length);
                     LX_CAMERA_STATUS status = _curCam.WriteToFlash(flashAddr, binaryBytes);
                     Thread.Sleep(1000);
-                    if (status == LX_CAMERA_STATUS.CAMERA_OK)
+                    if (status == LX_CAMERA_STATUS.SUCCESS)
                     {
                         LogManager.Instance.Log(string.Format("Update firmware {0} Success", firmwareType), LogLevel.Success);
                         // The length and checksum recorded in the app table come from the bytes
@@ -1122,7 +1181,7 @@ namespace LXFirmwareUpdate
                     flashAddr = ApplicationAddr;
                     break;
                 case ContentType.XmlFile:
-                    firmFullFile += XmlFileName;
+                    firmFullFile += XmlZipFile;
                     flashAddr = XmlAddr;
                     break;
                 case ContentType.AppTable:
@@ -1135,7 +1194,7 @@ namespace LXFirmwareUpdate
             // decides how much flash is read.
             byte[] firmwareData = new byte[readLength];
             LX_CAMERA_STATUS status = _curCam.ReadFromFlash(flashAddr, firmwareData);
-            if ( status != LX_CAMERA_STATUS.CAMERA_OK)
+            if ( status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Readback firmware {0} Failed {1}!",
                     firmwareType, status), LogLevel.Error);
@@ -1314,8 +1373,8 @@ namespace LXFirmwareUpdate
                             for (UInt32 startReg = 0; startReg <= 125; ++startReg)
                             {
                                 regValue = 0;
-                                ZENNENEX.LX.Common.SetFeatureValue(_curCam, "SensorRegisterAddress", startReg);
-                                ZENNENEX.LX.Common.GetIntFeatureValue(_curCam, "SensorRegisterValueHex", ref regValue);
+                                Common.SetIntFeatureValue(_curCam, "SensorRegisterAddress", (int)startReg);
+                                Common.GetIntFeatureValue(_curCam, "SensorRegisterValueHex", ref regValue);
                                 sw.WriteLine("{0:X4}\t{1:X4}", startReg, regValue);
                             }
                             sw.WriteLine();
@@ -1347,8 +1406,8 @@ namespace LXFirmwareUpdate
             for (UInt32 reg = startReg; reg <= endReg; reg += 4)
             {
                 regValue = 0;
-                ZENNENEX.LX.Common.SetFeatureValue(_curCam, "MemoryAddress", reg);
-                ZENNENEX.LX.Common.GetIntFeatureValue(_curCam, "MemoryValueHex", ref regValue);
+                Common.SetIntFeatureValue(_curCam, "MemoryAddress", (int)reg);
+                Common.GetIntFeatureValue(_curCam, "MemoryValueHex", ref regValue);
                 sw.WriteLine("{0:X4}\t{1:X8}", reg, regValue);
             }
             sw.WriteLine();
@@ -1366,7 +1425,7 @@ namespace LXFirmwareUpdate
                 return;
             }
             LX_CAMERA_STATUS status = _curCam.SetCommand("SystemSoftReboot",81);
-            if (status != LX_CAMERA_STATUS.CAMERA_OK)
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 MessageBox.Show("Fpga重启失败！");
                 return;
@@ -1408,7 +1467,7 @@ namespace LXFirmwareUpdate
                 return;
             }
             _curCam.SetCommand("UserSetSave", 11);
-            LogManager.Instance.Log("保存激光型号参数成功！", LogLevel.Normal); ;
+            LogManager.Instance.Log("保存激光型号参数成功！", LogLevel.Information); ;
         }
     }
 }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Zennenex.LXCamera;
+using Zennenex.LX;
 
 namespace Zennenex.LX.Plugin
 {

@@ -1,5 +1,4 @@
 using Zennenex.LX.View;
-using Zennenex.LXCamera;
 
 namespace Zennenex.LX.Plugin
 {
@@ -10,7 +9,7 @@ namespace Zennenex.LX.Plugin
     public class ImageSourceViewer1 : ImageSourceViewer
     {
         //Image
-        public ImageSourceViewer1() : base(LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource1")
+        public ImageSourceViewer1() : base(LX_CAMERA_DATA_TYPE.Image, "ImageSource1")
         {
 
         }
@@ -25,7 +24,7 @@ namespace Zennenex.LX.Plugin
     {
 
         //Image
-        public ImageSourceViewer2() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource2")
+        public ImageSourceViewer2() : base(LX_CAMERA_DATA_TYPE.Image, "ImageSource2")
         {
         }
 
@@ -35,7 +34,7 @@ namespace Zennenex.LX.Plugin
 
 
         //Image
-        public ImageSourceViewer3() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource3")
+        public ImageSourceViewer3() : base(LX_CAMERA_DATA_TYPE.Image, "ImageSource3")
         {
         }
 
@@ -45,7 +44,7 @@ namespace Zennenex.LX.Plugin
 
 
         //Image
-        public ImageSourceViewer4() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.IMAGE, "ImageSource4")
+        public ImageSourceViewer4() : base(LX_CAMERA_DATA_TYPE.Image, "ImageSource4")
         {
         }
     }

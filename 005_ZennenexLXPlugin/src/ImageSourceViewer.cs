@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System;
-using CommonResource;
+using static Zennenex.LX.Plugin.CommonResource;
 
 namespace Zennenex.LX.Plugin
 {
@@ -23,11 +23,16 @@ namespace Zennenex.LX.Plugin
         SolidBrush _pointRealPen = new SolidBrush(Color.Green);
 
         public ImageSourceViewer()
-            : base(LX_CAMERA_DATA_TYPE.IMG_SOURCE, "ImageSource")
+            : base(LX_CAMERA_DATA_TYPE.Image, "ImageSource")
         {
             ShowPeaks = false;
             ShowRealPeaks = false;
             ShowContrastLine = false;
+        }
+
+        public ImageSourceViewer(LX_CAMERA_DATA_TYPE dataType, string key)
+            : base(dataType, key)
+        {
         }
 
         public bool ShowPeaks { get => showPeaks; set => showPeaks = value; }
@@ -188,21 +193,20 @@ namespace Zennenex.LX.Plugin
             {
                 // The dots come from the PROFILE data, not from the image shown here. Without it,
                 // painting ends here.
-                var srcData = GetImageData(LX_CAMERA_DATA_TYPE.PROFILE);
+                var srcData = GetImageData(LX_CAMERA_DATA_TYPE.Profile);
                 if (srcData == null) return;
                 // Holding the lock keeps other code that locks the same object from changing the
                 // data while it is read.
                 lock (srcData)
                 {
-                    // There is one entry per column. ImageSourceData must hold exactly four bytes
-                    // per column, or the index runs past this array.
+                    // There is one entry per column: the first profile of the frame.
                     uint[] peakList = new uint[srcData.Width];
 
                     fixed (uint* pImg = peakList)
                     {
                         // The first byte of each group is dropped and the other three are packed
                         // high to low. Example: bytes x,1,2,3 give 0x010203 = 66051.
-                        for (int i = 0; i < srcData.ImageSourceData.Length; i += 4)
+                        for (int i = 0; i < peakList.Length * 4; i += 4)
                         {
 
                             uint hi = 0;

@@ -88,10 +88,11 @@ namespace Zennenex.LX.Plugin
             if (PixelFormat.Format8bppIndexed == img.PixelFormat)
             {
                 ColorPalette pl = img.Palette;
-                for (int i = 0; i < 255; i++)
+                for (int i = 0; i < 256; i++)
                 {
                     pl.Entries[i] = Color.FromArgb(i, i, i);
                 }
+                img.Palette = pl;
             }
             Image = img;
         }

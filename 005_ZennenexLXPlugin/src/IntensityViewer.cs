@@ -1,5 +1,4 @@
 using Zennenex.LX.View;
-using Zennenex.LXCamera;
 
 namespace Zennenex.LX.Plugin
 {
@@ -9,7 +8,7 @@ namespace Zennenex.LX.Plugin
     /// </summary>
     public class IntensityViewer1 : IntensityViewer
     {
-        public IntensityViewer1() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.INTENSITY, "IntensitySource1")
+        public IntensityViewer1() : base(LX_CAMERA_DATA_TYPE.Intensity, "IntensitySource1")
         {
 
         }
@@ -19,7 +18,7 @@ namespace Zennenex.LX.Plugin
     {
 
 
-        public IntensityViewer2() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.INTENSITY, "IntensitySource2")
+        public IntensityViewer2() : base(LX_CAMERA_DATA_TYPE.Intensity, "IntensitySource2")
         {
         }
 
@@ -28,7 +27,7 @@ namespace Zennenex.LX.Plugin
     {
 
 
-        public IntensityViewer3() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.INTENSITY, "IntensitySource3")
+        public IntensityViewer3() : base(LX_CAMERA_DATA_TYPE.Intensity, "IntensitySource3")
         {
         }
 
@@ -36,7 +35,7 @@ namespace Zennenex.LX.Plugin
     public class IntensityViewer4 : IntensityViewer
     {
 
-        public IntensityViewer4() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.INTENSITY, "IntensitySource4")
+        public IntensityViewer4() : base(LX_CAMERA_DATA_TYPE.Intensity, "IntensitySource4")
         {
         }
     }

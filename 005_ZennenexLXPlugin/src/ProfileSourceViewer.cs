@@ -7,28 +7,28 @@ namespace Zennenex.LX.Plugin
     /// </summary>
     public class ProfileViewer1 : ProfileViewer
     {
-        public ProfileViewer1() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.PROFILE, "ProfileSource1")
+        public ProfileViewer1() : base(LX_CAMERA_DATA_TYPE.Profile, "ProfileSource1")
         {
         }
 
     }
     public class ProfileViewer2 : ProfileViewer
     {
-        public ProfileViewer2() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.PROFILE, "ProfileSource2")
+        public ProfileViewer2() : base(LX_CAMERA_DATA_TYPE.Profile, "ProfileSource2")
         {
         }
 
     }
     public class ProfileViewer3 : ProfileViewer
     {
-        public ProfileViewer3() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.PROFILE, "ProfileSource3")
+        public ProfileViewer3() : base(LX_CAMERA_DATA_TYPE.Profile, "ProfileSource3")
         {
         }
 
     }
     public class ProfileViewer4 : ProfileViewer
     {
-        public ProfileViewer4() : base(Zennenex.LXCamera.LX_CAMERA_DATA_TYPE.PROFILE, "ProfileSource4")
+        public ProfileViewer4() : base(LX_CAMERA_DATA_TYPE.Profile, "ProfileSource4")
         {
         }
 

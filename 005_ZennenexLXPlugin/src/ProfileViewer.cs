@@ -7,7 +7,12 @@ namespace Zennenex.LX.Plugin
     public class ProfileViewer : ImageViewerSelectData
     {
         public ProfileViewer()
-            : base(LX_CAMERA_DATA_TYPE.PROFILE, "ProfileSource")
+            : base(LX_CAMERA_DATA_TYPE.Profile, "ProfileSource")
+        {
+        }
+
+        public ProfileViewer(LX_CAMERA_DATA_TYPE dataType, string key)
+            : base(dataType, key)
         {
         }
         /// <summary>
@@ -25,7 +30,12 @@ namespace Zennenex.LX.Plugin
     public class IntensityViewer : ImageViewerSelectData
     {
         public IntensityViewer()
-            : base(LX_CAMERA_DATA_TYPE.INTENSITY, "IntensitySource")
+            : base(LX_CAMERA_DATA_TYPE.Intensity, "IntensitySource")
+        {
+        }
+
+        public IntensityViewer(LX_CAMERA_DATA_TYPE dataType, string key)
+            : base(dataType, key)
         {
         }
 

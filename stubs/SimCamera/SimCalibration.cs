@@ -41,7 +41,7 @@ public static class SimCalibration
     /// <summary>Lateral position in mm of a sensor column at a surface height.</summary>
     public static double XForColumn(double column, double zMm)
     {
-        return (column - SensorWidth / 2.0) * (0.02 + 0.0002 * zMm);
+        return (column - SensorWidth / 2.0) * (0.005 + zMm * (0.005 / MaxHeight));
     }
 
     public static byte[] BuildBlock()

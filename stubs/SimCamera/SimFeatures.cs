@@ -205,6 +205,7 @@ public static class SimFeatures
         Float("CorrectionOffset", -1000, 1000, 0, 0.001, 4);
         Float("CorrectionAngleX", -90, 90, 0, 0.001, 4);
         Float("CorrectionOffsetX", -1000, 1000, 0, 0.001, 4);
+        Int("ProfileOffsetPixel", -(SimCalibration.SensorWidth - 1), SimCalibration.SensorWidth - 1, 0);
 
         // Status, temperatures and counters.
         Port(Enum("DeviceTemperatureSelector", 0, "FPGA", "Sensor", "PHY"));

@@ -27,8 +27,9 @@ public static class SimScene
 
     /// <summary>
     /// Builds one frame in unmanaged memory (free it with Free). Image mode: an 8-bit image of the
-    /// ROI. Profile mode: for each of the profiles and each ROI column the peak row relative to
-    /// the ROI top in 16.8 fixed point (big-endian, 0 = no peak) and the peak brightness.
+    /// ROI and the one profile of that image (what the peak overlay draws). Profile mode: for each
+    /// of the profiles and each ROI column the peak row relative to the ROI top in 16.8 fixed
+    /// point (big-endian, 0 = no peak) and the peak brightness.
     /// </summary>
     internal static unsafe lxCamData* Build(Settings s, long t, long timeStamp, ref uint seed)
     {
@@ -38,9 +39,11 @@ public static class SimScene
         int peak = s.LaserOn ? (int)Math.Min(255, 130 + 1.5 * s.Brightness) : 0;
         if (!s.ProfileMode)
         {
-            frame->dataType = 1;
+            frame->dataType = 1 | 2;
             frame->image = Info(s, s.Height, 1);
+            frame->profile = Info(s, 1, 4);
             byte* img = frame->imageData = (byte*)Marshal.AllocHGlobal(s.Width * s.Height);
+            FillProfiles(s, t, peak, frame->profileData = (byte*)Marshal.AllocHGlobal(s.Width * 4), null, 1);
             for (int i = 0; i < s.Width * s.Height; i++)
             {
                 seed ^= seed << 13; seed ^= seed >> 17; seed ^= seed << 5;
@@ -68,9 +71,14 @@ public static class SimScene
         frame->dataType = 2 | 4;
         frame->profile = Info(s, s.Profiles, 4);
         frame->intensity = Info(s, s.Profiles, 1);
-        byte* prof = frame->profileData = (byte*)Marshal.AllocHGlobal(s.Width * s.Profiles * 4);
-        byte* inten = frame->intensityData = (byte*)Marshal.AllocHGlobal(s.Width * s.Profiles);
-        for (int p = 0; p < s.Profiles; p++)
+        FillProfiles(s, t, peak, frame->profileData = (byte*)Marshal.AllocHGlobal(s.Width * s.Profiles * 4),
+            frame->intensityData = (byte*)Marshal.AllocHGlobal(s.Width * s.Profiles), s.Profiles);
+        return frame;
+    }
+
+    static unsafe void FillProfiles(Settings s, long t, int peak, byte* prof, byte* inten, int profiles)
+    {
+        for (int p = 0; p < profiles; p++)
         {
             for (int x = 0; x < s.Width; x++)
             {
@@ -81,10 +89,12 @@ public static class SimScene
                 prof[4 * i + 1] = (byte)(v >> 16);
                 prof[4 * i + 2] = (byte)(v >> 8);
                 prof[4 * i + 3] = (byte)v;
-                inten[i] = (byte)(v != 0 ? peak : 0);
+                if (inten != null)
+                {
+                    inten[i] = (byte)(v != 0 ? peak : 0);
+                }
             }
         }
-        return frame;
     }
 
     static ImageInfo Info(Settings s, int height, int pixelSize)

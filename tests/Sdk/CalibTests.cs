@@ -48,9 +48,9 @@ namespace Zennenex.Tests.Sdk
                 int col = i % Width + RoiX, p = i / Width;
                 double z = p == 0 ? 10 : 45;
                 if (p == 0 && col == 700) { Assert.True(pts[3 * i + 2] <= -9990); continue; }
-                Assert.Equal(SimCalibration.XForColumn(col, z) + 1, pts[3 * i], 3);
+                Assert.Equal(SimCalibration.XForColumn(col, z) + 1, pts[3 * i], 1e-3);
                 Assert.Equal(2 + 0.5 * p, pts[3 * i + 1], 9);
-                Assert.Equal(z, pts[3 * i + 2], 3);
+                Assert.Equal(z, pts[3 * i + 2], 1e-3);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Zennenex.Tests.Sdk
         public void Angle_correction_flattens_a_tilted_line()
         {
             // Surface z = 20 + 0.1 X: solved per sensor column with X = XForColumn(column, z).
-            var frame = Frame(c => (20 + 0.002 * (c - 1024)) / (1 - 0.00002 * (c - 1024)));
+            var frame = Frame(c => (20 + 0.0005 * (c - 1024)) / (1 - (c - 1024) / 120000.0));
             var calib = Calib();
 
             Assert.True(calib.DoAngleCorrection(frame, out double angle, out double offset));

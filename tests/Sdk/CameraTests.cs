@@ -122,6 +122,10 @@ namespace Zennenex.Tests.Sdk
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.SnapImage(out set));
             Assert.True(set.Image.ImageSourceData.Max() < 30);
             Set(cam, "LaserOn", true);
+            Set(cam, "ProfilesPerFrame", 100);
+            Set(cam, "OffsetY", 0);
+            Set(cam, "Width", 2048);
+            Set(cam, "Height", 1200);
             cam.Dispose();
         }
 

@@ -59,8 +59,9 @@ namespace HalconCompatibleTiff
                 int dataSize = channel1Bytes.Length;
                 int ifdSize = 2 + 12 * 12 + 4; // 2字节字段数量 + 12个字段 × 12字节 + 4字节偏移量
                 int ifdOffset = headerSize; // IFD在文件头后
-                // Worked layout: header 8 bytes, IFD 2 + 144 + 4 = 150 bytes, plus a 16-byte gap,
-                // so pixel data starts at byte 174.
+                // Worked layout: header 8 bytes, room for the IFD 2 + 144 + 4 = 150 bytes (its 11
+                // entries use 138), then the 16-byte strip offset and byte count tables, so pixel
+                // data starts at byte 174.
                 int dataOffset = headerSize + ifdSize + 16; // 数据在IFD后 + 预留空间
 
                 // "II" declares little-endian, which matches BinaryWriter, since it always writes
@@ -71,20 +72,20 @@ namespace HalconCompatibleTiff
 
                 // 4. 写入IFD
                 fs.Position = ifdOffset;
-                bw.Write((ushort)12); // 字段数量
+                bw.Write((ushort)11); // 字段数量
 
                 // 5. 写入各字段
                 WriteIFDEntry(bw, TAG_IMAGE_WIDTH, 3, 1, (uint)width);
                 WriteIFDEntry(bw, TAG_IMAGE_HEIGHT, 3, 1, (uint)height);
-                WriteIFDEntry(bw, TAG_BITS_PER_SAMPLE, 3, 1, 32);
+                WriteIFDEntry(bw, TAG_BITS_PER_SAMPLE, 3, 2, (32 << 16) | 32);
                 WriteIFDEntry(bw, TAG_COMPRESSION, 3, 1, COMPRESSION_NONE);
                 WriteIFDEntry(bw, TAG_PHOTOMETRIC, 3, 1, PHOTOMETRIC_MINISBLACK);
-                WriteIFDEntry(bw, TAG_STRIP_OFFSETS, 4, 2, (uint)dataOffset);
+                WriteIFDEntry(bw, TAG_STRIP_OFFSETS, 4, 2, (uint)(dataOffset - 16)); // 偏移量表
                 WriteIFDEntry(bw, TAG_SAMPLES_PER_PIXEL, 3, 1, 2); // 2个通道
                 WriteIFDEntry(bw, TAG_ROWS_PER_STRIP, 3, 1, (uint)height);
-                // Byte count of one plane at 4 bytes per float, e.g. 100 × 50 pixels gives 20000
-                // bytes.
-                WriteIFDEntry(bw, TAG_STRIP_BYTE_COUNTS, 4, 2, (uint)(width * height * 4));
+                // Points at the table of the two plane byte counts (4 bytes per float, e.g. 100 × 50
+                // pixels gives 20000 bytes each).
+                WriteIFDEntry(bw, TAG_STRIP_BYTE_COUNTS, 4, 2, (uint)(dataOffset - 8));
                 WriteIFDEntry(bw, TAG_PLANAR_CONFIG, 3, 1, PLANAR_CONFIG_SEPARATE); // 双平面
                 // Packs one SHORT per sample into the 4-byte value field, low half first; both are
                 // IEEE float, so the order does not matter here.
@@ -97,6 +98,8 @@ namespace HalconCompatibleTiff
                 fs.Position = dataOffset - 16;
                 bw.Write((uint)dataOffset);      // 通道1数据偏移位置
                 bw.Write((uint)(dataOffset + dataSize)); // 通道2数据偏移位置
+                bw.Write((uint)dataSize); // 通道1数据字节数
+                bw.Write((uint)dataSize); // 通道2数据字节数
                 // Channel 2 starts at dataOffset + dataSize, so the planes must be written back to
                 // back in this order for those offsets to hold.
                 fs.Position = dataOffset; // 直接跳转到数据起始位置

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using Zennenex.LX.Core;
+using Zennenex.LX.View.Utility;
 
 namespace Zennenex.LX.Plugin.Settings
 {
@@ -47,18 +48,18 @@ namespace Zennenex.LX.Plugin.Settings
             InitControl("AoiOffsetY", numOffY);
             InitControl("AoiHeight", numHeight);
 
-            View.Utility.Common.UpdateControlValue(numWidth);
-            View.Utility.Common.UpdateControlValue(numHeight);
-            View.Utility.Common.UpdateControlValue(numOffX);
-            View.Utility.Common.UpdateControlValue(numOffY);
+            Common.UpdateControlValue(numWidth);
+            Common.UpdateControlValue(numHeight);
+            Common.UpdateControlValue(numOffX);
+            Common.UpdateControlValue(numOffY);
 
-            View.Utility.Common.InitControl(_hCam, "AoiThreshold", numThreshold, true);
-            View.Utility.Common.InitControl(_hCam, "AoiSelectorEnable", chkEnableAOI, true);
+            Common.InitControl(_hCam, "AoiThreshold", numThreshold, true);
+            Common.InitControl(_hCam, "AoiSelectorEnable", chkEnableAOI, true);
 
             // Subscribed before the combo box is initialised, so a selection made during
             // initialisation is also written and refreshes the other fields.
             cmbAOIIndex.SelectedIndexChanged += CmbAOIIndex_SelectedIndexChanged;
-            View.Utility.Common.InitControl(_hCam, "AoiSelector", cmbAOIIndex, false);
+            Common.InitControl(_hCam, "AoiSelector", cmbAOIIndex, false);
 
             _hCam.CameraEventChanged += HCam_CameraEventChanged;
         }
@@ -70,15 +71,15 @@ namespace Zennenex.LX.Plugin.Settings
             if (null == _hCam)
                 return;
 
-            View.Utility.Common.UpdateControlValue(numWidth);
-            View.Utility.Common.UpdateControlValue(numHeight);
-            View.Utility.Common.UpdateControlValue(numOffX);
-            View.Utility.Common.UpdateControlValue(numOffY);
+            Common.UpdateControlValue(numWidth);
+            Common.UpdateControlValue(numHeight);
+            Common.UpdateControlValue(numOffX);
+            Common.UpdateControlValue(numOffY);
 
-            View.Utility.Common.UpdateComboBoxValue(cmbAOIIndex);
+            Common.UpdateComboBoxValue(cmbAOIIndex);
 
-            View.Utility.Common.UpdateControlValue(chkEnableAOI);
-            View.Utility.Common.UpdateIntNumericControlValue(numThreshold);
+            Common.UpdateControlValue(chkEnableAOI);
+            Common.UpdateIntNumericControlValue(numThreshold);
         }
         protected override void OnVisibleChanged(EventArgs e)
         {
@@ -99,7 +100,7 @@ namespace Zennenex.LX.Plugin.Settings
 
         private void InitControl(string featureName, NumericUpDown numControl)
         {
-            View.Utility.Common.InitControl(_hCam, featureName, numControl, false);
+            Common.InitControl(_hCam, featureName, numControl, false);
             numControl.ValueChanged += ROIParams_ValueChanged;
         }
 
@@ -128,16 +129,16 @@ namespace Zennenex.LX.Plugin.Settings
             if (null != feature)
             {
                 LX_CAMERA_STATUS resCode = feature.Parameter.SetParameterValue(nud.Value);
-                if (LX_CAMERA_STATUS.LX_STATUS_SUCCESS == resCode)
+                if (LX_CAMERA_STATUS.SUCCESS == resCode)
                 {
-                    View.Utility.Common.UpdateControlValue(nud);
+                    Common.UpdateControlValue(nud);
 
                     // After an offset is accepted, its paired size is read back so the panel shows
                     // the camera's current value.
                     if (numOffX == nud)
-                        View.Utility.Common.UpdateControlValue(numWidth);
+                        Common.UpdateControlValue(numWidth);
                     else if (numOffY == nud)
-                        View.Utility.Common.UpdateControlValue(numHeight);
+                        Common.UpdateControlValue(numHeight);
                 }
                 else
                 {
@@ -154,7 +155,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (null != feature)
             {
                 LX_CAMERA_STATUS resCode = feature.Parameter.SetParameterValue(cmbAOIIndex.SelectedIndex);
-                if (LX_CAMERA_STATUS.LX_STATUS_SUCCESS != resCode)
+                if (LX_CAMERA_STATUS.SUCCESS != resCode)
                 {
                     LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, resCode.ToString()), LogLevel.Error);
                 }
@@ -165,17 +166,17 @@ namespace Zennenex.LX.Plugin.Settings
                 numWidth.ValueChanged -= ROIParams_ValueChanged;
                 numOffY.ValueChanged -= ROIParams_ValueChanged;
                 numHeight.ValueChanged -= ROIParams_ValueChanged;
-                View.Utility.Common.UpdateControlValue(numOffX);
-                View.Utility.Common.UpdateControlValue(numWidth);
-                View.Utility.Common.UpdateControlValue(numOffY);
-                View.Utility.Common.UpdateControlValue(numHeight);
+                Common.UpdateControlValue(numOffX);
+                Common.UpdateControlValue(numWidth);
+                Common.UpdateControlValue(numOffY);
+                Common.UpdateControlValue(numHeight);
                 numOffX.ValueChanged += ROIParams_ValueChanged;
                 numWidth.ValueChanged += ROIParams_ValueChanged;
                 numOffY.ValueChanged += ROIParams_ValueChanged;
                 numHeight.ValueChanged += ROIParams_ValueChanged;
 
-                View.Utility.Common.UpdateControlValue(chkEnableAOI);
-                View.Utility.Common.UpdateControlValue(numThreshold);
+                Common.UpdateControlValue(chkEnableAOI);
+                Common.UpdateControlValue(numThreshold);
             }
             else
                 LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("BindedAnEmptyFeature"), cmbAOIIndex.Name), LogLevel.Error);
@@ -191,8 +192,8 @@ namespace Zennenex.LX.Plugin.Settings
 
             cmbAOIIndex.SelectedIndexChanged -= CmbAOIIndex_SelectedIndexChanged;
 
-            View.Utility.Common.UnInitIntControl(numThreshold);
-            View.Utility.Common.UnInitControl(chkEnableAOI);
+            Common.UnInitIntControl(numThreshold);
+            Common.UnInitControl(chkEnableAOI);
 
             // After removal InitParams returns early, so showing the panel again reads nothing.
             _hCam = null;
@@ -200,7 +201,7 @@ namespace Zennenex.LX.Plugin.Settings
 
         public void HCam_CameraEventChanged(object sender, CameraEventArgs e)
         {
-            if (CamEvent.LX_CAMERE_EVENT_UPDATE_MAXMIN == e.EventType)
+            if (LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED == e.EventType)
             {
                 // The log is expected as "Name:Value". Anything that does not split into exactly
                 // two parts, or names other than Width and Height, is ignored. A non-numeric value

@@ -12,16 +12,24 @@ using Zennenex.LX.Core;
 
 namespace Zennenex.LX.Plugin.Settings
 {
-    public partial class CalibSettingControl : MetroUserControl, Zennenex.LX.Core.IPropertyRemoved
+    public partial class CalibSettingControl : MetroUserControl, IPropertyRemoved
     {
-        public static readonly IntPtr HFILE_ERROR = new IntPtr(-1);
-        public const int OF_READWRITE = 2;
-        public const int OF_SHARE_DENY_NONE = 64;
-
-        [DllImport("kernel32.dll", EntryPoint = "_lopen")]
-        public static extern IntPtr _lopen(string lpPathName, int iReadWrite);
-        [DllImport("kernel32.dll", EntryPoint = "CloseHandle")]
-        public static extern bool CloseHandle(IntPtr hObject);
+        /// <summary>
+        /// Opens the file for reading and writing while sharing it with everyone, then closes it
+        /// at once: failing means another process holds it.
+        /// </summary>
+        private static bool IsFileInUse(string path)
+        {
+            try
+            {
+                new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite | FileShare.Delete).Dispose();
+                return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+        }
 
         private LXCamera _hCam;
         private CarrierBase _carrier;
@@ -33,7 +41,7 @@ namespace Zennenex.LX.Plugin.Settings
             bool bEnable = false;
             if (carrier != null)
             {
-                bEnable = carrier.CarrierType == LXCarrierType.LXCarrierTypeCamera;
+                bEnable = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
                 if (bEnable)
                 {
                     // A carrier of camera type must implement ICamera; otherwise the as-cast
@@ -103,9 +111,9 @@ namespace Zennenex.LX.Plugin.Settings
 
             if (_hCam != null)
             {
-                if (_hCam.GetCameraName(out var deviceName) != LX_CAMERA_STATUS.LX_CAM_OK)
+                if (_hCam.GetCameraName(out var deviceName) != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(CommonResource.Resource.GetString("GetCameraNameFailed"), LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("GetCameraNameFailed"), LogLevel.Error);
                 }
                 else
                 {
@@ -179,19 +187,19 @@ namespace Zennenex.LX.Plugin.Settings
                 // Invoke blocks the raising thread until the handler has run on the UI thread.
                 this.Invoke(new EventHandler((d, f) =>
                 {
-                    if (e.EventType == LX_CAMERA_EVENT.LX_STATUS_CHANGED)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                     {
                         pnlTempCompsation.Enabled = false;
                     }
 
-                    if (e.EventType == LX_CAMERA_EVENT.LX_DATA_SET)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                     {
                         this.Enabled = true;
                         pnlTempCompsation.Enabled = true;
 
                     }
 
-                    if (e.EventType == LX_CAMERA_EVENT.LX_OPEN || e.EventType == LX_CAMERA_EVENT.LX_PARAM_CHANGED)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                     {
                         this.Enabled = true;
                     }
@@ -199,17 +207,17 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                if (e.EventType == LX_CAMERA_EVENT.LX_STATUS_CHANGED)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                 {
                     Enabled = false;
                 }
 
-                if (e.EventType == LX_CAMERA_EVENT.LX_DATA_SET)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                 {
                     Enabled = true;
                 }
 
-                if (e.EventType == LX_CAMERA_EVENT.LX_OPEN || e.EventType == LX_CAMERA_EVENT.LX_PARAM_CHANGED)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                 {
                     Enabled = true;
                 }
@@ -234,14 +242,14 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 // The calibration block is read into a fixed 2048-byte buffer.
                 byte[] calibData = new byte[2048];
-                if (_hCam.ReadCalibData(calibData) == LX_CAMERA_STATUS.LX_CAM_OK)
+                if (_hCam.ReadCalibData(calibData) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     LXCalibHelper.Instance.LoadCalib(calibData);
                     chkEnableCalib.Checked = LXCalibHelper.Instance.EnableCalib;
                 }
                 else
                 {
-                    LogManager.Instance.Log(CommonResource.Resource.GetString("ReadCalibDataFromCameraFailed"), LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("ReadCalibDataFromCameraFailed"), LogLevel.Error);
                 }
 
             }
@@ -308,10 +316,10 @@ namespace Zennenex.LX.Plugin.Settings
                         {
                             byte[] calibData = br.ReadBytes((int)fs.Length);
                             LX_CAMERA_STATUS ret = _hCam.WriteCalibData(calibData);
-                            if (ret == LX_CAMERA_STATUS.LX_CAM_OK)
-                                LogManager.Instance.Log(CommonResource.Resource.GetString("WriteCalibDataSuccess"), LogLevel.LOG_LEVEL_INFO);
+                            if (ret == LX_CAMERA_STATUS.SUCCESS)
+                                LogManager.Instance.Log(CommonResource.Resource.GetString("WriteCalibDataSuccess"), LogLevel.Information);
                             else
-                                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("WriteCalibDataToCameraFailed"), ret.ToString()), LogLevel.LOG_LEVEL_ERROR);
+                                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("WriteCalibDataToCameraFailed"), ret.ToString()), LogLevel.Error);
                         }
                     }
                 }
@@ -339,33 +347,33 @@ namespace Zennenex.LX.Plugin.Settings
             // is none.
             if (Zennenex.LX.Core.LXCalibHelper.Instance == null)
             {
-                LogManager.Instance.Log("标定实例为空，请加载标定文件", LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log("标定实例为空，请加载标定文件", LogLevel.Error);
                 return;
             }
             if (_carrier == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CarrierIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CarrierIsEmpty"), LogLevel.Error);
                 return;
             }
 
             IData data = _carrier.GetData();
             if (data == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
-            ImageData src = data.GetData(LX_CAMERA_DATA_TYPE.LX_DATA_PROFILE_TRACE_RESAMPLE_Z);
+            ImageData src = data.GetData(LX_CAMERA_DATA_TYPE.Profile);
             if (src == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ProfileDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ProfileDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
-            ImageData raw = data.GetData(LX_CAMERA_DATA_TYPE.LX_DATA_CALIB_PROFILE_TRACE_GRAY);
+            ImageData raw = data.GetData(LX_CAMERA_DATA_TYPE.Intensity);
             if (raw == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("IntensityDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("IntensityDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
@@ -377,7 +385,7 @@ namespace Zennenex.LX.Plugin.Settings
                 byte[] pix = raw.ImageSourceData;
                 if (points.Length == 0)
                 {
-                    LogManager.Instance.Log("点云数据转换失败，请检查标定文件！", LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log("点云数据转换失败，请检查标定文件！", LogLevel.Error);
                     return;
                 }
                 // Conversion must yield three floats (x, y, z) per pixel, interleaved. For
@@ -389,18 +397,14 @@ namespace Zennenex.LX.Plugin.Settings
                     {
                         if (File.Exists(saveFileDialog.FileName))
                         {
-                            // This opens the file with read/write and share-deny-none only to
-                            // probe whether another process holds it. HFILE_ERROR (-1) means it is
-                            // locked, and the export stops before overwriting. The handle is
-                            // closed at once.
-                            IntPtr vHandle = _lopen(saveFileDialog.FileName, OF_READWRITE | OF_SHARE_DENY_NONE);
-                            if (vHandle == HFILE_ERROR)
+                            // A file another process holds stops the export before it is
+                            // overwritten.
+                            if (IsFileInUse(saveFileDialog.FileName))
                             {
                                 MessageBox.Show(string.Format("The File：{0}  is  occupied！", saveFileDialog.FileName));
-                                LogManager.Instance.Log("点云数据保存失败，请关闭文件重试！", LogLevel.LOG_LEVEL_INFO);
+                                LogManager.Instance.Log("点云数据保存失败，请关闭文件重试！", LogLevel.Information);
                                 return;
                             }
-                            CloseHandle(vHandle);
                         }
 
                         string ext = Path.GetExtension(saveFileDialog.FileName);
@@ -431,7 +435,7 @@ namespace Zennenex.LX.Plugin.Settings
                                     stream.WriteLine();
                                 }
 
-                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.LOG_LEVEL_INFO);
+                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.Information);
                             }
                         }
 
@@ -488,7 +492,7 @@ namespace Zennenex.LX.Plugin.Settings
                                     }
                                 }
 
-                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.LOG_LEVEL_INFO);
+                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.Information);
                             }
                         }
 
@@ -535,19 +539,19 @@ namespace Zennenex.LX.Plugin.Settings
                                     }
                                 }
 
-                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.LOG_LEVEL_INFO);
+                                LogManager.Instance.Log("点云数据保存成功！", LogLevel.Information);
                             }
                         }
 
                     }
                     catch (Exception ex)
                     {
-                        LogManager.Instance.Log(ex.Message + "\r\n" + ex.StackTrace, LogLevel.LOG_LEVEL_ERROR);
+                        LogManager.Instance.Log(ex.Message + "\r\n" + ex.StackTrace, LogLevel.Error);
                     }
                 }
                 else
                 {
-                    LogManager.Instance.Log(CommonResource.Resource.GetString("PointCloudLengthError"), LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("PointCloudLengthError"), LogLevel.Error);
                 }
             }
         }
@@ -612,7 +616,7 @@ namespace Zennenex.LX.Plugin.Settings
                     }
                 }
 
-                LogManager.Instance.Log("点云数据保存成功！", LogLevel.LOG_LEVEL_INFO);
+                LogManager.Instance.Log("点云数据保存成功！", LogLevel.Information);
             }
         }
 
@@ -627,28 +631,28 @@ namespace Zennenex.LX.Plugin.Settings
         {
             if (this._carrier == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CarrierIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CarrierIsEmpty"), LogLevel.Error);
                 return;
             }
 
             IData data = _carrier.GetData();
             if (data == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
-            ImageData src = data.GetData(LX_CAMERA_DATA_TYPE.LX_DATA_PROFILE_TRACE_RESAMPLE_Z);
+            ImageData src = data.GetData(LX_CAMERA_DATA_TYPE.Profile);
             if (src == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ProfileDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ProfileDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
-            ImageData raw = data.GetData(LX_CAMERA_DATA_TYPE.LX_DATA_CALIB_PROFILE_TRACE_GRAY);
+            ImageData raw = data.GetData(LX_CAMERA_DATA_TYPE.Intensity);
             if (raw == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("IntensityDataIsEmpty"), LogLevel.LOG_LEVEL_ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("IntensityDataIsEmpty"), LogLevel.Error);
                 return;
             }
 
@@ -661,7 +665,7 @@ namespace Zennenex.LX.Plugin.Settings
                 float[] points = LXCalibHelper.Instance.GetCalibedZ(src.ImageSourceData, src.ImagePixelLevelData, raw.ImageSourceData, out idxMap, src.Width, src.Height).Select(d => (float)d).ToArray();
                 if (points.Length == 0 || idxMap.Length == 0)
                 {
-                    LogManager.Instance.Log("点云数据转换失败，请检查标定文件！", LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log("点云数据转换失败，请检查标定文件！", LogLevel.Error);
                     return;
                 }
 
@@ -669,14 +673,12 @@ namespace Zennenex.LX.Plugin.Settings
                 {
                     if (File.Exists(saveFileDialog.FileName))
                     {
-                        IntPtr vHandle = _lopen(saveFileDialog.FileName, OF_READWRITE | OF_SHARE_DENY_NONE);
-                        if (vHandle == HFILE_ERROR)
+                        if (IsFileInUse(saveFileDialog.FileName))
                         {
                             MessageBox.Show(string.Format("The File：{0}  is  occupied！", saveFileDialog.FileName));
-                            LogManager.Instance.Log("点云数据保存失败，请关闭文件重试！", LogLevel.LOG_LEVEL_INFO);
+                            LogManager.Instance.Log("点云数据保存失败，请关闭文件重试！", LogLevel.Information);
                             return;
                         }
-                        CloseHandle(vHandle);
                     }
 
                     using (StreamWriter stream = new StreamWriter(saveFileDialog.FileName))
@@ -696,7 +698,7 @@ namespace Zennenex.LX.Plugin.Settings
                             stream.WriteLine();
                         }
 
-                        LogManager.Instance.Log("点云数据保存成功！", LogLevel.LOG_LEVEL_INFO);
+                        LogManager.Instance.Log("点云数据保存成功！", LogLevel.Information);
                     }
                 }
                 catch (IOException ex)
@@ -706,7 +708,7 @@ namespace Zennenex.LX.Plugin.Settings
                 }
                 catch (Exception ex)
                 {
-                    LogManager.Instance.Log(ex.Message + "\r\n" + ex.StackTrace, LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(ex.Message + "\r\n" + ex.StackTrace, LogLevel.Error);
                 }
             }
         }
@@ -803,22 +805,22 @@ namespace Zennenex.LX.Plugin.Settings
                 string path = save.FileName;
                 // All 2048 bytes are saved as read, whatever the calibration's actual length.
                 byte[] calibData = new byte[2048];
-                if (_hCam.ReadCalibData(calibData) != LX_CAMERA_STATUS.LX_CAM_OK)
+                if (_hCam.ReadCalibData(calibData) != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(CommonResource.Resource.GetString("ReadCalibDataFromCameraFailed"), LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("ReadCalibDataFromCameraFailed"), LogLevel.Error);
                     return;
                 }
-                LogManager.Instance.Log("Write calibdata to file " + path, LogLevel.LOG_LEVEL_INFO);
+                LogManager.Instance.Log("Write calibdata to file " + path, LogLevel.Information);
 
                 try
                 {
                     // WriteAllBytes replaces any existing file at this path.
                     System.IO.File.WriteAllBytes(path, calibData);
-                    LogManager.Instance.Log("Write calib data to file " + path + " succeed", LogLevel.LOG_LEVEL_INFO);
+                    LogManager.Instance.Log("Write calib data to file " + path + " succeed", LogLevel.Information);
                 }
                 catch (Exception E)
                 {
-                    LogManager.Instance.Log(E.ToString(), LogLevel.LOG_LEVEL_ERROR);
+                    LogManager.Instance.Log(E.ToString(), LogLevel.Error);
                 }
 
             }

@@ -54,7 +54,7 @@ namespace Zennenex.LX.Plugin.Settings
             // whole control is disabled, and InitFeature returns at once.
             if (carrier != null)
             {
-                result = carrier.CarrierType == LXCarrierType.LX30;
+                result = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
                 if (result)
                 {
                     this._hCam = (carrier as ICamera).Cam;
@@ -125,17 +125,17 @@ namespace Zennenex.LX.Plugin.Settings
                 this.Invoke(new EventHandler((s, args) =>
                 {
                     #region
-                    // ROI editing is disabled on StopGrabbing and enabled again on StartGrabbing,
-                    // Reset or a heartbeat timeout.
-                    if (e.EventType == LX_CAMERA_EVENT.StopGrabbing)
+                    // ROI editing is disabled when the connection is lost and enabled again on
+                    // reconnection or a parameter change.
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                     {
                         pnlSetROI.Enabled = false;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.StartGrabbing)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                     {
                         pnlSetROI.Enabled = true;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.Reset || e.EventType == LX_CAMERA_EVENT.HearbeatTimeout)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                     {
                         pnlSetROI.Enabled = true;
                     }
@@ -145,15 +145,15 @@ namespace Zennenex.LX.Plugin.Settings
             else
             {
                 #region
-                if (e.EventType == LX_CAMERA_EVENT.StopGrabbing)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                 {
                     pnlSetROI.Enabled = false;
                 }
-                if (e.EventType == LX_CAMERA_EVENT.StartGrabbing)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                 {
                     pnlSetROI.Enabled = true;
                 }
-                if (e.EventType == LX_CAMERA_EVENT.Reset || e.EventType == LX_CAMERA_EVENT.HearbeatTimeout)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                 {
                     pnlSetROI.Enabled = true;
                 }
@@ -173,7 +173,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
         }
         /// <summary>
@@ -254,7 +254,7 @@ namespace Zennenex.LX.Plugin.Settings
 
                 //update text
                 float curvalue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-                label.Text = string.Format(key, Convert.ToSingle(curvalue).ToString("F1"));
+                label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), Convert.ToSingle(curvalue).ToString("F1"));
 
                 numericUp.Minimum = (decimal)laserLight.Parameter.FloatMin;
                 numericUp.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
@@ -263,7 +263,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log("CantFindLight" + key, LogLevel.ERROR);
+                LogManager.Instance.Log("CantFindLight" + key, LogLevel.Error);
             }
         }
         private void InitControl(string featureName, NumericUpDown numControl)
@@ -291,11 +291,11 @@ namespace Zennenex.LX.Plugin.Settings
             if (feature != null)
             {
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(num.Value);
-                if (status == LX_CAMERA_STATUS.SUCCESS || status == LX_CAMERA_STATUS.MIN_MAX_AUTO)
+                if (status == LX_CAMERA_STATUS.SUCCESS || status == LX_CAMERA_STATUS.INVALID_PARAMETER)
                 {
                     // MIN_MAX_AUTO is accepted for every ROI field except height. For height the
                     // user is told, and the last accepted height is restored.
-                    if (status == LX_CAMERA_STATUS.MIN_MAX_AUTO && num == this.numHeight)
+                    if (status == LX_CAMERA_STATUS.INVALID_PARAMETER && num == this.numHeight)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         num.Value = LastHeightPara;
@@ -384,12 +384,12 @@ namespace Zennenex.LX.Plugin.Settings
                 else
                 {
                     LogManager.Instance.Log(
-                        string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, status.ToString()), LogLevel.ERROR);
+                        string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, status.ToString()), LogLevel.Error);
                 }
             }
             else
             {
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("BindedAnEmptyFeature"), num.Name), LogLevel.ERROR);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("BindedAnEmptyFeature"), num.Name), LogLevel.Error);
             }
             // Updated at the end of every pass, nested ones included, so it always holds the
             // height the control shows after this change.
@@ -462,7 +462,7 @@ namespace Zennenex.LX.Plugin.Settings
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(num.Value);
                 if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    if (status == LX_CAMERA_STATUS.MIN_MAX_AUTO)
+                    if (status == LX_CAMERA_STATUS.INVALID_PARAMETER)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         // Only MIN_MAX_AUTO reverts to the last accepted exposure. Any other
@@ -474,7 +474,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), num.Name), LogLevel.ERROR);
+                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), num.Name), LogLevel.Error);
             }
 
             // Recorded on every pass, including nested ones, so it tracks the value the box
@@ -489,12 +489,12 @@ namespace Zennenex.LX.Plugin.Settings
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue((sender as MetroToggle).Checked);
                 if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, status.ToString()), LogLevel.ERROR);
+                    LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, status.ToString()), LogLevel.Error);
                 }
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CanFindLaserOn"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
         }
         private void TbLight_ValueChanged(object sender, EventArgs e)
@@ -570,13 +570,13 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log("CantFindLight" + key, LogLevel.ERROR);
+                LogManager.Instance.Log("CantFindLight" + key, LogLevel.Error);
             }
         }
         private void UpdateBrightnessInfo(LXFeature laserLight, MetroLabel label, string key)
         {
             var curvalue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-            label.Text = string.Format(key, Convert.ToSingle(curvalue).ToString("F1"));
+            label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), Convert.ToSingle(curvalue).ToString("F1"));
         }
         private void numLight_ValueChanged(object sender, EventArgs e)
         {
@@ -609,13 +609,13 @@ namespace Zennenex.LX.Plugin.Settings
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(cmb.SelectedIndex);
                 if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, status.ToString()), LogLevel.ERROR);
+                    LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, status.ToString()), LogLevel.Error);
                     Common.UpdateControlValue(cmb);
                 }
             }
             else
             {
-                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), cmb.Name), LogLevel.ERROR);
+                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), cmb.Name), LogLevel.Error);
             }
         }
         #endregion
@@ -715,7 +715,7 @@ namespace Zennenex.LX.Plugin.Settings
             int value = Convert.ToInt32(txtFpgaDelay1.Text);
             if (_hCam == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
 
@@ -762,7 +762,7 @@ namespace Zennenex.LX.Plugin.Settings
             txtFpgaDelay.Text = result.ToString("X4");
             if (_hCam == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             if (!Common.SetIntFeatureValue(_hCam, "FpgaIdelayLocationReg", result))
@@ -774,7 +774,7 @@ namespace Zennenex.LX.Plugin.Settings
         {
             if (_hCam == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
 
@@ -787,7 +787,7 @@ namespace Zennenex.LX.Plugin.Settings
         {
             if (_hCam == null)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             if (_hCam.SetCommand("ReCalcFpgaIdelay", 0x50) != LX_CAMERA_STATUS.SUCCESS)

@@ -432,7 +432,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CanFindLaserOn"), LogLevel.Error);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
         }
         private void TbLight_ValueChanged(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 // Only a LocoCameraHS carrier binds a camera. Otherwise _hCam stays null, the
                 // control is disabled and InitFeature returns at once.
-                isCamera = carrier.CarrierType == LXCarrierType.LocoCameraHS;
+                isCamera = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
                 if (isCamera)
                 {
                     _hCam = (carrier as ICamera).Cam;
@@ -153,20 +153,20 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 Invoke(new EventHandler((c, d) =>
                 {
-                    // Adding a device disables calibration and ROI editing. Removal, going offline
-                    // or a node change re-enables it.
-                    if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_ADDDEVICE == e.EventType)
+                    // A lost connection disables calibration and ROI editing. Reconnecting or a
+                    // parameter change re-enables it.
+                    if (LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST == e.EventType)
                     {
                         pnlCalib.Enabled = false;
                         pnlSetROI.Enabled = false;
                     }
-                    if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_REMOVEDEVICE == e.EventType)
+                    if (LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED == e.EventType)
                     {
                         pnlCalib.Enabled = true;
                         pnlSetROI.Enabled = true;
                     }
 
-                    if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_OFFLINE == e.EventType || LX_CAMERA_EVENT.LX_CAMERA_EVENT_NODE_CHANGED == e.EventType)
+                    if (LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED == e.EventType)
                     {
                         pnlCalib.Enabled = true;
                         pnlSetROI.Enabled = true;
@@ -175,18 +175,18 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_ADDDEVICE == e.EventType)
+                if (LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST == e.EventType)
                 {
                     pnlCalib.Enabled = false;
                     pnlSetROI.Enabled = false;
                 }
-                if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_REMOVEDEVICE == e.EventType)
+                if (LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED == e.EventType)
                 {
                     pnlCalib.Enabled = true;
                     pnlSetROI.Enabled = true;
                 }
 
-                if (LX_CAMERA_EVENT.LX_CAMERA_EVENT_OFFLINE == e.EventType || LX_CAMERA_EVENT.LX_CAMERA_EVENT_NODE_CHANGED == e.EventType)
+                if (LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED == e.EventType)
                 {
                     pnlCalib.Enabled = true;
                     pnlSetROI.Enabled = true;
@@ -205,7 +205,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             LXFeature laserLight;
-            if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("LaserOn", out laserLight))
+            if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("LaserOn", out laserLight))
             {
                 // The Tag holds the feature for the handlers. If the lookup fails, the Tag stays
                 // null and the handler logs an error instead of writing.
@@ -218,7 +218,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             LXFeature laserBrightness;
-            if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("LightBrightness", out laserBrightness))
+            if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("LightBrightness", out laserBrightness))
             {
                 tbLight.Minimum = Convert.ToInt32(laserBrightness.Parameter.FloatMin * FloatToIntScale);
                 tbLight.Maximum = Convert.ToInt32(laserBrightness.Parameter.FloatMax * FloatToIntScale);
@@ -247,7 +247,7 @@ namespace Zennenex.LX.Plugin.Settings
             tbLight.Scroll += tbLight_Scroll;
             numLight.ValueChanged += numLight_ValueChanged;
             //初始化 Camexposure 的控件
-            Common.InitControl(_hCam, "MultiSlopeMode", cmbExposureMode, false);
+            Common.InitControl(_hCam, "MultiSlopeMode", cmbExposureMode, true);
             Common.InitFloatControl(_hCam, "ExposureTime1", numExp, false);
             Common.InitFloatControl(_hCam, "Exposure2ndTime", numExp1, true);
             Common.InitFloatControl(_hCam, "Exposure3rdTime", numExp2, true);
@@ -260,10 +260,10 @@ namespace Zennenex.LX.Plugin.Settings
             numExp.ValueChanged += NumExp_ValueChanged;
 
 
-            Common.InitControl(_hCam, "CalibGainOn", chkEnableGain, false);
-            Common.InitControl(_hCam, "CalibColumnOn", chkEnableColumn, false);
+            Common.InitControl(_hCam, "CalibGainOn", chkEnableGain, true);
+            Common.InitControl(_hCam, "CalibColumnOn", chkEnableColumn, true);
 
-            Common.InitControl(_hCam, "SensorGain", cmbGain, false);
+            Common.InitControl(_hCam, "SensorGain", cmbGain, true);
             // The combo is loaded first and then updated from the camera value.
             Common.UpdateComboBoxValue(cmbGain);
 
@@ -273,14 +273,14 @@ namespace Zennenex.LX.Plugin.Settings
             InitControl("OffsetY", numOffY);
 
             Common.InitControl(_hCam, "BinningMode", btnBinning, true);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea1", chkArea1, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea2", chkArea2, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea3", chkArea3, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea4", chkArea4, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea5", chkArea5, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea6", chkArea6, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea7", chkArea7, false);
-            Common.InitControl(_hCam, "FpgaZeroEnableArea8", chkArea8, false);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea1", chkArea1, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea2", chkArea2, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea3", chkArea3, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea4", chkArea4, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea5", chkArea5, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea6", chkArea6, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea7", chkArea7, true);
+            Common.InitControl(_hCam, "FpgaZeroEnableArea8", chkArea8, true);
 
             InitControl("Area1StartX", nudStartX1);
             InitControl("Area1EndX", nudEndX1);
@@ -362,11 +362,11 @@ namespace Zennenex.LX.Plugin.Settings
             if (null != feature)
             {
                 var status = feature.Parameter.SetParameterValue(numControl.Value);
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == status || LX_CAMERA_STATUS.LX_CAMERA_STATUS_INVALID_PARAMETER == status)
+                if (LX_CAMERA_STATUS.SUCCESS == status || LX_CAMERA_STATUS.INVALID_PARAMETER == status)
                 {
                     // Only the height is rolled back after INVALID_PARAMETER. Other controls keep
                     // the rejected value and go straight on to the refresh below.
-                    if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_INVALID_PARAMETER == status && numControl == numHeight)
+                    if (LX_CAMERA_STATUS.INVALID_PARAMETER == status && numControl == numHeight)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         numControl.Value = LastHeightPara;
@@ -374,12 +374,12 @@ namespace Zennenex.LX.Plugin.Settings
                     //存在 最大行数为1152的限制
                     LXFeature modeFeature;
                     if (numControl == numHeight
-                         && LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature))
+                         && LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature))
                     {
                         LXFeature triggerCycleFeature;
                         // Trigger mode index 0 takes the cap from InternalTriggerCycle and index 1
                         // from TriggerCycle. Any other mode applies no height cap.
-                        if (modeFeature.Parameter.SelectedIndex == 0 && LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("InternalTriggerCycle", out triggerCycleFeature))
+                        if (modeFeature.Parameter.SelectedIndex == 0 && LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("InternalTriggerCycle", out triggerCycleFeature))
                         {
                             var tempTriggerCycle = Convert.ToDouble(triggerCycleFeature.Parameter.Value);
                             if (tempTriggerCycle != 0)
@@ -404,7 +404,7 @@ namespace Zennenex.LX.Plugin.Settings
                             }
                         }
                         LXFeature triggerCyclemul;
-                        if (modeFeature.Parameter.SelectedIndex == 1 && LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("TriggerCycle", out triggerCyclemul))
+                        if (modeFeature.Parameter.SelectedIndex == 1 && LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("TriggerCycle", out triggerCyclemul))
                         {
                             var tempTriggerCycle = Convert.ToDouble(triggerCyclemul.Parameter.Value);
                             if (tempTriggerCycle != 0)
@@ -519,13 +519,13 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
             LXFeature userSetFeature;
-            if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != _hCam.GetFeatureInfo("UserSetSelector", out userSetFeature))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("UserSetSelector", out userSetFeature))
             {
                 LogManager.Instance.Log("Can't Find Feature UserSetSelector", LogLevel.Error);
                 return;
             }
             string cameraVersion;
-            if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != _hCam.GetCameraVersion(out cameraVersion))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetCameraVersion(out cameraVersion))
             {
                 LogManager.Instance.Log("Can't Get CameraVersion", LogLevel.Error);
                 return;
@@ -538,7 +538,7 @@ namespace Zennenex.LX.Plugin.Settings
                 userSetFeature.Parameter.SetParameterValue(i);
                 _hCam.SetCommand("UserSetSave", SaveUserset);
             }
-            LogManager.Instance.Log("CMOS标定完成", LogLevel.Info);
+            LogManager.Instance.Log("CMOS标定完成", LogLevel.Information);
         }
 
         private void NumExp_ValueChanged(object sender, EventArgs e)
@@ -550,16 +550,16 @@ namespace Zennenex.LX.Plugin.Settings
                 double internalTriggerCycle = 0;
                 double triggerCycle = 0;
                 LXFeature cycleFeature;
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("InternalTriggerCycle", out cycleFeature))
+                if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("InternalTriggerCycle", out cycleFeature))
                 {
                     internalTriggerCycle = Convert.ToDouble(cycleFeature.Parameter.Value);
                 }
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("TriggerCycle", out cycleFeature))
+                if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("TriggerCycle", out cycleFeature))
                 {
                     triggerCycle = Convert.ToDouble(cycleFeature.Parameter.Value);
                 }
                 LXFeature modeFeature;
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature))
+                if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature))
                 {
                     if (modeFeature.Parameter.SelectedIndex == 0)
                     {
@@ -590,9 +590,9 @@ namespace Zennenex.LX.Plugin.Settings
                 // other failure only refreshes the control.
                 var status = feature.Parameter.SetParameterValue(numControl.Value);
 
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != status)
+                if (LX_CAMERA_STATUS.SUCCESS != status)
                 {
-                    if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_INVALID_PARAMETER == status)
+                    if (LX_CAMERA_STATUS.INVALID_PARAMETER == status)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         numControl.Value = exTime;
@@ -637,7 +637,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (null != laserLight)
             {
                 var status = laserLight.Parameter.SetParameterValue(chkLaserPower.Checked);
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != status)
+                if (LX_CAMERA_STATUS.SUCCESS != status)
                 {
                     LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), laserLight.DisplayName, status.ToString()), LogLevel.Error);
                     return;
@@ -645,7 +645,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CanFindLaserOn"), LogLevel.Error);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
         }
         private void TbLight_ValueChanged(object sender, EventArgs e)
@@ -671,7 +671,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // The track bar value is divided by FloatToIntScale before it is sent, e.g. 125 is
                 // sent as 12.5.
                 var status = laserBrightness.Parameter.SetParameterValue(tbLight.Value * 1.0f / FloatToIntScale);
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != status)
+                if (LX_CAMERA_STATUS.SUCCESS != status)
                 {
                     // On failure the camera's current value is read back. The assignment raises
                     // ValueChanged, which writes that value again and updates numLight.
@@ -717,7 +717,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // The combo index is sent as the feature value, so the item order must match the
                 // feature's enumeration. On failure the control is reloaded from the camera.
                 var status = feature.Parameter.SetParameterValue(laserCmb.SelectedIndex);
-                if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS != status)
+                if (LX_CAMERA_STATUS.SUCCESS != status)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, status.ToString()), LogLevel.Error);
                     Common.UpdateControlValue(laserCmb);
@@ -768,7 +768,7 @@ namespace Zennenex.LX.Plugin.Settings
             Common.UpdateControlValue(numVTX2H3);
 
             LXFeature laserBrightness;
-            if (LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS == _hCam.GetFeatureInfo("LightBrightness", out laserBrightness))
+            if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("LightBrightness", out laserBrightness))
             {
                 // Assigning the track bar raises TbLight_ValueChanged. That writes the brightness
                 // back to the camera and updates numLight and the label.
@@ -949,7 +949,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            if (_hCam.SetCommand("ResetCmosCmd", 0) != LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS)
+            if (_hCam.SetCommand("ResetCmosCmd", 0) != LX_CAMERA_STATUS.SUCCESS)
             {
                 MessageBox.Show("相机重置失败！");
             }
@@ -963,7 +963,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            if (_hCam.SetCommand("ReCalcFpgaIdelay", 80) != LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS)
+            if (_hCam.SetCommand("ReCalcFpgaIdelay", 80) != LX_CAMERA_STATUS.SUCCESS)
             {
                 MessageBox.Show("延时重置失败！");
             }

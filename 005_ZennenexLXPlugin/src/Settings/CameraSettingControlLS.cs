@@ -72,7 +72,7 @@ namespace Zennenex.LX.Plugin.Settings
             bool isEnabled = false;
             if (carrier != null)
             {
-                isEnabled = (carrier.CarrierType == LXCarrierType.Camera);
+                isEnabled = (carrier.CarrierType == LXCarrierType.LXCameraCarrier);
                 if (isEnabled)
                 {
                     _hCam = (carrier as ICamera).Cam;
@@ -165,9 +165,9 @@ namespace Zennenex.LX.Plugin.Settings
 
         /// <summary>
         /// Camera events can arrive off the UI thread. Invoke runs the same logic on the UI thread
-        /// and blocks the caller until it is done. A disconnect disables the calibration and ROI
-        /// panels. Connection, a parameter change or closing video re-enables them. Other events
-        /// leave them as they are.
+        /// and blocks the caller until it is done. A lost connection disables the calibration and
+        /// ROI panels. Reconnection or a parameter change re-enables them. Other events leave them
+        /// as they are.
         /// </summary>
         private void CameraEventChanged(object sender, CameraEventArgs e)
         {
@@ -175,17 +175,17 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 this.Invoke(new EventHandler((s, e1) =>
                 {
-                    if (e.EventType == LX_CAMERA_EVENT.EvtCameraDisconnection)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                     {
                         pnlCalib.Enabled = false;
                         pnlSetROI.Enabled = false;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.EvtCameraCloseVideo)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                     {
                         pnlCalib.Enabled = true;
                         pnlSetROI.Enabled = true;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.EvtCameraConnection || e.EventType == LX_CAMERA_EVENT.EvtCameraParamChanged)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                     {
                         pnlCalib.Enabled = true;
                         pnlSetROI.Enabled = true;
@@ -194,17 +194,17 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            if (e.EventType == LX_CAMERA_EVENT.EvtCameraDisconnection)
+            if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
             {
                 pnlCalib.Enabled = false;
                 pnlSetROI.Enabled = false;
             }
-            if (e.EventType == LX_CAMERA_EVENT.EvtCameraCloseVideo)
+            if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
             {
                 pnlCalib.Enabled = true;
                 pnlSetROI.Enabled = true;
             }
-            if (e.EventType == LX_CAMERA_EVENT.EvtCameraConnection || e.EventType == LX_CAMERA_EVENT.EvtCameraParamChanged)
+            if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
             {
                 pnlCalib.Enabled = true;
                 pnlSetROI.Enabled = true;
@@ -218,7 +218,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
             LXFeature laserPower;
-            if (_hCam.GetFeatureInfo("LaserOn", out laserPower) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.GetFeatureInfo("LaserOn", out laserPower) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // Tag is set before Checked because chkLaserPower's CheckedChanged is wired in
                 // InitializeComponent and reads the feature from Tag. The change writes the
@@ -232,7 +232,7 @@ namespace Zennenex.LX.Plugin.Settings
                 LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
             LXFeature laserlight;
-            if (_hCam.GetFeatureInfo("LightBrightness", out laserlight) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.GetFeatureInfo("LightBrightness", out laserlight) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // The trackbar range is the feature range in tenths: FloatMax 20 gives Maximum
                 // 200. The range is rounded by Convert.ToInt32, while the value below is truncated
@@ -347,29 +347,29 @@ namespace Zennenex.LX.Plugin.Settings
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(numControl.Value);
                 // An invalid-parameter status takes the same path as success, except that a
                 // rejected Height is reverted below. Other statuses are only logged.
-                if (status == LX_CAMERA_STATUS.LX_CAMERA_OK || status == LX_CAMERA_STATUS.LX_CAMERA_ERR_INVALID_PARAMETER)
+                if (status == LX_CAMERA_STATUS.SUCCESS || status == LX_CAMERA_STATUS.INVALID_PARAMETER)
                 {
                     // LastHeightPara still holds the previous height here because it is only
                     // updated at the end of this handler. Restoring it re-enters the handler,
                     // which writes that height back.
-                    if ((status == LX_CAMERA_STATUS.LX_CAMERA_ERR_INVALID_PARAMETER) && (numControl == numHeight))
+                    if ((status == LX_CAMERA_STATUS.INVALID_PARAMETER) && (numControl == numHeight))
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         numControl.Value = LastHeightPara;
                     }
 
-                    LXFeature lXFeature_01 = new LXFeature();
+                    LXFeature lXFeature_01;
                     // The height limit applies only in trigger mode 0 (InternalTriggerCycle) or
                     // mode 1 (TriggerCycle). Any other mode, or an unreadable TriggerModeSelector,
                     // skips it.
                     if ((numControl == numHeight)
-                        && (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_01) == LX_CAMERA_STATUS.LX_CAMERA_OK))
+                        && (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS))
                     {
                         if (lXFeature_01.Parameter.SelectedIndex == 0)
                         {
-                            LXFeature lXFeature_02 = new LXFeature();
+                            LXFeature lXFeature_02;
                             double valueFromCamera;
-                            if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+                            if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
                             {
                                 valueFromCamera = Convert.ToDouble(lXFeature_02.Parameter.Value);
                                 // A zero cycle skips the limit rather than dividing by zero.
@@ -394,9 +394,9 @@ namespace Zennenex.LX.Plugin.Settings
                         }
                         if (lXFeature_01.Parameter.SelectedIndex == 1)
                         {
-                            LXFeature lXFeature_02 = new LXFeature();
+                            LXFeature lXFeature_02;
                             double valueFromCamera;
-                            if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+                            if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
                             {
                                 valueFromCamera = Convert.ToDouble(lXFeature_02.Parameter.Value);
                                 if (valueFromCamera != 0)
@@ -515,14 +515,14 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             LXFeature userSetSelector;
-            if (_hCam.GetFeatureInfo("UserSetSelector", out userSetSelector) != LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.GetFeatureInfo("UserSetSelector", out userSetSelector) != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log("Can't Find Feature UserSetSelector", LogLevel.Error);
                 return;
             }
 
             string versionInfo;
-            if (_hCam.GetCameraVersion(out versionInfo) != LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.GetCameraVersion(out versionInfo) != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log("Can't Get CameraVersion", LogLevel.Error);
                 return;
@@ -546,17 +546,17 @@ namespace Zennenex.LX.Plugin.Settings
                 // cannot be read, which turns the clamp off for that mode.
                 double ExposureTimeMaxTemp2 = 0;
                 double ExposureTimeMaxTemp3 = 0;
-                LXFeature lXFeature_01 = new LXFeature();
-                if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+                LXFeature lXFeature_01;
+                if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     ExposureTimeMaxTemp2 = Convert.ToDouble(lXFeature_01.Parameter.Value);
                 }
-                if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+                if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     ExposureTimeMaxTemp3 = Convert.ToDouble(lXFeature_01.Parameter.Value);
                 }
-                LXFeature lXFeature_02 = new LXFeature();
-                if (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_02) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+                LXFeature lXFeature_02;
+                if (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     if (lXFeature_02.Parameter.SelectedIndex == 0)
                     {
@@ -581,9 +581,9 @@ namespace Zennenex.LX.Plugin.Settings
                 }
 
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(numControl.Value);
-                if (status != LX_CAMERA_STATUS.LX_CAMERA_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    if (status == LX_CAMERA_STATUS.LX_CAMERA_ERR_INVALID_PARAMETER)
+                    if (status == LX_CAMERA_STATUS.INVALID_PARAMETER)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         // exTime is the value numExp held at the end of the previous call, so a
@@ -610,7 +610,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (feature != null)
             {
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(chkLaserPower.Checked);
-                if (status != LX_CAMERA_STATUS.LX_CAMERA_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, status.ToString()), LogLevel.Error);
                     return;
@@ -618,7 +618,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CanFindLaserOn"), LogLevel.Error);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Error);
             }
         }
 
@@ -640,7 +640,7 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 // The trackbar holds brightness in tenths, so 250 is written as 25.0.
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(tbLight.Value * 1.0f / FloatToIntScale);
-                if (status != LX_CAMERA_STATUS.LX_CAMERA_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
                     // On failure, the bar and numLight are reset from the camera's current
                     // brightness. This assignment fires ValueChanged again and writes that value
@@ -681,7 +681,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (feature != null)
             {
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(comboBox.SelectedIndex);
-                if (status != LX_CAMERA_STATUS.LX_CAMERA_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, status.ToString()), LogLevel.Error);
                     Common.UpdateControlValue(comboBox);
@@ -723,7 +723,7 @@ namespace Zennenex.LX.Plugin.Settings
             Common.UpdateControlValue(cmbLaserMode);
             Common.UpdateFloatControlValue(numExp);
             LXFeature laserlight;
-            if (_hCam.GetFeatureInfo("LightBrightness", out laserlight) == LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.GetFeatureInfo("LightBrightness", out laserlight) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // When the value changes, this fires TbLight_ValueChanged, which also updates
                 // numLight and writes the brightness.
@@ -859,7 +859,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
             
-            if(_hCam.SetCommand("ResetCmosCmd",0) != LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if(_hCam.SetCommand("ResetCmosCmd",0) != LX_CAMERA_STATUS.SUCCESS)
             {
                 MessageBox.Show("相机重置失败！");
             }
@@ -873,7 +873,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            if (_hCam.SetCommand("ReCalcFpgaIdelay", 80) != LX_CAMERA_STATUS.LX_CAMERA_OK)
+            if (_hCam.SetCommand("ReCalcFpgaIdelay", 80) != LX_CAMERA_STATUS.SUCCESS)
             {
                 MessageBox.Show("延时重置失败！");
             }

@@ -3,10 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
-using LxCamera;
-using LxCamera.Type;
 using Zennenex.LX.View.Utility;
-using Zennenex.LX.View.Common;
 using Zennenex.LX.Plugin.Settings.Trigger;
 using Zennenex.LX.Core;
 

@@ -50,7 +50,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (lxFeat != null)
             {
                 var ret = lxFeat.Parameter.SetParameterValue(num.Value);
-                if (ret != LX_CAMERA_STATUS.LX_STATUS_SUCCESSFUL)
+                if (ret != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), lxFeat.DisplayName, ret.ToString()), LogLevel.Error);
                 }
@@ -69,7 +69,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (lxFeat != null)
             {
                 var ret = lxFeat.Parameter.SetParameterValue(cmb.SelectedIndex);
-                if (ret != LX_CAMERA_STATUS.LX_STATUS_SUCCESSFUL)
+                if (ret != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), lxFeat.DisplayName, ret.ToString()), LogLevel.Error);
                 }
@@ -88,7 +88,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (lxFeat != null)
             {
                 var ret = lxFeat.Parameter.SetParameterValue(num.Value);
-                if (ret != LX_CAMERA_STATUS.LX_STATUS_SUCCESSFUL)
+                if (ret != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), lxFeat.DisplayName, ret.ToString()), LogLevel.Error);
                     Common.UpdateFloatControlValue(num);
@@ -129,11 +129,11 @@ namespace Zennenex.LX.Plugin.Settings
             if (lxFeat != null)
             {
                 var ret = lxFeat.Parameter.SetParameterValue(num.Value);
-                if (ret != LX_CAMERA_STATUS.LX_STATUS_SUCCESSFUL)
+                if (ret != LX_CAMERA_STATUS.SUCCESS)
                 {
                     // Only an invalid parameter shows a message and rolls back. Other failures
                     // just reload the control from the camera.
-                    if (ret == LX_CAMERA_STATUS.LX_STATUS_INVALID_PARAMETER)
+                    if (ret == LX_CAMERA_STATUS.INVALID_PARAMETER)
                     {
                         MessageBox.Show("INVALID PARAMETER!");
                         // Setting Value raises ValueChanged again, so the restored value goes back
@@ -161,7 +161,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // The list position is sent as the value, so the item order must match the values
                 // the feature expects.
                 var ret = lxFeat.Parameter.SetParameterValue(cmb.SelectedIndex);
-                if (ret != LX_CAMERA_STATUS.LX_STATUS_SUCCESSFUL)
+                if (ret != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), lxFeat.DisplayName, ret.ToString()), LogLevel.Error);
                     Common.UpdateControlValue(cmb);

@@ -33,7 +33,7 @@ namespace Zennenex.LX.Plugin.Settings
             _carrier = carrier;
             if (carrier != null)
             {
-                if (carrier.CarrierType == LXCarrierType.LXCamera) // LXCamera
+                if (carrier.CarrierType == LXCarrierType.LXCameraCarrier) // LXCamera
                 {
                     // An LXCamera carrier is assumed to implement ICamera; if it did not, the
                     // as-cast would yield null and .Cam would throw.
@@ -135,10 +135,10 @@ namespace Zennenex.LX.Plugin.Settings
                 LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.Error);
                 return;
             }
-            ImageData imageData = data.GetData(LX_CAMERA_DATA_TYPE.SOURCE);
+            ImageData imageData = data.GetData(LX_CAMERA_DATA_TYPE.Profile);
             if (imageData == null)
             {
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty") , LX_CAMERA_DATA_TYPE.SOURCE), LogLevel.Error);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty") , LX_CAMERA_DATA_TYPE.Profile), LogLevel.Error);
                 return;
             }
             // Other code that locks the same ImageData waits until both passes are done.
@@ -230,10 +230,10 @@ namespace Zennenex.LX.Plugin.Settings
                 LogManager.Instance.Log(CommonResource.Resource.GetString("CurrentDataIsEmpty"), LogLevel.Error);
                 return;
             }
-            ImageData imageData = data.GetData(LX_CAMERA_DATA_TYPE.SOURCE);
+            ImageData imageData = data.GetData(LX_CAMERA_DATA_TYPE.Profile);
             if (imageData == null)
             {
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.SOURCE), LogLevel.Error);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.Profile), LogLevel.Error);
                 return;
             }
             lock (imageData)
@@ -242,7 +242,7 @@ namespace Zennenex.LX.Plugin.Settings
                 _hCam.CalibInstance.EnableCorrection = true;
                 if (_hCam.CalibInstance.DoAngleCorrection(imageData.ImageSourceData, out double angle, out double offset))
                 {
-                    LogManager.Instance.Log($"AngleY : {angle.ToString("F6")}, OffsetY : {offset.ToString("F6")}", LogLevel.Info);
+                    LogManager.Instance.Log($"AngleY : {angle.ToString("F6")}, OffsetY : {offset.ToString("F6")}", LogLevel.Information);
                 }
                 else
                 {
@@ -251,7 +251,7 @@ namespace Zennenex.LX.Plugin.Settings
 
                 if (_hCam.CalibInstance.DoAngleCorrection(imageData.ImageSourceData, out double angleX, out double offsetX))
                 {
-                    LogManager.Instance.Log($"AngleX : {angleX.ToString("F6")}, OffsetX : {offsetX.ToString("F6")}", LogLevel.Info);
+                    LogManager.Instance.Log($"AngleX : {angleX.ToString("F6")}, OffsetX : {offsetX.ToString("F6")}", LogLevel.Information);
                 }
                 else
                 {

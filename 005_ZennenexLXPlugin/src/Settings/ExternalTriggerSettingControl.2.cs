@@ -25,10 +25,10 @@ namespace Zennenex.LX.Plugin.Settings
         private const string MemoryAddress = "MemoryAddress";
         private const string MemoryValueHex = "MemoryValueHex";
         /// <summary>
-        /// Upper bound for numTimes. InitFeature takes it from the camera value at load, and
+        /// Upper bound for numTimes, none until InitFeature takes it from the camera value at load;
         /// numTimes_ValueChanged clamps to it.
         /// </summary>
-        private decimal timesValue = 0; 
+        private decimal timesValue = decimal.MaxValue;
         public ExternalTriggerSettingControl(LXCamera hCam)
         {
             InitializeComponent();
@@ -51,11 +51,11 @@ namespace Zennenex.LX.Plugin.Settings
                 ulong value = 0;
                 // Each read returns the word at the address written just before it, so the set/get
                 // pairs must stay in this order.
-                ZENNENEX.LX.Common.SetFeatureValue(hCam, MemoryAddress, 0);
-                ZENNENEX.LX.Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
+                Common.SetIntFeatureValue(hCam, MemoryAddress, 0);
+                Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
                 string strSensor = string.Format("{0:X4}_", value);
-                ZENNENEX.LX.Common.SetFeatureValue(hCam, MemoryAddress, 4);
-                ZENNENEX.LX.Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
+                Common.SetIntFeatureValue(hCam, MemoryAddress, 4);
+                Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
                 ulong high8bits = ((value >> 24) & 0xFF);
                 // The top byte gets its own '_' field only when it is nonzero. The low 24 bits may
                 // print up to six hex digits.
@@ -193,7 +193,7 @@ namespace Zennenex.LX.Plugin.Settings
         {
             //获取当前工作模式
             LXFeature featureCameraFeatrue;
-            if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
             {
                 return;
             }
@@ -201,14 +201,14 @@ namespace Zennenex.LX.Plugin.Settings
             {   //当前是Profile工作模式
                 double LimitMaxCycleHeight = 0;
                 LXFeature Heightfeature;
-                if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED == _hCam.GetFeatureInfo("Height", out Heightfeature))
+                if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("Height", out Heightfeature))
                 {
                     double dPeriod = (Convert.ToInt32(Heightfeature.Parameter.Value) + 45) * 3.5;
                     LimitMaxCycleHeight = Math.Round((1000 / dPeriod) * 1000, 2);
                 }
                 double LimitMaxCycleExposure = 0;
                 LXFeature ExposureTimefeature;
-                if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED == _hCam.GetFeatureInfo("ExposureTime1", out ExposureTimefeature))
+                if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("ExposureTime1", out ExposureTimefeature))
                 {
                     double ExposureTime = Convert.ToDouble(ExposureTimefeature.Parameter.Value);
                     if (ExposureTime != 0)

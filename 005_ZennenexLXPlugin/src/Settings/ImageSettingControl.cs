@@ -7,7 +7,6 @@ using MetroFramework.Controls;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Properties;
 using Zennenex.LX.Plugin.Settings.Image;
-using Zennenex.LX.View.Controls;
 using Utility = Zennenex.LX.View.Utility;
 
 namespace Zennenex.LX.Plugin.Settings
@@ -26,7 +25,7 @@ namespace Zennenex.LX.Plugin.Settings
         private string path = string.Concat(Application.StartupPath, "\\GammaData.txt");
 
         /// <summary>
-        /// Wires the panel to the camera only for an analog carrier. With any other or a null
+        /// Wires the panel to the camera only for a camera carrier. With any other or a null
         /// carrier, the camera panels stay disabled and only file loading is available.
         /// </summary>
         public ImageSettingControl(CarrierBase carrier)
@@ -41,7 +40,7 @@ namespace Zennenex.LX.Plugin.Settings
             bool b = false;
             if (carrier != null)
             {
-                b = carrier.CarrierType == LXCarrierType.Analog;
+                b = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
                 if (b)
                 {
                     _hCam = (carrier as ICamera).Cam;
@@ -50,7 +49,7 @@ namespace Zennenex.LX.Plugin.Settings
                 }
             }
 
-            // The camera panels work only for an analog carrier. The load buttons are enabled in
+            // The camera panels work only for a camera carrier. The load buttons are enabled in
             // exactly the opposite case.
             pnlImage.Enabled = b;
             pnlPeaks.Enabled = b;
@@ -125,22 +124,22 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 Invoke(new EventHandler((d, f) =>
                 {
-                    // A snap locks the image and peak panels. live_stop, connect and restart
-                    // unlock them again.
-                    if (e.EventType == LX_CAMERA_EVENT.snap)
+                    // A lost connection locks the image and peak panels. Reconnection and
+                    // changed parameters unlock them again.
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                     {
                         pnlImage.Enabled = false;
                         pnlPeaks.Enabled = false;
                         pnlImageStyle.Enabled = true;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.live_stop)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                     {
                         pnlFiles.Enabled = true;
                         pnlImage.Enabled = true;
                         pnlPeaks.Enabled = true;
                         pnlImageStyle.Enabled = true;
                     }
-                    if (e.EventType == LX_CAMERA_EVENT.connect || e.EventType == LX_CAMERA_EVENT.restart)
+                    if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                     {
                         pnlFiles.Enabled = true;
                         pnlImage.Enabled = true;
@@ -151,20 +150,20 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                if (e.EventType == LX_CAMERA_EVENT.snap)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST)
                 {
                     pnlImage.Enabled = false;
                     pnlPeaks.Enabled = false;
                     pnlImageStyle.Enabled = true;
                 }
-                if (e.EventType == LX_CAMERA_EVENT.live_stop)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED)
                 {
                     pnlFiles.Enabled = true;
                     pnlImage.Enabled = true;
                     pnlPeaks.Enabled = true;
                     pnlImageStyle.Enabled = true;
                 }
-                if (e.EventType == LX_CAMERA_EVENT.connect || e.EventType == LX_CAMERA_EVENT.restart)
+                if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_RECONNECTED || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_PARAMETER_CHANGED)
                 {
                     pnlFiles.Enabled = true;
                     pnlImage.Enabled = true;
@@ -245,7 +244,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // enumeration. On failure the control is reloaded from the camera.
                 var retVal = feature.Parameter.SetParameterValue(cmbFpgaPeakCogEnable.SelectedIndex);
 
-                if (retVal != LX_CAMERA_STATUS.success)
+                if (retVal != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Utility.Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, retVal.ToString()), LogLevel.Error);
                     Utility.Common.UpdateControlValue(cmbFpgaPeakCogEnable);
@@ -267,7 +266,7 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 var retVal = feature.Parameter.SetParameterValue(cmbTestImage.SelectedIndex);
 
-                if (retVal != LX_CAMERA_STATUS.success)
+                if (retVal != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(Utility.Common.Resource.GetString("SetFeatureValueFailed"), feature.DisplayName, retVal.ToString()), LogLevel.Error);
                     Utility.Common.UpdateControlValue(cmbTestImage);
@@ -329,7 +328,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // it always shows the camera's actual value.
                 var retVal = feature.Parameter.SetParameterValue(cmbPixelFormat.SelectedIndex);
 
-                if (retVal != LX_CAMERA_STATUS.success)
+                if (retVal != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, retVal.ToString()), LogLevel.Error);
                 }
@@ -350,7 +349,7 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 var retVal = feature.Parameter.SetParameterValue(cmbDataType.SelectedIndex);
 
-                if (retVal != LX_CAMERA_STATUS.success)
+                if (retVal != LX_CAMERA_STATUS.SUCCESS)
                 {
                     LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), feature.DisplayName, retVal.ToString()), LogLevel.Error);
                 }
@@ -383,7 +382,7 @@ namespace Zennenex.LX.Plugin.Settings
             if (_hCam == null) return;
 
             LXFeature feature;
-            if (_hCam.GetFeatureInfo("PixelFormat", out feature) == LX_CAMERA_STATUS.success)
+            if (_hCam.GetFeatureInfo("PixelFormat", out feature) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // Setting SelectedIndex raises CmbPixelFormat_SelectedIndexChanged, which writes
                 // the same index back to the camera.
@@ -421,7 +420,7 @@ namespace Zennenex.LX.Plugin.Settings
 
             // Profile data uses TIFF and the other types use BMP. LoadImageData rejects the
             // mismatched extension.
-            if (dataType == LX_CAMERA_DATA_TYPE.profile)
+            if (dataType == LX_CAMERA_DATA_TYPE.Profile)
             {
                 saveFileDialog.Filter = "TIFF|*.tiff";
             }
@@ -466,7 +465,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog();
 
-            if (dataType == LX_CAMERA_DATA_TYPE.profile)
+            if (dataType == LX_CAMERA_DATA_TYPE.Profile)
             {
                 openFileDialog.Filter = "TIFF|*.tiff";
             }
@@ -480,49 +479,49 @@ namespace Zennenex.LX.Plugin.Settings
 
                 // GetExtension is compared exactly, so only lowercase ".tiff" and ".bmp" are
                 // caught by these checks.
-                if (Path.GetExtension(openFileDialog.FileName) == ".tiff" && dataType == LX_CAMERA_DATA_TYPE.image)
+                if (Path.GetExtension(openFileDialog.FileName) == ".tiff" && dataType == LX_CAMERA_DATA_TYPE.Image)
                 {
                     MessageBox.Show(openFileDialog.FileName + ";" + dataType.ToString() + ":格式有误!");
                     return;
                 }
-                if (Path.GetExtension(openFileDialog.FileName) == ".bmp" && dataType == LX_CAMERA_DATA_TYPE.profile)
+                if (Path.GetExtension(openFileDialog.FileName) == ".bmp" && dataType == LX_CAMERA_DATA_TYPE.Profile)
                 {
                     MessageBox.Show(openFileDialog.FileName + ";" + dataType.ToString() + ":格式有误!");
                     return;
                 }
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("LoadFile"), dataType.ToString(), openFileDialog.FileName), LogLevel.Info);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("LoadFile"), dataType.ToString(), openFileDialog.FileName), LogLevel.Information);
                 (carrier as AnalogDataCarrier).LoadImage(dataType, openFileDialog.FileName);
             }
         }
 
         private void btnSaveImage_Click(object sender, EventArgs e)
         {
-            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.image, true);
+            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.Image, true);
         }
 
         private void btnSaveProfile_Click(object sender, EventArgs e)
         {
-            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.profile);
+            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.Profile);
         }
 
         private void btnSaveIntensity_Click(object sender, EventArgs e)
         {
-            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.intensity);
+            SaveImageData(_carrier, LX_CAMERA_DATA_TYPE.Intensity);
         }
 
         private void btnLoadImage_Click(object sender, EventArgs e)
         {
-            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.image);
+            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.Image);
         }
 
         private void btnLoadProfile_Click(object sender, EventArgs e)
         {
-            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.profile);
+            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.Profile);
         }
 
         private void btnLoadIntensity_Click(object sender, EventArgs e)
         {
-            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.intensity);
+            LoadImageData(_carrier, LX_CAMERA_DATA_TYPE.Intensity);
         }
 
         private void cmbPeakMode_SelectedIndexChanged(object sender, EventArgs e)
@@ -734,12 +733,12 @@ namespace Zennenex.LX.Plugin.Settings
         private void btnSetGammaParam_Click(object sender, EventArgs e)
         {//按照 x^coefficen * 1023 设置gamma滤波区间内的值
             int[] iCoef = new int[1024];
+            coefficen = Convert.ToDouble(numUDsetCofficent.Value);
             for (int i = 0; i < 1024; i++)
             {
                 // 0.0009765625 is 1/1024, so this is (i/1024)^coefficen scaled to 1023. With
                 // coefficen 2, i = 512 gives 0.25 * 1023 = 255.75, which Convert.ToInt32 rounds to
-                // 256. coefficen changes only through the spinner handler after construction.
-                // Until then it is 0, and Pow(x, 0) = 1 makes every entry 1023.
+                // 256.
                 double d = Math.Pow(i * 0.0009765625, coefficen) * 1023;
                 iCoef[i] = Convert.ToInt32(d);
                 int iAddressValue = i << 16 | iCoef[i];
@@ -748,7 +747,7 @@ namespace Zennenex.LX.Plugin.Settings
                     LogManager.Instance.Log(string.Format("Gamma滤波设置{0}位置的值{1}失败！",i,iCoef[i]), LogLevel.Error);
                 }
             }
-            LogManager.Instance.Log(string.Format("Gamma滤波系数设置成功！"), LogLevel.Info); 
+            LogManager.Instance.Log(string.Format("Gamma滤波系数设置成功！"), LogLevel.Information); 
 
         }
 
@@ -768,7 +767,7 @@ namespace Zennenex.LX.Plugin.Settings
 
             ImageDataSet imgDataSet;
             // Stops at a failed snap, leaving both thresholds unchanged.
-            if (_hCam.SnapImage(out imgDataSet) != LX_CAMERA_STATUS.success)
+            if (_hCam.SnapImage(out imgDataSet) != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log("采集图像失败！", LogLevel.Error);
                 return;
@@ -778,7 +777,7 @@ namespace Zennenex.LX.Plugin.Settings
 
             if (imgData == null)
             {
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.image), LogLevel.Error);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.Image), LogLevel.Error);
                 return;
             }
             

@@ -47,11 +47,11 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 isHighFsatProfile = IsHighSpeedDevice(hCam);
                 ulong value = 0;
-                ZENNENEX.LX.Common.SetFeatureValue(hCam, MemoryAddress, 0);
-                ZENNENEX.LX.Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
+                Common.SetIntFeatureValue(hCam, MemoryAddress, 0);
+                Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
                 string strSensor = string.Format("{0:X4}_", value);
-                ZENNENEX.LX.Common.SetFeatureValue(hCam, MemoryAddress, 4);
-                ZENNENEX.LX.Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
+                Common.SetIntFeatureValue(hCam, MemoryAddress, 4);
+                Common.GetIntFeatureValue(hCam, MemoryValueHex, ref value);
                 ulong high8bits = ((value >> 24) & 0xFF);
                 if (high8bits != 0)
                 {
@@ -79,7 +79,7 @@ namespace Zennenex.LX.Plugin.Settings
             ulong sensorType = 0;
             if (!Common.GetIntFeatureValue(hcam, "LaserType", ref sensorType))
             {
-                LogManager.Instance.Log("获取激光型号失败！", LogLevel.LL_ERROR);
+                LogManager.Instance.Log("获取激光型号失败！", LogLevel.Error);
             }
             if (Enum.IsDefined(typeof(LXLaserType), (int)sensorType))
             {
@@ -87,7 +87,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log("value 不在枚举定义范围内", LogLevel.LL_ERROR);
+                LogManager.Instance.Log("value 不在枚举定义范围内", LogLevel.Error);
                 return false;
             }
         }
@@ -164,7 +164,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
             LXFeature featureInfo;
-            if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED != _hCam.GetFeatureInfo("CameraMode", out featureInfo))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("CameraMode", out featureInfo))
             {
                 return;
             }
@@ -187,7 +187,7 @@ namespace Zennenex.LX.Plugin.Settings
         {
             //获取当前工作模式
             LXFeature featureCameraFeatrue;
-            if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
             {
                 return;
             }
@@ -197,7 +197,7 @@ namespace Zennenex.LX.Plugin.Settings
                 {
                     double LimitMaxCycleHeight = 0;
                     LXFeature Heightfeature;
-                    if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED == _hCam.GetFeatureInfo("Height", out Heightfeature))
+                    if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("Height", out Heightfeature))
                     {
                         // Example: Height 1000 gives (1000*1.133/2 + 15)/1000 = 0.5815, and
                         // 1000/0.5815 = 1719.69, floored to 1719. A failed Height read leaves the
@@ -226,7 +226,7 @@ namespace Zennenex.LX.Plugin.Settings
                 {
                     double LimitMaxCycleHeight = 0;
                     LXFeature Heightfeature;
-                    if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED == _hCam.GetFeatureInfo("Height", out Heightfeature))
+                    if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("Height", out Heightfeature))
                     {
                         // Example: Height 1000 gives 3657.5 and a limit of 273.41. ExposureTime1
                         // 100 gives 1e6/100 = 10000. The lower value, 273.41, is used. For fast
@@ -238,7 +238,7 @@ namespace Zennenex.LX.Plugin.Settings
                     }
                     double LimitMaxCycleExposure = 0;
                     LXFeature ExposureTimefeature;
-                    if (LX_CAMERA_STATUS.LX_STATUS_SUCCEED == _hCam.GetFeatureInfo("ExposureTime1", out ExposureTimefeature))
+                    if (LX_CAMERA_STATUS.SUCCESS == _hCam.GetFeatureInfo("ExposureTime1", out ExposureTimefeature))
                     {
                         double ExposureTime = Convert.ToDouble(ExposureTimefeature.Parameter.Value);
                         if (ExposureTime != 0)

@@ -31,7 +31,7 @@ namespace Zennenex.LX.Plugin.Settings
             bool enable = false;
             if (carrier != null)
             {
-                enable = carrier.CarrierType == LXCarrierType.LXCamera;
+                enable = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
                 if (enable)
                 {
                     _hCam = (carrier as ICamera).Cam;
@@ -61,7 +61,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            if (_hCam.GetFeatureInfo("LaserOn", out LXFeature laserPower) == LX_CAMERA_STATUS.LX_OK)
+            if (_hCam.GetFeatureInfo("LaserOn", out LXFeature laserPower) == LX_CAMERA_STATUS.SUCCESS)
             {
                 this.chkLaserPower.Tag = laserPower;
                 // The Tag is set first, and the CheckedChanged handler is already hooked in
@@ -71,11 +71,11 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Warn);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Warning);
             }
 
             //激光灯
-            if (_hCam.GetFeatureInfo("LightBrightness", out LXFeature laserLight) == LX_CAMERA_STATUS.LX_OK)
+            if (_hCam.GetFeatureInfo("LightBrightness", out LXFeature laserLight) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // Set the range before Value so the device value lands inside the new bounds.
                 this.tbLight.Minimum = System.Convert.ToInt32(laserLight.Parameter.FloatMin * FloatToIntScale);
@@ -84,12 +84,12 @@ namespace Zennenex.LX.Plugin.Settings
                 this.tbLight.Tag = laserLight;
                 // The label shows the raw value divided by 100 with one decimal. For example, 50
                 // is shown as "0.5".
-                float persent = (float)laserLight.Parameter.Value / 100;
+                float persent = System.Convert.ToSingle(laserLight.Parameter.Value) / 100;
                 this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), System.Convert.ToSingle(persent).ToString("F1"));
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLightBrightness"), LogLevel.Warn);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLightBrightness"), LogLevel.Warning);
             }
 
             Common.InitControl(_hCam, "LightMode", cmbLaserMode, true);
@@ -110,9 +110,9 @@ namespace Zennenex.LX.Plugin.Settings
                 // The selected index itself is sent as the mode value, and it is -1 when nothing
                 // is selected.
                 var result = laserLight.Parameter.SetParameterValue(cmb.SelectedIndex);
-                if (result != LX_CAMERA_STATUS.LX_OK)
+                if (result != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), laserLight.DisplayName, result.ToString()), LogLevel.Warn);
+                    LogManager.Instance.Log(string.Format(Common.Resource.GetString("SetFeatureValueFailed"), laserLight.DisplayName, result.ToString()), LogLevel.Warning);
                     // After a failed write, reload the combo from the device so it does not show a
                     // mode the device rejected.
                     Common.UpdateControlValue(cmb);
@@ -121,7 +121,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), cmb.Name), LogLevel.Warn);
+                LogManager.Instance.Log(string.Format(Common.Resource.GetString("BindedAnEmptyFeature"), cmb.Name), LogLevel.Warning);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Zennenex.LX.Plugin.Settings
 
             Common.UpdateControlValue(this.chkLaserPower);
             Common.UpdateControlValue(cmbLaserMode);
-            if (_hCam.GetFeatureInfo("LightBrightness", out LXFeature laserLight) == LX_CAMERA_STATUS.LX_OK)
+            if (_hCam.GetFeatureInfo("LightBrightness", out LXFeature laserLight) == LX_CAMERA_STATUS.SUCCESS)
             {
                 this.tbLight.Value = (int)(System.Convert.ToSingle(laserLight.Parameter.Value) * FloatToIntScale);
             }
@@ -153,9 +153,7 @@ namespace Zennenex.LX.Plugin.Settings
 
         private void UpdateBrightnessInfo(LXFeature laserLight)
         {
-            // Value must hold a boxed float, because an unboxing cast to float fails for any other
-            // type.
-            float persent = (float)laserLight.Parameter.Value / 100;
+            float persent = System.Convert.ToSingle(laserLight.Parameter.Value) / 100;
             this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), System.Convert.ToSingle(persent).ToString("F1"));
         }
 
@@ -165,15 +163,15 @@ namespace Zennenex.LX.Plugin.Settings
             if (laserPower != null)
             {
                 var result = laserPower.Parameter.SetParameterValue(this.chkLaserPower.Checked);
-                if (result != LX_CAMERA_STATUS.LX_OK)
+                if (result != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), laserPower.DisplayName, result.ToString()), LogLevel.Warn);
+                    LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("SetFeatureValue"), laserPower.DisplayName, result.ToString()), LogLevel.Warning);
                     return;
                 }
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Warn);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLaserOn"), LogLevel.Warning);
             }
         }
 
@@ -182,7 +180,7 @@ namespace Zennenex.LX.Plugin.Settings
             LXFeature laserLight = this.tbLight.Tag as LXFeature;
             if (laserLight != null)
             {
-                if (laserLight.Parameter.SetParameterValue(this.tbLight.Value * 1f / FloatToIntScale) == LX_CAMERA_STATUS.LX_OK)
+                if (laserLight.Parameter.SetParameterValue(this.tbLight.Value * 1f / FloatToIntScale) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     UpdateBrightnessInfo(laserLight);
                 }
@@ -196,7 +194,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLightBrightness"), LogLevel.Warn);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("CantFindLightBrightness"), LogLevel.Warning);
             }
         }
 

@@ -9,13 +9,8 @@ namespace Zennenex.LX.Plugin.Settings
 {
     public partial class PropertyPages : MetroUserControl, IPlugin
     {
-        public Action<string> actionLanguageChan;
-        private CarrierBase _carrier = null;
-        private MetroUserControl triggerSet;
-        private MetroUserControl systemSet;
         private MetroUserControl cameraHSet;
         private MetroUserControl cameraLSet;
-        private bool _isCustomerManage= true;
         public bool IsCustomerManage
         {
             set
@@ -44,14 +39,6 @@ namespace Zennenex.LX.Plugin.Settings
                 return _isCustomerManage;
             }
         }
-        private List<MetroButton> _ctrlLst = new List<MetroButton>();
-        private List<MetroUserControl> _settingCtrList = new List<MetroUserControl>();
-        public PropertyPages()
-        {
-            InitializeComponent();
-            ButtonHeight = 36;         
-            _carrier = null;
-        }
         private void InitSettingControl()
         {
             _curIndex = 0;
@@ -71,7 +58,7 @@ namespace Zennenex.LX.Plugin.Settings
 
             // Sections created here are not kept in fields, so IsCustomerManage does not reach
             // them and no language handler is attached.
-            if (_carrier.CarrierType == LXCarrierType.PeelCam)
+            if (_carrier == null || _carrier.CarrierType == LXCarrierType.Analog)
             {
                 AddPropertyControl(CommonResource.Resource.GetString("Camera"), new CameraSettingControlLS(_carrier));
                 AddPropertyControl(CommonResource.Resource.GetString("Trigger"), new TriggerSettingControl(_carrier));
@@ -82,20 +69,20 @@ namespace Zennenex.LX.Plugin.Settings
             }
             else
             {
-                // Every carrier other than PeelCam is treated as a CameraDataCarrier here.
+                // Every other carrier is a camera carrier, a CameraDataCarrier.
                 LXCamera cam = (_carrier as CameraDataCarrier).Cam;
 
                 ulong laserType = 0;
                 // A failed read is only logged; the page build still goes on.
-                if (!Common.GetIntFeatureValue(cam, LXCameraProperty.LaserType, out laserType))
+                if (!Common.GetIntFeatureValue(cam, "LaserType", ref laserType))
                 {
-                    LogManager.Instance.Log(string.Format("Get Param '{0}'({1}) {2}!", "LaserType", LXCameraProperty.LaserType, "Failed"), LogLevel.Error);
+                    LogManager.Instance.Log(string.Format("Get Param '{0}'({1}) {2}!", "LaserType", "LaserType", "Failed"), LogLevel.Error);
                 }
 
                 string laserTypeName = string.Empty;
                 if (Enum.IsDefined(typeof(LXLaserType), (int)laserType))
                 {
-                    laserTypeName = Enum.GetName(typeof(LXLaserType), laserType);
+                    laserTypeName = Enum.GetName(typeof(LXLaserType), (int)laserType);
                 }
                 else
                 {
@@ -124,128 +111,6 @@ namespace Zennenex.LX.Plugin.Settings
                 AddPropertyControl(CommonResource.Resource.GetString("System"), systemSet);
             }
             ReloadControl();
-        }
-
-        private void LanguageChange(string language)
-        {
-            if (actionLanguageChan!=null)
-            {
-                actionLanguageChan(language);
-            }
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            ReloadControl();
-        }
-        private void AddPropertyControl(string title, MetroUserControl ctr)
-        {
-            var btn = new MetroButton() { Text = title };
-            btn.Click += Btn_Click;
-            _ctrlLst.Add(btn);
-            // Button and section share an index in their two lists, which Btn_Click relies on.
-            _settingCtrList.Add(ctr);
-            Controls.Add(btn);
-        }
-
-        private void Btn_Click(object sender, EventArgs e)
-        {
-            // A sender that is not one of the section buttons gives -1 and is ignored.
-            var index = _ctrlLst.IndexOf(sender as MetroButton);
-            if (index >= 0)
-            {
-                _curIndex = index;
-                ReloadControl();
-            }
-        }
-        private int _curIndex = 0;
-        private MetroUserControl _curControl = null;
-        public int ButtonHeight { get; set; }
-        private void ReloadControl()
-        {
-            // Only one section is hosted at a time, so the previous one is taken off before the
-            // loop adds the current one.
-            if (_curControl!=null)
-            {
-                Controls.Remove(_curControl);
-            }
-            // The buttons stack from the top, and the open section sits directly under its own
-            // button. With index 1 open, button 0 is at 0, button 1 at 36, the section at 72 and
-            // button 2 at 393.
-            int locationY = 0;
-            for (int i = 0; i < _ctrlLst.Count; i++)
-            {
-                Control c = _ctrlLst[i];
-                c.Location = new System.Drawing.Point(0, locationY);
-                c.Width = Width;
-                c.Height = ButtonHeight;
-                locationY += ButtonHeight;
-
-                if (i == _curIndex)
-                {
-                    _curControl = _settingCtrList[i];
-                    _curControl.Location = new System.Drawing.Point(0, locationY);
-                    _curControl.Width = this.Width;
-                    // The open section takes whatever height the buttons leave, e.g. 537 - 36 * 6
-                    // = 321 at the designer size with six sections.
-                    _curControl.Height = Height - ButtonHeight * _ctrlLst.Count;
-                    locationY += _curControl.Height;
-
-                    Controls.Add(_curControl);
-                }
-            }
-         }
-
-        private void PropertyPages_SizeChanged(object sender, EventArgs e)
-        {
-            // SizeChanged already fires while InitializeComponent sets Size, before the handle
-            // exists, so layout waits until then.
-            if (IsHandleCreated)
-            {
-                ReloadControl();
-            }
-        }
-        public string Key
-        {
-            get { return "PropertyViewer"; }
-        }
-        public IData CurData { private get; set; }
-
-
-        public bool PluginEnabled
-        {
-            get
-            {
-                return Enabled;
-            }
-
-            set
-            {
-                Enabled = value;
-            }
-        }
-        public void DataUpdated()
-        {
-        }
-
-        public void ValidatePlugin(LXCarrierType type)
-        {
-        }
-
-        public void InitConfig()
-        {
-            // Keeps the previous carrier when CurData carries no CarrierBase.
-            if (CurData != null && CurData.Tag is CarrierBase)
-            {
-                _carrier = CurData.Tag as CarrierBase;
-            }
-
-            InitSettingControl();
-        }
-
-        public void Clear()
-        {
         }
     }
 }

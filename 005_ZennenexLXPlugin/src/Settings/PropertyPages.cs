@@ -12,38 +12,8 @@ namespace Zennenex.LX.Plugin.Settings
     /// <summary>
     /// 配置页面自定义控件 左侧
     /// </summary>
-    public class PropertyPages : MetroUserControl, IPlugin
+    public partial class PropertyPages : MetroUserControl, IPlugin
     {
-        /// <summary>
-        /// 是否是客型机台
-        /// </summary>
-        public bool IsCustomerManage
-        {
-            get
-            {
-                return _isCustomerManage;
-            }
-            set
-            {
-                // Only pages that already exist receive the value here; before InitConfig runs,
-                // all three fields are null.
-                _isCustomerManage = value;
-                if (this.triggerSet != null)
-                {
-                    (this.triggerSet as TriggerSettingControl).IsCustomer = this.IsCustomerManage;
-
-                }
-                if (this.systemSet != null)
-                {
-                    (this.systemSet as SystemSettingControl).IsCustomer = this.IsCustomerManage;
-                }
-                if (this.cameraSet != null)
-                {
-                    (this.cameraSet as CameraSettingControl).IsCustomer = this.IsCustomerManage;
-                }
-            }
-        }
-
         public Action<string> actionLanguageChan;
         private bool _isCustomerManage = true;
         private List<MetroButton> _ctrlLst = new List<MetroButton>();
@@ -51,60 +21,12 @@ namespace Zennenex.LX.Plugin.Settings
         private CarrierBase _carrier;
         private MetroUserControl triggerSet;
         private MetroUserControl systemSet;
-        private MetroUserControl cameraSet;
         public PropertyPages()
         {
             InitializeComponent();
             this.ButtonHeight = 36;
             _carrier = null;
         }
-        /// <summary>
-        /// 配置界面 加载
-        /// </summary>
-        private void InitSettingControl()
-        {
-            // Rebuilding always returns the selection to the first page, the camera page.
-            _curIndex = 0;
-            _curControl = null;
-            _ctrlLst.Clear();
-            // Pages from the previous build are told they are being removed before the lists drop
-            // them.
-            foreach (MetroUserControl con in _settingCtrList)
-            {
-                if (con is IPropertyRemoved)
-                {
-                    (con as IPropertyRemoved).OnPropertyRemoved();
-                }
-            }
-            _settingCtrList.Clear();
-            // This removes both the old buttons and the hosted page, so the list rebuild and the
-            // control tree stay in step.
-            this.Controls.Clear();
-
-            this.cameraSet = new CameraSettingControl(_carrier);
-            this.AddPropertyControl(CommonResource.Resource.GetString("Camera"), this.cameraSet);
-
-            this.triggerSet = new TriggerSettingControl(_carrier);
-            this.AddPropertyControl(CommonResource.Resource.GetString("Trigger"), this.triggerSet);
-
-            //添加图像参数设置
-            this.AddPropertyControl(CommonResource.Resource.GetString("ImageSetting"), new ImageSettingControl(_carrier));
-
-            //添加后处理设置
-            this.AddPropertyControl(CommonResource.Resource.GetString("PostProcessing"), new PostProcessControl(_carrier));
-
-            //添加分档参数设置
-            this.AddPropertyControl(CommonResource.Resource.GetString("CalibSetting"), new CalibSettingControl(_carrier));
-
-            this.systemSet = new SystemSettingControl(_carrier);
-            (this.systemSet as SystemSettingControl).languageChange += LanguageChange;
-            this.AddPropertyControl(CommonResource.Resource.GetString("System"), this.systemSet);
-
-
-            //当配置项有增减时，更新此处显示内容
-            this.ReloadControl();
-        }
-
         private void LanguageChange(string language)
         {
             if (actionLanguageChan != null)
@@ -263,52 +185,6 @@ namespace Zennenex.LX.Plugin.Settings
         public void Clear()
         {
         }
-        #endregion
-
-        #region 生成代码
-        /// <summary> 
-        /// 必需的设计器变量。
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// 清理所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #region 组件设计器生成的代码
-
-        /// <summary> 
-        /// 设计器支持所需的方法 - 不要
-        /// 使用代码编辑器修改此方法的内容。
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // PropertyPages
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
-            this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Name = "PropertyPages";
-            this.Size = new System.Drawing.Size(288, 537);
-          
-            this.SizeChanged += new System.EventHandler(this.PropertyPages_SizeChanged);
-            this.ResumeLayout(false);
-
-        }
-
-        #endregion
-
         #endregion
     }
 }

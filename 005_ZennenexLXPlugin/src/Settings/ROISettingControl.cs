@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using LXCamera;
 using MetroFramework;
 using MetroFramework.Controls;
 using Zennenex.LX.Core;
@@ -12,7 +11,7 @@ namespace Zennenex.LX.Plugin.Settings
 {
     public class ROISettingControl : MetroUserControl,IPropertyRemoved
     {
-        private LXCamera.LXCamera _hCam;
+        private LXCamera _hCam;
         ulong _fullWidth = 2048;
         ulong _fullHeight = 1200;
         decimal LastHeightPara;
@@ -30,7 +29,7 @@ namespace Zennenex.LX.Plugin.Settings
         private NumericUpDown numROIIndex;
         private MetroButton btnFullResolution;
 
-        public ROISettingControl(LXCamera.LXCamera hCam)
+        public ROISettingControl(LXCamera hCam)
         {
             InitializeComponent();
 
@@ -113,12 +112,12 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(numControl.Value);
 
-                if (status == LX_CAMERA_STATUS.LX_CAMERA_STATUS_SUCCESS || (int)status == (int)LX_CAMERA_STATUS.LX_CAMERA_STATUS_ERROR_PARAMETER_BOUNDARY_MIN)
+                if (status == LX_CAMERA_STATUS.SUCCESS || (int)status == (int)LX_CAMERA_STATUS.INVALID_PARAMETER)
                 {
                     // A minimum-boundary status for height restores the last height. That
                     // assignment raises ValueChanged again, which relies on LastHeightPara still
                     // holding the previous height.
-                    if (((int)status == (int)LX_CAMERA_STATUS.LX_CAMERA_STATUS_ERROR_PARAMETER_BOUNDARY_MIN) && numControl == numHeight)
+                    if (((int)status == (int)LX_CAMERA_STATUS.INVALID_PARAMETER) && numControl == numHeight)
                     {
                         MessageBox.Show("INVALID  PARAMETER!");
                         numControl.Value = LastHeightPara;

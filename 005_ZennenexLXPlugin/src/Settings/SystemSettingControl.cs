@@ -76,7 +76,7 @@ namespace Zennenex.LX.Plugin.Settings
             bool enabled = false;
             if (carrier != null)
             {
-                enabled = (carrier.CarrierType == LXCarrierType.Camera);
+                enabled = (carrier.CarrierType == LXCarrierType.LXCameraCarrier);
                 if (enabled)
                 {
                     _hCam = (carrier as ICamera).Cam;
@@ -260,8 +260,8 @@ namespace Zennenex.LX.Plugin.Settings
             if (ofd.ShowDialog() == DialogResult.OK)
             {
                 _hCam.LoadParamsFromFile(ofd.FileName);
+                MessageBox.Show("Load form File Successfully!");
             }
-            MessageBox.Show("Load form File Successfully!");
         }
 
         private void btnExportToFile_Click(object sender, EventArgs e)
@@ -277,8 +277,8 @@ namespace Zennenex.LX.Plugin.Settings
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 _hCam.SaveParamsToFile(sfd.FileName);
+                MessageBox.Show("Export to File Successfully!");
             }
-            MessageBox.Show("Export to File Successfully!");
         }
 
         private void btnSetting_Click(object sender, EventArgs e)
@@ -318,8 +318,8 @@ namespace Zennenex.LX.Plugin.Settings
                     for (uint reg = 0; reg <= 125; reg++)
                     {
                         value = 0;
-                        ZENNENEX.LX.Common.SetFeatureValue(_hCam, SensorRegisterAddress, reg);
-                        ZENNENEX.LX.Common.GetIntFeatureValue(_hCam, SensorRegisterValueHex, ref value);
+                        Common.SetIntFeatureValue(_hCam, SensorRegisterAddress, (int)reg);
+                        Common.GetIntFeatureValue(_hCam, SensorRegisterValueHex, ref value);
                         sw.WriteLine("{0:X4}\t{1:X4}", reg, value);
                     }
                     sw.WriteLine();
@@ -343,9 +343,9 @@ namespace Zennenex.LX.Plugin.Settings
             for (uint reg = startReg; reg <= endReg; reg += 4)
             {
                 value = 0;
-                ZENNENEX.LX.Common.SetFeatureValue(_hCam, MemoryAddress, reg);
+                Common.SetIntFeatureValue(_hCam, MemoryAddress, (int)reg);
 
-                ZENNENEX.LX.Common.GetIntFeatureValue(_hCam, MemoryValueHex, ref value);
+                Common.GetIntFeatureValue(_hCam, MemoryValueHex, ref value);
 
                 // The address is padded to 4 hex digits and the value to 8, so 0x1004 holding 0xFF
                 // is written as "1004\t000000FF".
@@ -371,12 +371,14 @@ namespace Zennenex.LX.Plugin.Settings
                     UInt32 val;
                     UInt32.TryParse(item[1], System.Globalization.NumberStyles.HexNumber, null, out val);
 
-                    LogManager.Instance.Log($"{reg:X4}\t{val:X8}", LogLevel.Info);
+                    LogManager.Instance.Log($"{reg:X4}\t{val:X8}", LogLevel.Information);
 
                     // The address has to be set before the value, because writing the value
                     // feature applies it to whichever address was set last.
-                    ZENNENEX.LX.Common.SetFeatureValue(_hCam, MemoryAddress, reg);
-                    ZENNENEX.LX.Common.SetFeatureValue(_hCam, MemoryValueHex, val);
+                    Common.SetIntFeatureValue(_hCam, MemoryAddress, (int)reg);
+                    // The whole 32-bit value goes to the feature; an int would lose values from 0x80000000.
+                    if (_hCam.GetFeatureInfo(MemoryValueHex, out LXFeature feature) == LX_CAMERA_STATUS.SUCCESS)
+                        feature.Parameter.SetParameterValue(val);
                 }
             }
         }
@@ -421,7 +423,7 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             LXFeature feature;
             LX_CAMERA_STATUS ret = _hCam.GetFeatureInfo("FpgaOverTempAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
        
                 if ((bool)feature.Parameter.Value)  //超温报警
@@ -442,7 +444,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             ret = _hCam.GetFeatureInfo("FpgaComsLostFrameAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)     //dropped frame
                 {
@@ -461,7 +463,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             ret = _hCam.GetFeatureInfo("FpgaLostSpeedAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)        //triggered speed off
                 {
@@ -480,7 +482,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             ret = _hCam.GetFeatureInfo("FpgaDdrOverFifoAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)   //FPGA write DDR Over     
                 {
@@ -498,7 +500,7 @@ namespace Zennenex.LX.Plugin.Settings
                 LogManager.Instance.Log("Can't Get FpgaDdrOverFifoAlarm", LogLevel.Error);
             }
             ret = _hCam.GetFeatureInfo("FpgaDdrOverDistAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)  //FPGA read DDR beyond 1024
                 {
@@ -517,7 +519,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             ret = _hCam.GetFeatureInfo("FpgaComsRwAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)   //fpga read&write CMOS error
                 {
@@ -536,7 +538,7 @@ namespace Zennenex.LX.Plugin.Settings
             }
 
             ret = _hCam.GetFeatureInfo("FpgaLaserAlarm", out feature);
-            if (ret == LX_CAMERA_STATUS.LX_OK)
+            if (ret == LX_CAMERA_STATUS.SUCCESS)
             {
                 if ((bool)feature.Parameter.Value)   //laser error//1 : 异常 0 ：正常
                 {

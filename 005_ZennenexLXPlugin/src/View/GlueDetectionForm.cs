@@ -15,6 +15,8 @@ using Zennenex.LX.Plugin.View.GlueDetection.Services;
 
 namespace Zennenex.LX.Plugin.View
 {
+    using Point3D = Zennenex.LX.Plugin.View.GlueDetection.Point3D;
+
     public partial class GlueDetectionForm : MetroFramework.Forms.MetroForm
     {
         private PointCloudData _currentData;
@@ -215,8 +217,8 @@ namespace Zennenex.LX.Plugin.View
             }
             // A fresh token source is made per run so that btnStop cancels only the current one.
             _cts = new CancellationTokenSource();
-            _isRunning = true;
             List<LXPoint> OriginCloudPoints = doubleToLxPoint(CloudPoints);
+            _isRunning = true;
         
             // The calculation runs off the UI thread; every control update from it goes through
             // BeginInvoke, and the batch is converted before the hand-off so later CloudPoints
@@ -271,7 +273,7 @@ namespace Zennenex.LX.Plugin.View
                 return;
             }
             if (left_point_list3D.Length != right_point_list3D.Length
-                && right_point_list3D.Length!=width_list.Length   && width_list.Length != height_list.Length && height_list.Length !=cross_section_area_list.Length)
+                || right_point_list3D.Length!=width_list.Length   || width_list.Length != height_list.Length || height_list.Length !=cross_section_area_list.Length)
             {
                 MessageBox.Show("错误：坐标数组和数值数组长度不一致");
                 return;

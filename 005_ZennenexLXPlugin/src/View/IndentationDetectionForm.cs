@@ -11,7 +11,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using Zennenex.LX.Core.Entities;
+using Zennenex.LX;
 using Zennenex.LX.Plugin.View;
 using Zennenex.LX.Plugin.View.IndentationDetection;
 
@@ -29,8 +29,8 @@ namespace Zennenex.LX.Plugin.View
         private bool _isRunning;
         //点云控件
         private PointCloudPanel _pointCloudPanel;
-        private float x_interval;
-        private float width_feature;
+        private float x_interval = 0.007f;
+        private float width_feature = 2.8f;
         private double[] _cloudPoints;
         public double[] CloudPoints
         {
@@ -473,10 +473,6 @@ namespace Zennenex.LX.Plugin.View
             float[] zhaos = new float[num_points];
             int valid_wave_num = 0;
            
-            // These local constants hide the fields set by the text boxes, so detection here
-            // always uses 0.007 and 2.8.
-            const float x_interval = 0.007f;
-            const float width_feature = 2.8f;
             FeatureDetector detector = new FeatureDetector();
             // A failure is only logged. The arrays are still trimmed to valid_wave_num, which
             // stays 0 if the detector never sets it, giving empty results.

@@ -203,8 +203,8 @@ namespace Zennenex.LX.Plugin.View
         }
 
         /// <summary>
-        /// The columns are chosen once, from numProfiles as read in the constructor: the
-        /// single-profile layout when it is 1, otherwise the multi-profile layout.
+        /// The columns follow numProfiles: the single-profile layout when it is 1, otherwise the
+        /// multi-profile layout.
         /// </summary>
         private void InitializeDataGridView()
         {
@@ -446,10 +446,10 @@ namespace Zennenex.LX.Plugin.View
                     return;
                 }
 
-                if (singleProfileRes.DefectTypeList.Length != singleProfileRes.StartAngleList.Length &&
-                singleProfileRes.StartAngleList.Length != singleProfileRes.EndAngleList.Length &&
-                singleProfileRes.EndAngleList.Length != singleProfileRes.WidthList.Length &&
-                singleProfileRes.WidthList.Length != singleProfileRes.PeakValueList.Length &&
+                if (singleProfileRes.DefectTypeList.Length != singleProfileRes.StartAngleList.Length ||
+                singleProfileRes.StartAngleList.Length != singleProfileRes.EndAngleList.Length ||
+                singleProfileRes.EndAngleList.Length != singleProfileRes.WidthList.Length ||
+                singleProfileRes.WidthList.Length != singleProfileRes.PeakValueList.Length ||
                 singleProfileRes.PeakValueList.Length != singleProfileRes.AreaList.Length)
                 {
                     MessageBox.Show("错误：坐标数组和数值数组长度不一致");
@@ -488,10 +488,10 @@ namespace Zennenex.LX.Plugin.View
                     return;
                 }
 
-                if (multiProfilesRes.DefectTypeList.Length != multiProfilesRes.StartYList.Length &&
-                multiProfilesRes.StartYList.Length != multiProfilesRes.EndYList.Length &&
-                multiProfilesRes.EndYList.Length != multiProfilesRes.CenterAngleList.Length &&
-                multiProfilesRes.CenterAngleList.Length != multiProfilesRes.MaxPeakList.Length &&
+                if (multiProfilesRes.DefectTypeList.Length != multiProfilesRes.StartYList.Length ||
+                multiProfilesRes.StartYList.Length != multiProfilesRes.EndYList.Length ||
+                multiProfilesRes.EndYList.Length != multiProfilesRes.CenterAngleList.Length ||
+                multiProfilesRes.CenterAngleList.Length != multiProfilesRes.MaxPeakList.Length ||
                 multiProfilesRes.MaxPeakList.Length != multiProfilesRes.volumeList.Length)
                 {
                     MessageBox.Show("错误：坐标数组和数值数组长度不一致");
@@ -628,7 +628,7 @@ namespace Zennenex.LX.Plugin.View
                 Font = new Font("Consolas", 8f, FontStyle.Bold),
                 Padding = new Padding(8),
                 Visible = false,
-                BorderStyle = BorderStyle.FixedSingle
+                BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle
             };
             splitContainer1.Panel2.Controls.Add(lblCoord);
         }
@@ -662,10 +662,9 @@ namespace Zennenex.LX.Plugin.View
                 int sum = 0;
                 int[] nums = new int[4];
 
-                List<LXPoint> xbuffer = new List<LXPoint>();
-
                 foreach (double[] item in CirclePoints)
                 {
+                    List<LXPoint> xbuffer = new List<LXPoint>();
 
                     // Each incoming array is read as four blocks of 6144 values. At three values
                     // per point that is 2048 points per block and 8192 per array, the same as the
@@ -820,7 +819,7 @@ namespace Zennenex.LX.Plugin.View
                              $"X范围: {points.Min(p => p.X):F2} ~ {points.Max(p => p.X):F2}\n" +
                              $"Z范围: {points.Min(p => p.Z):F2} ~ {points.Max(p => p.Z):F2}\n\n";
 
-                LogManager.Instance.Log(info, LogLevel.Info);
+                LogManager.Instance.Log(info, LogLevel.Information);
 
                 if (points.Count > 0)
                 {
@@ -1590,7 +1589,7 @@ namespace Zennenex.LX.Plugin.View
             try
             {
                 using (var font = new Font("Arial", 10))
-                using (var brush = Brushes.White)
+                using (var brush = new SolidBrush(Color.White))
                 {
                     string stats = $"点数: {allPoints.Count}";
                     float textY = drawPanel.Height - 25;
@@ -1903,6 +1902,9 @@ namespace Zennenex.LX.Plugin.View
                     txtRadius.Text = circleResult.Radius.ToString("F2");
                     txtCircleDiamater.Text = (circleResult.Radius * 2).ToString("F2");
 
+                    //轮廓检测
+                    CalculateProfileCircleDetect(fea, points, num, sumNum);
+
                     if (numProfiles == 1)
                     {
                         txtDefectNum.Text = singleProfileRes.DefectNum.ToString();
@@ -1915,9 +1917,6 @@ namespace Zennenex.LX.Plugin.View
                     // UpdateInfoText also sets the OK/NG tile, through CheckPointsWithinTolerance.
                     UpdateInfoText();
                     AutoScaleToFitCircle();
-
-                    //轮廓检测
-                    CalculateProfileCircleDetect(fea, points, num, sumNum);
 
                     // BeginInvoke queues the grid refresh. It runs after this delegate returns, so
                     // it sees the defect arrays written by CalculateProfileCircleDetect.
@@ -2048,7 +2047,7 @@ namespace Zennenex.LX.Plugin.View
                 info += $"公差圆半径: 最小 {circleResult.MinToleranceRadius:F3}, 最大 {circleResult.MaxToleranceRadius:F3}\n";
             }
 
-            LogManager.Instance.Log(info, LogLevel.Info);
+            LogManager.Instance.Log(info, LogLevel.Information);
         }
 
         /// <summary>
@@ -2220,7 +2219,7 @@ namespace Zennenex.LX.Plugin.View
             }
             catch (Exception ex)
             {
-                LogManager.Instance.Log($"{ex.Message}", LogLevel.Info);
+                LogManager.Instance.Log($"{ex.Message}", LogLevel.Information);
             }
         }
 
@@ -3220,8 +3219,8 @@ namespace Zennenex.LX.Plugin.View
         }
 
         /// <summary>
-        /// Text that does not parse as an integer leaves numProfiles unchanged. The grid columns
-        /// are still the ones set up in the constructor.
+        /// Text that does not parse as an integer leaves numProfiles unchanged. A new count rebuilds
+        /// the grid for its layout (one profile or several), empty until the next calculation.
         /// </summary>
         private void txtProfileNum_TextChanged(object sender, EventArgs e)
         {
@@ -3229,6 +3228,8 @@ namespace Zennenex.LX.Plugin.View
             if (value != null && value != "" && int.TryParse(value, out int parsed))
             {
                 numProfiles = parsed;
+                dgvData.Columns.Clear();
+                InitializeDataGridView();
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Zennenex.LX;
 using Zennenex.LX.Core;
+using Zennenex.LX.Plugin;
 using Zennenex.LX.UI;
 using Zennenex.LX.View;
 
@@ -35,7 +36,9 @@ namespace LxViewer
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
             LXCamera.AddAppToFirewallException("LxViewer.exe", "LxViewer");
-            CommonResource.GetLanguage();
+            string language = System.Configuration.ConfigurationManager.AppSettings["Language"];
+            CommonResource.GetLanguage(language);
+            Zennenex.LX.View.Utility.Common.GetLanguage(language);
             MultiCameraSearchForm searchForm = new MultiCameraSearchForm();
             // If the search dialog is not confirmed with OK, Main returns and the app exits
             // without starting a message loop.
@@ -56,18 +59,18 @@ namespace LxViewer
             var ex = e.ExceptionObject as Exception;
             if (ex != null)
             {
-                LogManager.Instance.Log(string.Format("{0}\r\n\t\t{1}", ex.Message, ex.StackTrace), LogLevel.ERROR);
+                LogManager.Instance.Log(string.Format("{0}\r\n\t\t{1}", ex.Message, ex.StackTrace), LogLevel.Error);
                 MessageBox.Show(string.Format("{0}\r\n\t\t{1}", ex.Message, ex.StackTrace));
             }
             else
             {
-                LogManager.Instance.Log(e.ExceptionObject.ToString(), LogLevel.ERROR);
+                LogManager.Instance.Log(e.ExceptionObject.ToString(), LogLevel.Error);
             }
         }
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            LogManager.Instance.Log(string.Format("{0}\r\n\t\t{1}", e.Exception.Message, e.Exception.StackTrace), LogLevel.ERROR);
+            LogManager.Instance.Log(string.Format("{0}\r\n\t\t{1}", e.Exception.Message, e.Exception.StackTrace), LogLevel.Error);
             MessageBox.Show(string.Format("{0}\r\n\t\t{1}", e.Exception.Message, e.Exception.StackTrace));
         }
         public static void NetFwAddApps(string name, string executablePath)

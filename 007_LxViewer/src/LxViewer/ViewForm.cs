@@ -15,7 +15,6 @@ using MetroFramework.Interfaces;
 using Zennenex.LX.UI;
 using Zennenex.LX.Plugin.View;
 using Zennenex.LX.UI.Properties;
-using Zennenex.LX.UI.CommonResource;
 using Zennenex.LX.View;
 
 namespace LxViewer
@@ -180,6 +179,7 @@ namespace LxViewer
             // 2 is the intensity. UpdateFresh, tabViewers_SelectedIndexChanged and the
             // Update*Display methods all select by SelectedIndex.
             tabViewers.TabPages.Add(new ProfileTabPage(_profileList));
+            tabViewers.TabPages.Add(new IntensityTabPage(_intensityList));
             tabImageAnalyze.Controls.Add(_analyzeViewer);
             tab3DViewer.Controls.Add(_pcViewer);
             tabThumbnail.Controls.Add(_thumbsViewer);
@@ -194,6 +194,144 @@ namespace LxViewer
             InitControls();
             SetVedioStyle(btnVideoPic, false);
             ChangeLanguage();
+        }
+
+        /// <summary>
+        /// The camera of the active carrier, null for analog data.
+        /// </summary>
+        private LXCamera ActiveCam
+        {
+            get { return (_pluginMananer.Carrier as ICamera)?.Cam; }
+        }
+
+        /// <summary>
+        /// Lists the cameras as "Serial, user name" in carrier order, so a combo index is a carrier
+        /// index, and watches each one for loss. Both callers make the first carrier active, so it
+        /// is selected with the handler detached (no switch prompt).
+        /// </summary>
+        private void InitCamList(List<CarrierBase> carrierLst)
+        {
+            this.cmbMultiCams.SelectedIndexChanged -= cmbMultiCams_SelectedIndexChanged;
+            cmbMultiCams.Items.Clear();
+            foreach (var carrier in carrierLst.OfType<ICamera>())
+            {
+                cmbMultiCams.Items.Add(string.Format("{0}, {1}", carrier.Cam.CameraParam.Serial, carrier.Cam.CameraParam.Userdef_name));
+                carrier.Cam.CameraEventChanged += HCam_CameraEventChanged;
+            }
+            _camIdx = cmbMultiCams.Items.Count > 0 ? 0 : -1;
+            cmbMultiCams.SelectedIndex = _camIdx;
+            this.cmbMultiCams.SelectedIndexChanged += cmbMultiCams_SelectedIndexChanged;
+        }
+
+        /// <summary>
+        /// The camera-only buttons follow the active carrier. A camera is polled every second for
+        /// its frame rate, temperatures and laser state, and its firmware version is logged once;
+        /// analog data stops both timers and clears the status texts.
+        /// </summary>
+        private void InitControls()
+        {
+            bool isCamera = _pluginMananer.Carrier.CarrierType == LXCarrierType.LXCameraCarrier;
+            btnSnapPic.Enabled = isCamera;
+            btnVideoPic.Enabled = isCamera;
+            btnSaveParamPic.Enabled = isCamera;
+            picMultiCamSettings.Enabled = isCamera;
+            SetConnectStyle(btnConnectPic, isCamera);
+            if (_tempTimer == null)
+            {
+                _updateTasks = new Dictionary<string, Func<LXCamera, bool>>()
+                {
+                    { "FPS", UpdateFps }, { "Temperature", UpdateTemperature }, { "LaserState", UpdateLaserState }
+                };
+                _tempTimer = new System.Windows.Forms.Timer(components) { Interval = 1000 };
+                _tempTimer.Tick += _tempTimer_Tick;
+                VerComTimer = new System.Windows.Forms.Timer(components) { Interval = 1000 };
+                VerComTimer.Tick += VerComTimer_Tick;
+            }
+            if (isCamera)
+            {
+                printVer = true;
+                _tempTimer.Start();
+                VerComTimer.Start();
+            }
+            else
+            {
+                chkVideo.Checked = false;
+                _tempTimer.Stop();
+                VerComTimer.Stop();
+                ClearUI();
+            }
+        }
+
+        private void _tempTimer_Tick(object sender, EventArgs e)
+        {
+            var cam = ActiveCam;
+            if (cam == null)
+            {
+                return;
+            }
+            foreach (var task in _updateTasks.Values)
+            {
+                task(cam);
+            }
+        }
+
+        /// <summary>
+        /// Retries every tick until the active camera's firmware version has been logged.
+        /// </summary>
+        private void VerComTimer_Tick(object sender, EventArgs e)
+        {
+            var cam = ActiveCam;
+            string version;
+            if (printVer && cam != null && cam.GetCameraVersion(out version) == LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log(string.Format("{0} {1}: {2}", cam.CameraParam.Serial, CommonResource.Resource.GetString("Version"), version), LogLevel.Information);
+                printVer = false;
+                VerComTimer.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Measurements use the calibration the camera was opened with; analog data has none.
+        /// </summary>
+        private void LoadCalibration(CarrierBase carrier)
+        {
+            var camCarrier = carrier as ICamera;
+            if (camCarrier != null)
+            {
+                LXCalibHelper.Instance.SetCalibIns(camCarrier.Cam.CalibInstance);
+            }
+            else
+            {
+                LXCalibHelper.Instance.EnableCalib = false;
+            }
+        }
+
+        /// <summary>
+        /// The camera's clock as the newest frame was stamped with it (microseconds since the
+        /// camera powered on); empty before the first frame.
+        /// </summary>
+        private string GetFPGARtcTime()
+        {
+            var data = _pluginMananer.Carrier.GetData() as CarrierData;
+            long microseconds;
+            if (data == null || data.DataSet == null || !long.TryParse(data.DataSet.TimeStamp, out microseconds))
+            {
+                return string.Empty;
+            }
+            return "FPGA RTC " + TimeSpan.FromTicks(microseconds * 10).ToString(@"d\.hh\:mm\:ss");
+        }
+
+        /// <summary>
+        /// Polling stops before the cameras close; closing a carrier also stops its video.
+        /// </summary>
+        private void ViewForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            _tempTimer.Stop();
+            VerComTimer.Stop();
+            foreach (var carrier in _carrierLst)
+            {
+                carrier.Close();
+            }
         }
 
         /// <summary>
@@ -325,6 +463,9 @@ namespace LxViewer
             tabViewers.TabPages.RemoveAt(2);
             tabViewers.TabPages.Insert(2, view);
             this.tabViewers.Invalidate();
+            // Mono shows a page inserted at the selected index only once the selection moves away
+            // and back.
+            this.tabViewers.SelectedIndex = 0;
             this.tabViewers.SelectedTab = view;
         }
 
@@ -368,18 +509,21 @@ namespace LxViewer
             tabViewers.TabPages.RemoveAt(1);
             tabViewers.TabPages.Insert(1, view);
             this.tabViewers.Invalidate();
+            // Mono shows a page inserted at the selected index only once the selection moves away
+            // and back.
+            this.tabViewers.SelectedIndex = 0;
             this.tabViewers.SelectedTab = view;
         }
         private void ChangeLanguage()
         {
-            tab3DViewer.Text = Resource.GetString("ThirdDViewer");
-            tabImageAnalyze.Text = Resource.GetString("GraphicalAnalyze");
-            tabThumbnail.Text = Resource.GetString("ThumbImage");
-            tabImgViewer.Text = Resource.GetString("Image");
-            this.lblLaserState.Text = Resource.GetString("LaserState");
-            this.lblTempState.Text = Resource.GetString("TempState");
-            this.lblFPSstate.Text = Resource.GetString("FPSState");
-            this.lblFPSNUMstate.Text = Resource.GetString("FPSNumState");
+            tab3DViewer.Text = CommonResource.Resource.GetString("ThirdDViewer");
+            tabImageAnalyze.Text = CommonResource.Resource.GetString("GraphicalAnalyze");
+            tabThumbnail.Text = CommonResource.Resource.GetString("ThumbImage");
+            tabImgViewer.Text = CommonResource.Resource.GetString("Image");
+            this.lblLaserState.Text = CommonResource.Resource.GetString("LaserState");
+            this.lblTempState.Text = CommonResource.Resource.GetString("TempState");
+            this.lblFPSstate.Text = CommonResource.Resource.GetString("FPSState");
+            this.lblFPSNUMstate.Text = CommonResource.Resource.GetString("FPSNumState");
             Invalidate();
         }
         private void SetMetroStyle(IMetroControl control, bool status)
@@ -400,7 +544,7 @@ namespace LxViewer
         /// </summary>
         private void HCam_CameraEventChanged(object sender, CameraEventArgs e)
         {
-            if (e.EventType == LX_CAMERA_EVENT.LX_EVENT_GEV_EXCEPTION || e.EventType == LX_CAMERA_EVENT.LX_EVENT_EXCEPTION || e.EventType == LX_CAMERA_EVENT.LX_EVENT_REMOVED)
+            if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_CONNECTIONLOST || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_EXCEPTION || e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_REMOVED)
             {
                 if (InvokeRequired)
                 {
@@ -499,7 +643,7 @@ namespace LxViewer
         private bool UpdateFps(LXCamera cam)
         {
             double fps;
-            if (cam.GetCameraFPS(out fps) != LX_CAMERA_STATUS.LX_PARAM_SUCCESS)
+            if (cam.GetCameraFPS(out fps) != LX_CAMERA_STATUS.SUCCESS)
             {
                 return false;
             }
@@ -560,7 +704,7 @@ namespace LxViewer
             double[] temps = new double[3];
             for (int i = 0; i < 3; i++)
             {
-                if (deviceTempSelector.Parameter.SetParameterValue(i) != LX_CAMERA_STATUS.LX_PARAM_SUCCESS)
+                if (deviceTempSelector.Parameter.SetParameterValue(i) != LX_CAMERA_STATUS.SUCCESS)
                 {
                     return false;
                 }
@@ -616,9 +760,9 @@ namespace LxViewer
         /// </summary>
         private bool TryGetFeature(LXCamera cam, string name, out LXFeature feature)
         {
-            if (cam.GetFeatureInfo(name, out feature) != LX_CAMERA_STATUS.LX_PARAM_SUCCESS)
+            if (cam.GetFeatureInfo(name, out feature) != LX_CAMERA_STATUS.SUCCESS)
             {
-                LogManager.Instance.Log(string.Format(Resource.GetString("CantFindFeature"), name), LogLevel.Error);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("CantFindFeature"), name), LogLevel.Error);
                 return false;
             }
             return true;
@@ -728,7 +872,7 @@ namespace LxViewer
                 if (btnConnectPic.Tag.ToString() == "Connect")
                 {
                     Zennenex.LX.View.MultiCameraSearchForm form = new Zennenex.LX.View.MultiCameraSearchForm();
-                    if (form.ShowDialog() == DialogResult.OK)
+                    if (form.ShowDialog() == DialogResult.OK && form.CarrierLst.Count > 0)
                     {
                         _carrierLst = form.CarrierLst;
                         InitCamList(_carrierLst);
@@ -755,10 +899,11 @@ namespace LxViewer
                     // confirms.
                     if (_pluginMananer.Carrier.CarrierType == LXCarrierType.LXCameraCarrier)
                     {
-                        if (MessageBox.Show(Zennenex.LX.UI.CommonResource.Resource.GetString("CloseCurrentCamera"), Zennenex.LX.UI.CommonResource.Resource.GetString("Tips"),
+                        if (MessageBox.Show(CommonResource.Resource.GetString("CloseCurrentCamera"), CommonResource.Resource.GetString("Tips"),
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            _pluginMananer.Carrier.Close();
+                            var oldCarrier = _pluginMananer.Carrier;
+                            oldCarrier.Close();
                             _pluginMananer.Carrier = new AnalogDataCarrier();
                             _propertyViewer.Update();
 
@@ -772,7 +917,7 @@ namespace LxViewer
                                 // empty and the camera combo is cleared.
                                 foreach (var car in _carrierLst)
                                 {
-                                    if (_pluginMananer.Carrier != car)
+                                    if (oldCarrier != car)
                                     {
                                         try
                                         {
@@ -785,9 +930,6 @@ namespace LxViewer
                                     }
                                 }
                                 _carrierLst.Clear();
-                                _carrierLst.Add(_pluginMananer.Carrier);
-                                _pluginMananer.Carrier.Close();
-                                _carrierLst.Clear();
                             }
                             cmbMultiCams.Items.Clear();
                             InitControls();
@@ -798,6 +940,89 @@ namespace LxViewer
 
                 
         }
+        /// <summary>
+        /// One frame from the active camera; its carrier hands the frame to every viewer.
+        /// </summary>
+        private void btnSnap_Click(object sender, EventArgs e)
+        {
+            var cam = ActiveCam;
+            if (cam == null)
+            {
+                return;
+            }
+            ImageDataSet dataSet;
+            var status = cam.SnapImage(out dataSet);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log("单帧采集失败，" + status.ToString(), LogLevel.Error);
+            }
+        }
+
+        private void btnVideo_Click(object sender, EventArgs e)
+        {
+            chkVideo.Checked = !chkVideo.Checked;
+        }
+
+        /// <summary>
+        /// The hidden toggle holds the capture state: checked runs continuous capture on the active
+        /// camera.
+        /// </summary>
+        private void chkVideo_CheckedChanged(object sender, EventArgs e)
+        {
+            SetVedioStyle(btnVideoPic, chkVideo.Checked);
+            var cam = ActiveCam;
+            if (cam == null)
+            {
+                return;
+            }
+            var status = chkVideo.Checked ? cam.StartVideo() : cam.StopVideo();
+            if (status != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log((chkVideo.Checked ? "连续采集失败，" : "停止采集失败，") + status.ToString(), LogLevel.Error);
+            }
+        }
+
+        /// <summary>
+        /// Saves the active camera's parameters into its selected user set.
+        /// </summary>
+        private void btnSaveParam_Click(object sender, EventArgs e)
+        {
+            var cam = ActiveCam;
+            if (cam == null)
+            {
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
+                return;
+            }
+            var status = cam.SetCommand("UserSetSave", SaveUserset);
+            if (status == LX_CAMERA_STATUS.SUCCESS)
+            {
+                MessageBox.Show("参数保存完成！", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            else
+            {
+                LogManager.Instance.Log("参数保存失败，" + status.ToString(), LogLevel.Error);
+            }
+        }
+
+        /// <summary>
+        /// The multi-laser dialog with the active camera as master and every open camera as the
+        /// others.
+        /// </summary>
+        private void picMultiCamSettings_Click(object sender, EventArgs e)
+        {
+            var cam = ActiveCam;
+            if (cam == null)
+            {
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
+                return;
+            }
+            var cams = _carrierLst.OfType<ICamera>().Select(c => c.Cam).ToList();
+            using (var form = new Zennenex.LX.Plugin.Bactch.MultiCamSettingForm(cam, cams))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
         /// <summary>
         /// The Tag mirrors the image, "Stop" while capturing and "Video" otherwise, and the hover
         /// tooltip reads it.
@@ -848,12 +1073,12 @@ namespace LxViewer
                 {
                     if (tabViewers.SelectedIndex == 0)
                     {
-                        data.SelectedType = LX_CAMERA_DATA_TYPE.LX_DATA_IMAGE;
+                        data.SelectedType = LX_CAMERA_DATA_TYPE.Image;
                         _imgViewer.SelectData();
                     }
                     else if (tabViewers.SelectedIndex == 1)
                     {
-                        data.SelectedType = LX_CAMERA_DATA_TYPE.LX_DATA_PROFILE;
+                        data.SelectedType = LX_CAMERA_DATA_TYPE.Profile;
                         _profileViewer1.SelectData();
                         _profileViewer2.SelectData();
                         _profileViewer3.SelectData();
@@ -861,7 +1086,7 @@ namespace LxViewer
                     }
                     else if (tabViewers.SelectedIndex == 2)
                     {
-                        data.SelectedType = LX_CAMERA_DATA_TYPE.LX_DATA_INTENSITY;
+                        data.SelectedType = LX_CAMERA_DATA_TYPE.Intensity;
                         _intensityViewer1.SelectData();
                         _intensityViewer2.SelectData();
                         _intensityViewer3.SelectData();
@@ -963,12 +1188,12 @@ namespace LxViewer
         private void btnConnectPic_MouseHover(object sender, EventArgs e)
         {
             this.btnConnectPic.Focus();
-            btnConnectPic.BorderStyle = BorderStyle.FixedSingle;
+            btnConnectPic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
 
         private void btnConnectPic_MouseLeave(object sender, EventArgs e)
         {
-            btnConnectPic.BorderStyle = BorderStyle.None;
+            btnConnectPic.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void btnConnectPic_MouseDown(object sender, MouseEventArgs e)
@@ -986,13 +1211,13 @@ namespace LxViewer
         private void btnSnapPic_MouseHover(object sender, EventArgs e)
         {
             this.btnSnapPic.Focus();
-            btnSnapPic.BorderStyle = BorderStyle.FixedSingle;
+            btnSnapPic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             toolTip.SetToolTip(btnSnapPic, "单帧采集");
         }
 
         private void btnSnapPic_MouseLeave(object sender, EventArgs e)
         {
-            btnSnapPic.BorderStyle = BorderStyle.None;
+            btnSnapPic.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
 
@@ -1019,7 +1244,7 @@ namespace LxViewer
         private void btnVideoPic_MouseHover(object sender, EventArgs e)
         {
             this.btnVideoPic.Focus();
-            btnVideoPic.BorderStyle = BorderStyle.FixedSingle;
+            btnVideoPic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             if (btnVideoPic.Tag.ToString() == "Video")
             {
                 toolTip.SetToolTip(btnVideoPic, "连续采集");
@@ -1033,7 +1258,7 @@ namespace LxViewer
 
         private void btnVideoPic_MouseLeave(object sender, EventArgs e)
         {
-            btnVideoPic.BorderStyle = BorderStyle.None;
+            btnVideoPic.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private const int SaveUserset = 11;
@@ -1049,14 +1274,14 @@ namespace LxViewer
 
         private void btnSaveParamPic_MouseHover(object sender, EventArgs e)
         {
-            btnSaveParamPic.BorderStyle = BorderStyle.FixedSingle;
+            btnSaveParamPic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             toolTip.SetToolTip(btnSaveParamPic, "保存参数");
             btnSaveParamPic.Invalidate();
         }
 
         private void btnSaveParamPic_MouseLeave(object sender, EventArgs e)
         {
-            btnSaveParamPic.BorderStyle = BorderStyle.None;
+            btnSaveParamPic.BorderStyle = System.Windows.Forms.BorderStyle.None;
         }
 
         private void btnAdminLogin_Click(object sender, EventArgs e)

@@ -1,5 +1,5 @@
 // Stand-in replacement for the MetroFramework UI library: a drop-down list (pick only) whose
-// highlighted item is drawn in the style colour.
+// highlighted item is drawn in the style colour on the light theme background.
 using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Components;
@@ -44,7 +44,7 @@ namespace MetroFramework.Controls
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             bool selected = (e.State & DrawItemState.Selected) != 0;
-            using (var brush = new SolidBrush(selected ? MetroPaint.Of(_style) : BackColor))
+            using (var brush = new SolidBrush(selected ? MetroPaint.Of(_style) : Color.White))
             {
                 e.Graphics.FillRectangle(brush, e.Bounds);
             }

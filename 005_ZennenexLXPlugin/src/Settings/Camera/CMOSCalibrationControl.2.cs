@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Zennenex.LX.Components;
 using Zennenex.LX.Core;
-using Zennenex.LX.View.AppDataStore;
 using Zennenex.LX.View.Utility;
 
 namespace Zennenex.LX.Plugin.Settings.Camera
@@ -86,7 +85,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             if (null == _hCam)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             // The toggle is refreshed after the command, not before, so it shows the camera's
@@ -105,7 +104,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             if (null == _hCam)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             // Offset has no enable toggle on this screen, so nothing is refreshed after this
@@ -122,7 +121,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             if (null == _hCam)
             {
-                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.ERROR);
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             // As with gain, the column toggle is re-read after the column calibration command.
@@ -139,21 +138,21 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             if (null == _hCam)
             {
-                LogManager.Instance.Log("ThereIsNoCamera", LogLevel.ERROR);
+                LogManager.Instance.Log("ThereIsNoCamera", LogLevel.Error);
                 return;
             }
             // UserSetSelector's enumeration count sets how many profiles get written. If the
             // feature can't be read, no profile is touched.
-            if (LX_CAMERA_STATUS.LX_OK != _hCam.GetFeatureInfo("UserSetSelector", out LXFeature feature))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("UserSetSelector", out LXFeature feature))
             {
-                LogManager.Instance.Log("Can't Find Feature UserSetSelector", LogLevel.ERROR);
+                LogManager.Instance.Log("Can't Find Feature UserSetSelector", LogLevel.Error);
                 return;
             }
 
             // A failed version read also stops the save before any profile is written.
-            if (LX_CAMERA_STATUS.LX_OK != _hCam.GetCameraVersion(out String version))
+            if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetCameraVersion(out String version))
             {
-                LogManager.Instance.Log("Can't Get CameraVersion", LogLevel.ERROR);
+                LogManager.Instance.Log("Can't Get CameraVersion", LogLevel.Error);
                 return;
             }
             // Each user set is written in index order, 0 to EnumerationCount - 1, so every profile
@@ -167,7 +166,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
                 _hCam.SetCommand("UserSetSave", SaveUserset);
             }
 
-            LogManager.Instance.Log("CMOS 标定完成", LogLevel.INFO);
+            LogManager.Instance.Log("CMOS 标定完成", LogLevel.Information);
         }
     }
 }

@@ -89,7 +89,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         private void GetLaserLight(LXCamera lxcam, string key, MetroFramework.Controls.MetroTrackBar trackBar, MetroFramework.Controls.MetroLabel label, NumericUpDown numericUp)
         {
             LXFeature laserLight;
-            if (lxcam.GetFeatureInfo(key, out laserLight) == LX_CAMERA_STATUS.LX_OK)
+            if (lxcam.GetFeatureInfo(key, out laserLight) == LX_CAMERA_STATUS.SUCCESS)
             {
                 // Range is set before Value so the value fits the new bounds. Example: FloatMax
                 // 25.5 gives Maximum 255, and Value 10.0 gives 100. The bounds are rounded by
@@ -104,7 +104,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
                 // The label shows Value / 10 with one decimal, e.g. 100 shows "10.0".
                 float showValue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
                 string info = Convert.ToSingle(showValue).ToString("F1");
-                label.Text = string.Format(key, info);
+                label.Text = string.Format(CommonResource.Resource.GetString("Brightness"), info);
 
                 // NumericUpDown throws if Value falls outside Minimum..Maximum, so the limits are
                 // set first.
@@ -118,7 +118,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             else
             {
                 // On failure the controls keep their designer values.
-                LogManager.Instance.Log("CantFindLight" + key, LogLevel.ERROR);
+                LogManager.Instance.Log("CantFindLight" + key, LogLevel.Error);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             if (null != laserLight)
             {
                 // The track bar position is written as position / 10, e.g. 123 writes 12.3.
-                if (laserLight.Parameter.SetParameterValue(metroTrack.Value * 1.0f / FloatToIntScale) == LX_CAMERA_STATUS.LX_OK)
+                if (laserLight.Parameter.SetParameterValue(metroTrack.Value * 1.0f / FloatToIntScale) == LX_CAMERA_STATUS.SUCCESS)
                 {
                     UpdateBrightnessInfo(laserLight, label, key);
                 }
@@ -183,7 +183,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             }
             else
             {
-                LogManager.Instance.Log("CantFindLight" + key, LogLevel.ERROR);
+                LogManager.Instance.Log("CantFindLight" + key, LogLevel.Error);
             }
         }
 
@@ -197,7 +197,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             float showValue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
             string info = Convert.ToSingle(showValue).ToString("F1");
-            label.Text = string.Format(key, info);
+            label.Text = string.Format(CommonResource.Resource.GetString("Brightness"), info);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             // constructor.
             if (null == _hCam)
             {
-                LogManager.Instance.Log("There Is No Camera", LogLevel.ERROR);
+                LogManager.Instance.Log("There Is No Camera", LogLevel.Error);
                 return;
             }
             GetLaserDAC(hcam, "MaxLaserDac1", numericUDCMax1);
@@ -226,19 +226,19 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         private void GetLaserDAC(LXCamera lxcam, string key, NumericUpDown numericUp)
         {
             LXFeature laserDAC;
-            if (lxcam.GetFeatureInfo(key, out laserDAC) == LX_CAMERA_STATUS.LX_OK)
+            if (lxcam.GetFeatureInfo(key, out laserDAC) == LX_CAMERA_STATUS.SUCCESS)
             {
-                // Value is assigned while the designer range of 0..4095 still applies, and the
-                // device limits come after. The designer-wired ValueChanged handlers are already
-                // attached, so a loaded value other than 0 is written straight back to the camera.
-                numericUp.Value = (decimal)Convert.ToSingle(laserDAC.Parameter.Value);
+                // The device limits are set before Value so the value fits them. The designer-wired
+                // ValueChanged handlers are already attached, so a loaded value other than 0 is
+                // written straight back to the camera.
                 numericUp.Maximum = (decimal)laserDAC.Parameter.Max;
                 numericUp.Minimum = (decimal)laserDAC.Parameter.Min;
                 numericUp.Increment = (decimal)(float)laserDAC.Parameter.Inc;
+                numericUp.Value = (decimal)Convert.ToSingle(laserDAC.Parameter.Value);
             }
             else
             {
-                LogManager.Instance.Log("CantFindDACFeature" + key, LogLevel.ERROR);
+                LogManager.Instance.Log("CantFindDACFeature" + key, LogLevel.Error);
             }
         }
 
@@ -276,7 +276,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             bool ret = Common.SetIntFeatureValue(_hCam, featureParam, val);
             if (!ret)
             {
-                LogManager.Instance.Log("Failed to set the Dac value！", LogLevel.ERROR);
+                LogManager.Instance.Log("Failed to set the Dac value！", LogLevel.Error);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         {
             if (null == _hCam)
             {
-                LogManager.Instance.Log("There Is No Camera", LogLevel.ERROR);
+                LogManager.Instance.Log("There Is No Camera", LogLevel.Error);
                 return;
             }
 

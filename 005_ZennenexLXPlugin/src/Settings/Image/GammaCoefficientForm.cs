@@ -1,6 +1,5 @@
 using Zennenex.LX.Core;
 using Zennenex.LX.View.Utility;
-using LXCamera;
 using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
@@ -167,7 +166,7 @@ namespace Zennenex.LX.Plugin.Settings.Image {
                     point.Y = (int)tempY;
                     // The limit of ten matches the number of control-point slots on the camera.
                     if (ControlPoints.Count >= 10) {
-                        LogManager.Instance.Log("当前控制点数已满足10个", LogLevel.Warn);
+                        LogManager.Instance.Log("当前控制点数已满足10个", LogLevel.Warning);
                         return;
                     }
                     this.ControlPoints.Add(point);
@@ -452,7 +451,7 @@ namespace Zennenex.LX.Plugin.Settings.Image {
                 }
 
             }
-            LogManager.Instance.Log("手动绘制Gamma曲线参数设置成功！", LogLevel.Info);
+            LogManager.Instance.Log("手动绘制Gamma曲线参数设置成功！", LogLevel.Information);
 
         }
 

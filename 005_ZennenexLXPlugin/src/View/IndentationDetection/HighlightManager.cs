@@ -8,7 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Zennenex.LX.Core.Scaners.LX009.InterOp.LX009Camera;
+using Zennenex.LX;
 
 namespace Zennenex.LX.Plugin.View.IndentationDetection
 {

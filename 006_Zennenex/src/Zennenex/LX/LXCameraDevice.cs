@@ -133,7 +133,8 @@ namespace Zennenex.LX
         }
 
         /// <summary>
-        /// Takes one frame now, whether or not video runs.
+        /// Takes one frame now, whether or not video runs, and hands it to the ImageCaptured
+        /// subscribers too.
         /// </summary>
         public unsafe LX_CAMERA_STATUS SnapImage(out ImageDataSet imageSet)
         {
@@ -147,9 +148,12 @@ namespace Zennenex.LX
             ushort status = NativeModule.lxCameraLib_Snap(this.lxCam, &camData);
             if (status == 0)
             {
-                imageSet = new ImageDataSet();
-                imageSet.UpdateData(camData);
+                ImageEventArgs e = new ImageEventArgs();
+                e.UpdateData(camData);
+                imageSet = e.ImageSet;
                 NativeModule.lxCamData_Free(camData);
+                // The snapped frame also reaches the ImageCaptured subscribers, as a video frame does.
+                this.OnImageCaptured(e);
             }
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;

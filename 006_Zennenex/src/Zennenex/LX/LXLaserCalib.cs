@@ -46,6 +46,8 @@ public partial class LXLaserCalib
         _calibHandle = (LaserCalibBase*)Marshal.AllocHGlobal(sizeof(LaserCalibBase));
         *_calibHandle = default(LaserCalibBase);
         YResolution = 0.1;
+        // The settings page accepts base temperatures from 20 to 70 degrees and starts at 23.
+        BasicTemperature = 23;
     }
 
     internal unsafe LXLaserCalib(lxCameraLib* cam) : this()

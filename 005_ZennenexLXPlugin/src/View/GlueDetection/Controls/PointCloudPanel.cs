@@ -302,7 +302,7 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
 
                 // A point is marked when its X lies between the two inflection X values, its Y
                 // lies within half the Y spread of the midpoint (but at least 0.02), and its Z
-                // lies between the lower Z and contour.Height minus that Z. A point matching any
+                // lies between the lower Z and that Z plus contour.Height. A point matching any
                 // valid contour stays marked.
                 double thresholdX = Math.Min(lx, rx);
                 double thresholdZ = Math.Max(lx, rx);
@@ -310,7 +310,7 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                 double thickness = Math.Max(Math.Abs(ly - ry) * 0.5, 0.02); // Y轴薄片厚度
                 
                 double thresholdZLower = Math.Min(lz, rz);
-                double thresholdZUpper = contour.Height - thresholdZLower;
+                double thresholdZUpper = thresholdZLower + contour.Height;
 
                 foreach (var p in _data.Points)
                 {

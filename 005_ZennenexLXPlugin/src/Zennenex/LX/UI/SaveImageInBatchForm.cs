@@ -116,7 +116,7 @@ namespace Zennenex.LX.UI
             // The name is the 16-digit yyyyMMddHHmmssff timestamp plus "-" and the index, so two
             // saves in the same hundredth of a second stay distinct (index 7 gives
             // "<stamp>-7.bmp").
-            var fileName = string.Format("{0}\\{1}.bmp", save_path, DateTime.Now.ToString("yyyyMMddHHmmssff") + "-" + idx.ToString());
+            var fileName = Path.Combine(save_path, DateTime.Now.ToString("yyyyMMddHHmmssff") + "-" + idx.ToString() + ".bmp");
             var saveResult = true;
             if (tmpImgDS != null)
             {
@@ -128,10 +128,11 @@ namespace Zennenex.LX.UI
                     {
                         var clone = tmpImgDS.Image.DisplayImage.Clone(new Rectangle(0, 0, tmpImgDS.Image.Width, tmpImgDS.Image.Height), PixelFormat.Format8bppIndexed);
                         var palett = clone.Palette;
-                        for (int i = 0; i < 255; i++)
+                        for (int i = 0; i < 256; i++)
                         {
                             palett.Entries[i] = Color.FromArgb(i, i, i);
                         }
+                        clone.Palette = palett;
 
                         if (clone != null)
                         {
@@ -227,7 +228,7 @@ namespace Zennenex.LX.UI
                 DirectoryInfo TheFolder = new DirectoryInfo(rootPath);
                 //遍历文件夹
                 FileInfo[] files = TheFolder.GetFiles("*.tiff", SearchOption.TopDirectoryOnly);
-                CombineImages(files, save_path + "\\FinalImage_V.tiff", ImageMergeOrientation.Vertical);
+                CombineImages(files, Path.Combine(save_path, "FinalImage_V.tiff"), ImageMergeOrientation.Vertical);
             }
         }
 
@@ -239,12 +240,16 @@ namespace Zennenex.LX.UI
         /// <param name="toPath"></param>
         void CombineImages(FileInfo[] files, string toPath, ImageMergeOrientation mergeType = ImageMergeOrientation.Vertical)
         {
+            if (files.Length == 0)
+            {
+                return;
+            }
             // The first pass only measures the images and then releases them. Each one is reopened
             // in the loop below, so at most one file is held open while drawing.
             List<Image> iamges = files.Select(f => Image.FromFile(f.FullName)).ToList();
 
             // With three profiles of 100x10, 120x10 and 90x10 stacked vertically, the canvas is
-            // 120 wide and 30 high. With no files, Max throws InvalidOperationException.
+            // 120 wide and 30 high.
             int width = (mergeType == ImageMergeOrientation.Horizontal) ? iamges.Sum(img => img.Width) : iamges.Max(img => img.Width);
             int height = mergeType == ImageMergeOrientation.Vertical ? iamges.Sum(img => img.Height) : iamges.Max(img => img.Height);  //横向、纵向都可以
             foreach (var image in iamges)

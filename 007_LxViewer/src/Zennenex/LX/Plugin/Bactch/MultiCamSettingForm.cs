@@ -68,9 +68,9 @@ namespace Zennenex.LX.Plugin.Bactch
                     // Any master feature that cannot be read or has no value stops the whole sync.
                     // Names later in the list are then not copied, and the completion message is
                     // not shown.
-                    if (_masterCam.GetFeatureInfo(n, out fea) != LX_CAMERA_STATUS.LX_STATUS_OK)
+                    if (_masterCam.GetFeatureInfo(n, out fea) != LX_CAMERA_STATUS.SUCCESS)
                     {
-                        LogManager.Instance.Log($"获取当前相机特性:{n},失败！", LogLevel.LOG_INFORMATION);
+                        LogManager.Instance.Log($"获取当前相机特性:{n},失败！", LogLevel.Information);
                         return;
                     }
                     object val = fea.Parameter.GetParameterValue();
@@ -82,7 +82,7 @@ namespace Zennenex.LX.Plugin.Bactch
                     }
                     if (val == null)
                     {
-                        LogManager.Instance.Log($"当前相机特性:{n} 值为空！", LogLevel.LOG_INFORMATION);
+                        LogManager.Instance.Log($"当前相机特性:{n} 值为空！", LogLevel.Information);
                         return;
                     }
                     // A failure on one slave is logged and the loop goes on, so one bad sensor
@@ -95,19 +95,19 @@ namespace Zennenex.LX.Plugin.Bactch
                             // and is skipped there.
                             if (slave == _masterCam) { continue; }
                             LXFeature slfea;
-                            if (slave.GetFeatureInfo(n, out slfea) != LX_CAMERA_STATUS.LX_STATUS_OK)
+                            if (slave.GetFeatureInfo(n, out slfea) != LX_CAMERA_STATUS.SUCCESS)
                             {
-                                LogManager.Instance.Log($"获取从相机特性:{n},失败！", LogLevel.LOG_INFORMATION);
+                                LogManager.Instance.Log($"获取从相机特性:{n},失败！", LogLevel.Information);
                                 continue;
                             }
-                            if(slfea.Parameter.SetParameterValue(val) != LX_CAMERA_STATUS.LX_STATUS_OK)
+                            if(slfea.Parameter.SetParameterValue(val) != LX_CAMERA_STATUS.SUCCESS)
                             {
-                                LogManager.Instance.Log($"设置从相机特性:{n},失败！", LogLevel.LOG_INFORMATION);
+                                LogManager.Instance.Log($"设置从相机特性:{n},失败！", LogLevel.Information);
                             }
                         }
                         catch(Exception ex)
                         {
-                            LogManager.Instance.Log($"设置特性{n}失败，值为{val}，失败原因{ex.Message + ex.InnerException}", LogLevel.LOG_INFORMATION);
+                            LogManager.Instance.Log($"设置特性{n}失败，值为{val}，失败原因{ex.Message + ex.InnerException}", LogLevel.Information);
                         }
                     }
                 }
@@ -150,9 +150,9 @@ namespace Zennenex.LX.Plugin.Bactch
                 ImageDataSet baseSignal;
                 LX_CAMERA_STATUS status = baseCam.SnapImage(out baseSignal);
 
-                if (status != LX_CAMERA_STATUS.LX_STATUS_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log("基准激光采集数据失败，" + status.ToString(), LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("基准激光采集数据失败，" + status.ToString(), LogLevel.Error);
                     return;
                 }
                 // A second capture from each sensor is kept to verify the correction on data not
@@ -161,9 +161,9 @@ namespace Zennenex.LX.Plugin.Bactch
                  status = baseCam.SnapImage(out baseValidate);
                 ImageDataSet corrSignal;
                 status = corrCam.SnapImage(out corrSignal);
-                if (status != LX_CAMERA_STATUS.LX_STATUS_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log("对齐激光采集数据失败，" + status.ToString(), LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("对齐激光采集数据失败，" + status.ToString(), LogLevel.Error);
                     return;
                 }
                 ImageDataSet corrValidate;
@@ -173,7 +173,7 @@ namespace Zennenex.LX.Plugin.Bactch
             }
             else
             {
-                LogManager.Instance.Log("矫正激光配置不正确，请选择正确的激光进行配对！", LogLevel.LOG_ERROR);
+                LogManager.Instance.Log("矫正激光配置不正确，请选择正确的激光进行配对！", LogLevel.Error);
             }
         }
 
@@ -186,7 +186,7 @@ namespace Zennenex.LX.Plugin.Bactch
         {
             if (camData.ProfileData == null || validateData.ProfileData==null)
             {
-                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.LX_DATA_Profiles), LogLevel.LOG_ERROR);
+                LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.Profile), LogLevel.Error);
                 return;
             }
             lock (camData.ProfileData)
@@ -196,7 +196,7 @@ namespace Zennenex.LX.Plugin.Bactch
                 var res = cam.CalibInstance.DoAngleCorrection(camData.ProfileData.ImageSourceData, out angle, out offset);
                 if (res)
                 {
-                    LogManager.Instance.Log($"角度 : {angle.ToString("F6")}，偏移 {offset.ToString("F6")}", LogLevel.LOG_INFORMATION);
+                    LogManager.Instance.Log($"角度 : {angle.ToString("F6")}，偏移 {offset.ToString("F6")}", LogLevel.Information);
                     Common.SetFloatFeatureValue(cam, CORRECTIONANGLE, (float) angle);
                     cam.CalibInstance.CorrectionAngle = angle;
                     Common.SetFloatFeatureValue(cam, CORRECTIONOFFSET, (float) offset);
@@ -205,18 +205,18 @@ namespace Zennenex.LX.Plugin.Bactch
                 }
                 else
                 {
-                    LogManager.Instance.Log("角度矫正失败，请检查标定文件！", LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("角度矫正失败，请检查标定文件！", LogLevel.Error);
                     return;
                 }
                 // Measuring the verification frame again with correction on should give an angle
                 // and offset near zero. The result is only logged.
                 if(cam.CalibInstance.DoAngleCorrection(validateData.ProfileData.ImageSourceData, out angle, out offset))
                 {
-                    LogManager.Instance.Log($"角度矫正后，角度 : {angle.ToString("F6")}, 偏移 : {offset.ToString("F6")}", LogLevel.LOG_INFORMATION);
+                    LogManager.Instance.Log($"角度矫正后，角度 : {angle.ToString("F6")}, 偏移 : {offset.ToString("F6")}", LogLevel.Information);
                 }
                 else
                 {
-                    LogManager.Instance.Log("验证角度矫正失败，请检查标定文件及矫正信息！", LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("验证角度矫正失败，请检查标定文件及矫正信息！", LogLevel.Error);
                 }
             }
         }
@@ -231,16 +231,22 @@ namespace Zennenex.LX.Plugin.Bactch
                 var corrCam = _slaveCams[this.cmbCorrecCam.SelectedIndex];
                 ImageDataSet baseSignalData;
                 LX_CAMERA_STATUS status = baseCam.SnapImage(out baseSignalData);
-                if (status != LX_CAMERA_STATUS.LX_STATUS_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log("基准激光采集数据失败，" + status.ToString(), LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("基准激光采集数据失败，" + status.ToString(), LogLevel.Error);
                     return;
                 }
                 ImageDataSet corrSignalData;
                 status = corrCam.SnapImage(out corrSignalData);
-                if (status != LX_CAMERA_STATUS.LX_STATUS_OK)
+                if (status != LX_CAMERA_STATUS.SUCCESS)
                 {
-                    LogManager.Instance.Log("对齐激光采集数据失败，" + status.ToString(), LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("对齐激光采集数据失败，" + status.ToString(), LogLevel.Error);
+                    return;
+                }
+
+                if (baseSignalData.ProfileData == null || corrSignalData.ProfileData == null)
+                {
+                    LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.Profile), LogLevel.Error);
                     return;
                 }
 
@@ -258,7 +264,7 @@ namespace Zennenex.LX.Plugin.Bactch
                     if (Math.Abs(offsetPixel) > threshold)
                     {
                         MessageBox.Show("X方向偏移超出设定阈值，请手动调整激光！", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        LogManager.Instance.Log("X方向偏移超出设定阈值，请手动调整激光！", LogLevel.LOG_ERROR);
+                        LogManager.Instance.Log("X方向偏移超出设定阈值，请手动调整激光！", LogLevel.Error);
                         return;
                     }
                     // The offset is stored only in the calibration object here. It reaches the
@@ -269,28 +275,28 @@ namespace Zennenex.LX.Plugin.Bactch
                     res = CalcXAlign(baseCam, baseSignalData.ProfileData.ImageSourceData, corrCam, corrSignalData.ProfileData.ImageSourceData, out offsetPixel);
                     if (res == false)
                     {
-                        LogManager.Instance.Log("验证 X 方向对齐失败", LogLevel.LOG_ERROR);
+                        LogManager.Instance.Log("验证 X 方向对齐失败", LogLevel.Error);
                         return;
                     }
                     // The check passes within ten pixels either way, a limit separate from the
                     // user threshold in numOffX.
                     if (Math.Abs(offsetPixel) <= 10)
                     {
-                        LogManager.Instance.Log("X 方向对齐成功", LogLevel.LOG_INFORMATION);
+                        LogManager.Instance.Log("X 方向对齐成功", LogLevel.Information);
                     }
                     else
                     {
-                        LogManager.Instance.Log("X 方向对齐失败！", LogLevel.LOG_ERROR);
+                        LogManager.Instance.Log("X 方向对齐失败！", LogLevel.Error);
                     }
                 }
                 else
                 {
-                    LogManager.Instance.Log("X 方向对齐失败", LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log("X 方向对齐失败", LogLevel.Error);
                 }
             }
             else
             {
-                LogManager.Instance.Log("矫正激光配置不正确，请选择正确的激光进行配对！", LogLevel.LOG_ERROR);
+                LogManager.Instance.Log("矫正激光配置不正确，请选择正确的激光进行配对！", LogLevel.Error);
             }
         }
 
@@ -299,7 +305,7 @@ namespace Zennenex.LX.Plugin.Bactch
             // -1 is only a placeholder. Callers must check the return value before using
             // offsetPixel.
             offsetPixel = -1;
-            LogManager.Instance.Log("基准激光偏移量" + baseCam.CalibInstance.ProfileOffsetPixel.ToString() + "参考激光偏移量" + corCam.CalibInstance.ProfileOffsetPixel.ToString(), LogLevel.LOG_DEBUG);
+            LogManager.Instance.Log("基准激光偏移量" + baseCam.CalibInstance.ProfileOffsetPixel.ToString() + "参考激光偏移量" + corCam.CalibInstance.ProfileOffsetPixel.ToString(), LogLevel.Debug);
             double[] baseCoords, corCoords;
             // Both profiles are converted to Z values before the edge search, since
             // GetJumpPointIndx tests a Z threshold.
@@ -314,13 +320,13 @@ namespace Zennenex.LX.Plugin.Bactch
                     // jump 1030, other jump 1040 gives 1030 + 1040 - 2048 = 22 pixels. The base
                     // length is used for both, so the two profiles are assumed equally long.
                     offsetPixel = index1 + index2 - baseCoords.Length;
-                    LogManager.Instance.Log("基准跳变点" + index1.ToString() + ", 参考跳变点" + index2.ToString() + ", X方向偏移量像素为" + offsetPixel.ToString(), LogLevel.LOG_DEBUG);
+                    LogManager.Instance.Log("基准跳变点" + index1.ToString() + ", 参考跳变点" + index2.ToString() + ", X方向偏移量像素为" + offsetPixel.ToString(), LogLevel.Debug);
                     return true;
                 }
             }
             else
             {
-                LogManager.Instance.Log("标定转换对齐激光数据失败", LogLevel.LOG_ERROR);
+                LogManager.Instance.Log("标定转换对齐激光数据失败", LogLevel.Error);
             }
             return false;
         }
@@ -357,7 +363,7 @@ namespace Zennenex.LX.Plugin.Bactch
             if (counter == 10)
             {
                 counter = 0;
-                LogManager.Instance.Log("无效点从轮廓起点开始！", LogLevel.LOG_INFORMATION);
+                LogManager.Instance.Log("无效点从轮廓起点开始！", LogLevel.Information);
                 for (int i = 10; i < profiles.Length; i++)
                 {
                     if (profiles[i] > -9990)
@@ -379,7 +385,7 @@ namespace Zennenex.LX.Plugin.Bactch
             // 从末尾开始计算
             else
             {
-                LogManager.Instance.Log("无效点从轮廓末尾开始！", LogLevel.LOG_INFORMATION);
+                LogManager.Instance.Log("无效点从轮廓末尾开始！", LogLevel.Information);
                 counter = 0;
                 for (int i = profiles.Length - 1;i >= 0;i--)
                 {
@@ -425,7 +431,7 @@ namespace Zennenex.LX.Plugin.Bactch
             {
                 if (c == null)
                 {
-                    LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.LOG_ERROR);
+                    LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 }
                 else
                 {
