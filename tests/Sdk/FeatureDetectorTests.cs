@@ -30,12 +30,13 @@ namespace Zennenex.Tests.Sdk
         public void Glue_bead_gives_width_height_area_and_volume()
         {
             // Four profiles on the tilted plane z = 0.1 + 0.02x; the first three carry a parabolic
-            // bead 1 wide and 0.3 high (area 2/3 · 1 · 0.3 = 0.2), the last is bare.
+            // bead 1.8 wide (nearly half the profile) and 0.3 high (area 2/3 · 1.8 · 0.3 = 0.36),
+            // the last is bare.
             var pts = new List<LXPoint>();
             for (int k = 0; k < 4; k++)
                 for (int i = -200; i <= 200; i++)
                 {
-                    double x = i * 0.01, u = x / 0.5;
+                    double x = i * 0.01, u = x / 0.9;
                     double bead = k < 3 && Math.Abs(u) < 1 ? 0.3 * (1 - u * u) : 0;
                     pts.Add(new LXPoint { x = x, y = k * 0.025, z = 0.1 + 0.02 * x + bead });
                 }
@@ -48,12 +49,12 @@ namespace Zennenex.Tests.Sdk
             Assert.True(_fd.mult_profile_glue_detect(pts.ToArray(), new[] { 401, 401, 401, 401 }, 4, 0.025f,
                 ref left, ref right, ref w, ref h, ref a, ref volume, ref valid));
             Assert.Equal(3, valid);
-            Assert.Equal(-0.5, left[0].x, 0.011);
-            Assert.Equal(0.5, right[0].x, 0.011);
-            Assert.Equal(1.0, w[2], 0.02);
+            Assert.Equal(-0.9, left[0].x, 0.011);
+            Assert.Equal(0.9, right[0].x, 0.011);
+            Assert.Equal(1.8, w[2], 0.02);
             Assert.Equal(0.3, h[2], 0.001);
-            Assert.Equal(0.2, a[2], 0.002);
-            Assert.Equal(3 * 0.2 * 0.025, volume, 0.0001);
+            Assert.Equal(0.36, a[2], 0.002);
+            Assert.Equal(3 * 0.36 * 0.025, volume, 0.0001);
             Assert.True(float.IsNaN(w[3]) && float.IsNaN(h[3]));
 
             // Counts that run past the points are refused.

@@ -185,7 +185,7 @@ namespace Zennenex.Tests.Viewer
         }
 
         [Fact]
-        public void AdminLoginRefusesEveryPasswordWhileNoneIsConfigured()
+        public void AdminLoginRefusesEveryPassword()
         {
             using (var login = new AdminLoginForm())
             {

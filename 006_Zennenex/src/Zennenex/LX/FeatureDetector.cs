@@ -118,8 +118,8 @@ public class FeatureDetector
 
     /// <summary>
     /// Heights over the base line z = a + b·x of a profile. The line is refitted by least squares
-    /// without the points more than 2 rms on the feature side (side +1: above, for beads; -1:
-    /// below, for indentations) until none is dropped. noise is 3 rms of the points it rests on,
+    /// without the points more than two robust deviations past the median residual on the feature
+    /// side (side +1: above, for beads; -1: below, for indentations) until none is dropped. noise is 3 rms of the points it rests on,
     /// plus 1e-6 mm so that rounding on a noiseless profile is no feature.
     /// </summary>
     static double[] BaseResiduals(LXPoint[] p, int side, out double noise)
@@ -137,7 +137,12 @@ public class FeatureDetector
             b = det == 0 ? 0 : (m * sxz - sx * sz) / det;
             a = (sz - b * sx) / m;
             rms = Math.Sqrt(keep.Sum(q => Math.Pow(q.z - a - b * q.x, 2)) / m);
-            double aa = a, bb = b, lim = 2 * rms;
+            // Median and median absolute deviation stay on the base even where a wide feature
+            // pulls the least-squares line towards it.
+            double aa = a, bb = b;
+            double[] sr = keep.Select(q => side * (q.z - aa - bb * q.x)).ToArray();
+            double med = Median(sr);
+            double lim = Math.Max(med + 2 * 1.4826 * Median(sr.Select(v => Math.Abs(v - med))), 1e-6);
             List<LXPoint> next = keep.Where(q => side * (q.z - aa - bb * q.x) <= lim).ToList();
             if (next.Count == keep.Count || next.Count < 2)
                 break;

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Controls;
@@ -9,7 +8,7 @@ namespace Zennenex.LX.UI
 {
     /// <summary>
     /// 管理员登陆 (Ctrl+H in the viewer): DataDelivered(false) leaves customer mode, raised only for
-    /// the password set in appSettings "AdminPassword". With none set every entry is refused.
+    /// the admin password. This program holds no admin password, so every entry is refused.
     /// </summary>
     public class AdminLoginForm : MetroForm
     {
@@ -26,15 +25,8 @@ namespace Zennenex.LX.UI
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            string password = ConfigurationManager.AppSettings["AdminPassword"];
-            if (string.IsNullOrEmpty(password) || txtPassword.Text != password)
-            {
-                txtPassword.Text = string.Empty;
-                MessageBox.Show("密码错误！", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            DataDelivered?.Invoke(false);
-            Close();
+            txtPassword.Text = string.Empty;
+            MessageBox.Show("密码错误！", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
