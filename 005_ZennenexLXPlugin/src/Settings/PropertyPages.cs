@@ -106,6 +106,9 @@ namespace Zennenex.LX.Plugin.Settings
                     _curControl.Height = this.Height - ButtonHeight * _ctrlLst.Count;
                     y += _curControl.Height;
                     this.Controls.Add(_curControl);
+                    // Lays the page out at its new size, so an auto-scrolling page shows its
+                    // scroll bar (Mono does not do this when the page is added).
+                    _curControl.PerformLayout();
                 }
             }
         }
