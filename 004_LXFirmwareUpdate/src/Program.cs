@@ -16,7 +16,6 @@ namespace LXFirmwareUpdate
             Application.SetCompatibleTextRenderingDefault(false);
 
             LXCamera.AddAppToFirewallException("LXFirmwareUpdate.exe", "LXFirmwareUpdate");
-            CommonResource.GetLanguage();
 
             Application.Run(new UpdateForm());
         }

@@ -117,10 +117,9 @@ internal class SimDevice
         {
             values[pair.Key] = pair.Value;
         }
-        Dictionary<int, Dictionary<string, double>> sets = userSets;
-        if (sets.ContainsKey(startupSet))
+        if (userSets.ContainsKey(startupSet))
         {
-            foreach (var pair in sets[startupSet])
+            foreach (var pair in userSets[startupSet])
             {
                 values[pair.Key] = pair.Value;
             }

@@ -139,11 +139,10 @@ public class FeatureDetector
             rms = Math.Sqrt(keep.Sum(q => Math.Pow(q.z - a - b * q.x, 2)) / m);
             // Median and median absolute deviation stay on the base even where a wide feature
             // pulls the least-squares line towards it.
-            double aa = a, bb = b;
-            double[] sr = keep.Select(q => side * (q.z - aa - bb * q.x)).ToArray();
+            double[] sr = keep.Select(q => side * (q.z - a - b * q.x)).ToArray();
             double med = Median(sr);
             double lim = Math.Max(med + 2 * 1.4826 * Median(sr.Select(v => Math.Abs(v - med))), 1e-6);
-            List<LXPoint> next = keep.Where(q => side * (q.z - aa - bb * q.x) <= lim).ToList();
+            List<LXPoint> next = keep.Where((q, k) => sr[k] <= lim).ToList();
             if (next.Count == keep.Count || next.Count < 2)
                 break;
             keep = next;
