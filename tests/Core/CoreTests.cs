@@ -4,25 +4,17 @@ using System.Threading;
 using Xunit;
 using Zennenex.LX;
 using Zennenex.LX.Core;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Core
 {
     [Collection("SimCamera")]
     public class CoreTests
     {
-        static LXCamera OpenFirstCamera()
-        {
-            DeviceDiscovery found = new DeviceDiscovery();
-            LXCamera.DiscoverDevices(ref found);
-            LXCamera cam = new LXCamera();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, LXCamera.OpenDevice(ref cam, 0, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR));
-            return cam;
-        }
-
         [Fact]
         public void CameraCarrierKeepsTheNewestFrameWhileVideoRunsAndStopsOnClose()
         {
-            LXCamera cam = OpenFirstCamera();
+            LXCamera cam = OpenCamera();
             var carrier = new CameraDataCarrier();
             carrier.OpenCamera(cam);
             var frames = new SemaphoreSlim(0);
@@ -42,14 +34,12 @@ namespace Zennenex.Tests.Core
         [Fact]
         public void AnalogCarrierLoadsASavedImageAndProfile()
         {
-            LXCamera cam = OpenFirstCamera();
+            LXCamera cam = OpenCamera();
             ImageDataSet snap, profiles;
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.SnapImage(out snap));
-            LXFeature mode;
-            cam.GetFeatureInfo("CameraMode", out mode);
-            mode.Parameter.SetParameterValue(1);
+            Set(cam, "CameraMode", 1);
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.SnapImage(out profiles));
-            mode.Parameter.SetParameterValue(0);
+            Set(cam, "CameraMode", 0);
             cam.Dispose();
             string dir = Path.Combine(Path.GetTempPath(), "corecarrier");
             Directory.CreateDirectory(dir);

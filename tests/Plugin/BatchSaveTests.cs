@@ -1,18 +1,14 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
-using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.UI;
-using Zennenex.Tests.Settings;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Plugin
 {
@@ -27,17 +23,14 @@ namespace Zennenex.Tests.Plugin
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            form.GetType().GetField("save_path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, folder);
+            SetField(form, "save_path", folder);
             return folder;
         }
 
-        static void Run(Form form, int milliseconds)
+        static void Run(Form form, double seconds)
         {
             ModalDialogs.Answer(null, () => Invoke(form, "btnSave_Click"));
-            for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < milliseconds;)
-            {
-                Application.DoEvents();
-            }
+            Pump(() => false, seconds);
             Invoke(form, "btnStopSave_Click");
         }
 
@@ -45,12 +38,12 @@ namespace Zennenex.Tests.Plugin
         public void TimeModeSavesGreyBitmapsAndStacksTheProfilesOnStop()
         {
             CameraDataCarrier carrier = OpenCarrier();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(carrier.Cam, "CameraMode").SetParameterValue(0));
+            Set(carrier.Cam, "CameraMode", 0);
             string folder;
             using (var form = new SaveImageInBatchForm(carrier.Cam))
             {
                 folder = NewFolder(form);
-                Run(form, 1500);
+                Run(form, 1.5);
             }
             carrier.Close();
 
@@ -80,7 +73,7 @@ namespace Zennenex.Tests.Plugin
             using (var form = new SaveTempCompInBatchForm(carrier.Cam))
             {
                 folder = NewFolder(form);
-                Run(form, 2500);
+                Run(form, 2.5);
             }
 
             string[] rows = File.ReadAllLines(Path.Combine(folder, "temperature_data.csv"));

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Zennenex.LX.Plugin.View;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Plugin
 {
@@ -15,24 +14,11 @@ namespace Zennenex.Tests.Plugin
     /// </summary>
     public class DetectionDialogTests
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
+        /// <summary>Pumps until the dialog is done, then a little longer for it to show the results.</summary>
         static void PumpUntil(Func<bool> done)
         {
-            DateTime until = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
-            for (int i = 0; i < 20; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(5);
-            }
+            Pump(done, 20);
+            Pump(() => false, 0.1);
         }
 
         static double Cell(DataGridView grid, int row, string column)

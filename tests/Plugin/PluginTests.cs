@@ -1,12 +1,11 @@
 using System;
-using System.Diagnostics;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using System.Windows.Forms;
 using Xunit;
 using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Plugin
 {
@@ -26,15 +25,9 @@ namespace Zennenex.Tests.Plugin
 
         static LXCamera OpenCamera(int cameraMode)
         {
-            DeviceDiscovery found = new DeviceDiscovery();
-            LXCamera.DiscoverDevices(ref found);
-            LXCamera cam = new LXCamera();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, LXCamera.OpenDevice(ref cam, 0, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR));
-            LXFeature feature;
-            cam.GetFeatureInfo("CameraMode", out feature);
-            feature.Parameter.SetParameterValue(cameraMode);
-            cam.GetFeatureInfo("LaserOn", out feature);
-            feature.Parameter.SetParameterValue(true);
+            LXCamera cam = TestSupport.OpenCamera();
+            Set(cam, "CameraMode", cameraMode);
+            Set(cam, "LaserOn", true);
             return cam;
         }
 
@@ -64,23 +57,16 @@ namespace Zennenex.Tests.Plugin
             manager.AddPlugin(viewer);
             manager.Carrier = carrier;
 
-            Stopwatch watch = Stopwatch.StartNew();
             try
             {
                 Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.StartVideo());
-                while (viewer.Image == null && watch.ElapsedMilliseconds < 5000)
-                {
-                    Application.DoEvents();
-                }
+                Pump(() => viewer.Image != null, 5);
             }
             finally
             {
                 carrier.Close();
             }
-            for (watch.Restart(); watch.ElapsedMilliseconds < 500;)
-            {
-                Application.DoEvents();
-            }
+            Pump(() => false, 0.5);
 
             ImageData frame = carrier.GetData().GetData(LX_CAMERA_DATA_TYPE.Image);
             Bitmap shown = viewer.Image;

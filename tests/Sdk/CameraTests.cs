@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using Xunit;
 using Zennenex.LX;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Sdk
 {
@@ -14,27 +15,6 @@ namespace Zennenex.Tests.Sdk
     [Collection("SimCamera")]
     public class CameraTests
     {
-        static LXCamera Open()
-        {
-            DeviceDiscovery found = new DeviceDiscovery();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, LXCamera.DiscoverDevices(ref found));
-            LXCamera cam = new LXCamera();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, LXCamera.OpenDevice(ref cam, 0, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR));
-            return cam;
-        }
-
-        static LXParameterBase Feature(LXCamera cam, string name)
-        {
-            LXFeature feature;
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.GetFeatureInfo(name, out feature));
-            return feature.Parameter;
-        }
-
-        static void Set(LXCamera cam, string name, object value)
-        {
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(cam, name).SetParameterValue(value));
-        }
-
         /// <summary>Scene row of the laser line on the flat part, relative to an ROI top.</summary>
         static double FlatRow(int offsetY)
         {
@@ -63,7 +43,7 @@ namespace Zennenex.Tests.Sdk
         [Fact]
         public void FeaturesAreWrittenAndReadBack()
         {
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             Set(cam, "ProfilesPerFrame", 200);
             Assert.Equal(200L, Feature(cam, "ProfilesPerFrame").Value);
             Assert.Equal(LX_CAMERA_STATUS.INVALID_PARAMETER, Feature(cam, "ProfilesPerFrame").SetParameterValue(100000));
@@ -88,7 +68,7 @@ namespace Zennenex.Tests.Sdk
         [Fact]
         public void SnapDecodesTheScene()
         {
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             Set(cam, "LaserOn", true);
             Set(cam, "OffsetX", 0);
             Set(cam, "OffsetY", 0);
@@ -132,7 +112,7 @@ namespace Zennenex.Tests.Sdk
         [Fact]
         public void VideoDeliversFramesUntilStopped()
         {
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             Set(cam, "CameraMode", 0);
             Set(cam, "TriggerModeSelector", 0);
             Set(cam, "InternalTriggerCycle", 25);
@@ -161,7 +141,7 @@ namespace Zennenex.Tests.Sdk
         [Fact]
         public void EepromAndFlashKeepWhatIsWritten()
         {
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             byte[] data = Enumerable.Range(1, 64).Select(i => (byte)i).ToArray();
             byte[] back = new byte[64];
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.WriteToEEPROM(0x1C00, data));
@@ -180,7 +160,7 @@ namespace Zennenex.Tests.Sdk
         public void ParameterFileRestoresValues()
         {
             string file = Path.Combine(Path.GetTempPath(), "sdk-params-" + Guid.NewGuid().ToString("N") + ".txt");
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             Set(cam, "ExposureTime1", 1200);
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.SaveParamsToFile(file));
             Set(cam, "ExposureTime1", 300);
@@ -195,7 +175,7 @@ namespace Zennenex.Tests.Sdk
         {
             string dir = Path.Combine(Path.GetTempPath(), "sdk-images-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            LXCamera cam = Open();
+            LXCamera cam = OpenCamera();
             Set(cam, "LaserOn", true);
             Set(cam, "CameraMode", 0);
             ImageDataSet snap;

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -8,7 +7,7 @@ using Xunit;
 using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Settings;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Settings
 {
@@ -23,14 +22,10 @@ namespace Zennenex.Tests.Settings
         public void PointCloudExportedAsPlyHoldsTheCalibratedProfile()
         {
             CameraDataCarrier carrier = OpenCarrier();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(carrier.Cam, "CameraMode").SetParameterValue(1));
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(carrier.Cam, "ProfilesPerFrame").SetParameterValue(20));
+            Set(carrier.Cam, "CameraMode", 1);
+            Set(carrier.Cam, "ProfilesPerFrame", 20);
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, carrier.Cam.StartVideo());
-            Stopwatch watch = Stopwatch.StartNew();
-            while (carrier.GetData().GetData(LX_CAMERA_DATA_TYPE.Profile) == null && watch.ElapsedMilliseconds < 5000)
-            {
-                Application.DoEvents();
-            }
+            Pump(() => carrier.GetData().GetData(LX_CAMERA_DATA_TYPE.Profile) != null, 5);
             carrier.Cam.StopVideo();
             ImageData profile = carrier.GetData().GetData(LX_CAMERA_DATA_TYPE.Profile);
             // One point without a peak: column 7 of the first profile.

@@ -6,7 +6,7 @@ using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Settings;
 using Zennenex.LX.Plugin.Settings.Image;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Settings
 {
@@ -52,8 +52,7 @@ namespace Zennenex.Tests.Settings
             {
                 form.ControlPoints.Clear();
                 form.ControlPoints.Add(new Point(300, 700));
-                form.GetType().GetMethod("CalPoints", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { form.ControlPoints });
+                Call(form, "CalPoints", form.ControlPoints);
                 Invoke(form, "btnSetGammaParam_Click");
                 Assert.Equal(form.IPoints[300].Y, GammaEntry(carrier.Cam, 300));
                 Assert.True(GammaEntry(carrier.Cam, 300) > 450);

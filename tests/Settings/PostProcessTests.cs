@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using Xunit;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Settings;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Settings
 {

@@ -1,54 +1,13 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
-using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Settings;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Settings
 {
-    /// <summary>
-    /// Answers the modal dialogs a handler opens while it runs, as a user would: a file dialog gets
-    /// the path typed into its name box (a folder dialog keeps the folder it opened at) and is
-    /// accepted; any other dialog (a message box) is closed.
-    /// </summary>
-    internal static class ModalDialogs
-    {
-        public static void Answer(string path, Action handler)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                {
-                    if (!form.GetType().FullName.EndsWith("CommonDialog+DialogForm"))
-                    {
-                        form.Close();
-                        continue;
-                    }
-                    ComboBox name = form.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name != null)
-                    {
-                        name.Text = path;
-                    }
-                    ((Button)form.AcceptButton).PerformClick();
-                }
-            };
-            timer.Start();
-            try
-            {
-                handler();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-        }
-    }
-
     [Collection("SimCamera")]
     public class SystemSettingTests
     {
@@ -60,10 +19,10 @@ namespace Zennenex.Tests.Settings
             {
                 Field<ComboBox>(page, "cmbUsersetType").SelectedIndex = 2;
                 Assert.Equal("UserSet2", Feature(carrier.Cam, "UserSetSelector").Value);
-                Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(carrier.Cam, "ExposureTime1").SetParameterValue(777.0));
+                Set(carrier.Cam, "ExposureTime1", 777.0);
                 ModalDialogs.Answer(null, () => Invoke(page, "btnSaveConfig_Click"));
 
-                Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(carrier.Cam, "ExposureTime1").SetParameterValue(500.0));
+                Set(carrier.Cam, "ExposureTime1", 500.0);
                 ModalDialogs.Answer(null, () => Invoke(page, "btnLoadFromCamera_Click"));
                 Assert.Equal(777.0, Feature(carrier.Cam, "ExposureTime1").Value);
                 Feature(carrier.Cam, "ExposureTime1").SetParameterValue(500.0);

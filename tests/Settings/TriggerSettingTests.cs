@@ -1,12 +1,10 @@
-using System;
 using System.ComponentModel;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
-using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.Plugin.Settings;
 using Zennenex.LX.Plugin.Settings.Trigger;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Settings
 {
@@ -14,39 +12,6 @@ namespace Zennenex.Tests.Settings
     [Collection("SimCamera")]
     public class TriggerSettingTests
     {
-        internal static CameraDataCarrier OpenCarrier(int index = 0)
-        {
-            var found = new DeviceDiscovery();
-            LXCamera.DiscoverDevices(ref found);
-            var cam = new LXCamera();
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, LXCamera.OpenDevice(ref cam, index, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR));
-            var carrier = new CameraDataCarrier();
-            carrier.OpenCamera(cam);
-            return carrier;
-        }
-
-        internal static LXParameterBase Feature(LXCamera cam, string name)
-        {
-            LXFeature feature;
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.GetFeatureInfo(name, out feature));
-            return feature.Parameter;
-        }
-
-        internal static void Set(LXCamera cam, string name, object value)
-        {
-            Assert.Equal(LX_CAMERA_STATUS.SUCCESS, Feature(cam, name).SetParameterValue(value));
-        }
-
-        internal static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        internal static void Invoke(object owner, string handler, EventArgs e = null)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
-        }
-
         [Fact]
         public void SwitchingTheSourceShowsItsPanelAndWritesTriggerModeSelector()
         {

@@ -1,47 +1,33 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zennenex.LX;
 using Zennenex.LX.Core;
 using Zennenex.LX.View;
 using Zennenex.LX.View.Utility;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.View
 {
     [Collection("SimCamera")]
     public class ViewTests
     {
-        static object Member(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         [Fact]
         public void DiscoverStopsAtTheFirstFindAndOpenAllSelectedGivesACarrierPerCamera()
         {
             using (var form = new MultiCameraSearchForm())
             {
                 form.Show();
-                Click(form, "btnDiscover_Click");
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while ((bool)Member(form, "_searchingCamera") && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                }
-                var grid = (DataGridView)Member(form, "gridSensor");
-                Assert.False((bool)Member(form, "_searchingCamera"));
+                Invoke(form, "btnDiscover_Click");
+                Pump(() => !Field<bool>(form, "_searchingCamera"), 10);
+                var grid = Field<DataGridView>(form, "gridSensor");
+                Assert.False(Field<bool>(form, "_searchingCamera"));
                 Assert.Equal(3, grid.Rows.Count);
 
                 grid.SelectAll();
-                Click(form, "btnOpenAll_Click");
+                Invoke(form, "btnOpenAll_Click");
 
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 var opened = form.CarrierLst.Select(c => ((CameraDataCarrier)c).Cam.CameraParam.Userdef_name).OrderBy(n => n);
@@ -54,28 +40,20 @@ namespace Zennenex.Tests.View
         [Fact]
         public void BoundNumericUpDownWritesToTheCameraAndRevertsARefusedValue()
         {
-            var found = new DeviceDiscovery();
-            LXCamera.DiscoverDevices(ref found);
-            var cam = new LXCamera();
-            LXCamera.OpenDevice(ref cam, 0, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR);
+            LXCamera cam = OpenCamera();
             var num = new NumericUpDown();
             Common.InitControl(cam, "NoiseThreshold", num);
-            LXFeature feature;
-            cam.GetFeatureInfo("NoiseThreshold", out feature);
-            long before = Convert.ToInt64(feature.Parameter.GetParameterValue());
+            LXParameterBase feature = Feature(cam, "NoiseThreshold");
+            long before = Convert.ToInt64(feature.GetParameterValue());
 
             num.Value = before + 7;
-            Assert.Equal(before + 7, Convert.ToInt64(feature.Parameter.GetParameterValue()));
+            Assert.Equal(before + 7, Convert.ToInt64(feature.GetParameterValue()));
 
-            var errors = new List<string>();
-            EventHandler<LogEventArgs> onLog = (s, e) => { if (e.Level == LogLevel.Error) lock (errors) errors.Add(e.Message); };
-            LogManager.Instance.LogAdded += onLog;
             num.Maximum = 100000;
-            num.Value = 5000;
-            LogManager.Instance.LogAdded -= onLog;
+            List<string> errors = ErrorsLogged(() => num.Value = 5000);
 
             Assert.Equal(before + 7, num.Value);
-            Assert.Equal(before + 7, Convert.ToInt64(feature.Parameter.GetParameterValue()));
+            Assert.Equal(before + 7, Convert.ToInt64(feature.GetParameterValue()));
             Assert.Contains(errors, m => m.Contains(LX_CAMERA_STATUS.INVALID_PARAMETER.ToString()));
             num.Value = before;
             cam.Dispose();

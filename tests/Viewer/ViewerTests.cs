@@ -12,9 +12,7 @@ using Zennenex.LX.Core;
 using Zennenex.LX.Plugin;
 using Zennenex.LX.Plugin.Bactch;
 using Zennenex.LX.UI;
-using Zennenex.Tests.Settings;
-using static Zennenex.Tests.Settings.TriggerSettingTests;
-using Timer = System.Windows.Forms.Timer;
+using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Viewer
 {
@@ -35,26 +33,6 @@ namespace Zennenex.Tests.Viewer
             var form = new ViewForm(_carriers.Cast<CarrierBase>().ToList());
             form.Show();
             return form;
-        }
-
-        /// <summary>Answers every message box the handler opens with its default button (Yes, OK).</summary>
-        private static void Accept(Action handler)
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()
-                    .ForEach(f => ((Button)f.AcceptButton).PerformClick());
-                timer.Start();
-                handler();
-            }
-        }
-
-        private static void Pump(Func<bool> until)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(5); !until() && DateTime.Now < end; Thread.Sleep(20))
-            {
-                Application.DoEvents();
-            }
         }
 
         [Fact]
@@ -78,7 +56,7 @@ namespace Zennenex.Tests.Viewer
                 _carriers[0].DataUpdated += (s, e) => Interlocked.Increment(ref frames);
                 var viewer = Field<ImageSourceViewer>(form, "_imgViewer");
                 Invoke(form, "btnVideo_Click");
-                Pump(() => frames >= 3 && viewer.Image != null);
+                Pump(() => frames >= 3 && viewer.Image != null, 5);
                 Assert.True(frames >= 3 && viewer.Image != null);
                 Assert.Equal("Stop", Field<PictureBox>(form, "btnVideoPic").Tag);
 
@@ -103,7 +81,7 @@ namespace Zennenex.Tests.Viewer
                 Assert.Equal(0, combo.SelectedIndex);
                 Assert.Same(_carriers[0], manager.Carrier);
 
-                Accept(() => combo.SelectedIndex = 1);
+                ModalDialogs.Accept(() => combo.SelectedIndex = 1);
                 Assert.Same(_carriers[1], manager.Carrier);
                 Assert.Same(_carriers[1].Cam.CalibInstance, LXCalibHelper.Instance._laserCalib);
                 form.Close();
@@ -173,7 +151,7 @@ namespace Zennenex.Tests.Viewer
             Set(master, "EncoderDiv", 7);
             using (var form = new MultiCamSettingForm(master, new List<LXCamera> { master, slave }))
             {
-                Accept(() => Invoke(form, "btnSyncParams_Click"));
+                ModalDialogs.Accept(() => Invoke(form, "btnSyncParams_Click"));
             }
             Assert.Equal("Last", Feature(slave, "PeakMode").Value);
             Assert.Equal(7L, Feature(slave, "EncoderDiv").Value);
