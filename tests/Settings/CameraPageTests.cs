@@ -54,6 +54,20 @@ namespace Zennenex.Tests.Settings
         }
 
         [Fact]
+        public void ExposureFieldsShowTheCamerasValuesWhenThePageIsBuilt()
+        {
+            CameraDataCarrier carrier = OpenCarrier(HS);
+            Set(carrier.Cam, "ExposureTime1", 800);
+            using (var page = new CameraSettingControlHS(carrier))
+            {
+                Assert.Equal(800m, Field<NumericUpDown>(page, "numExp").Value);
+                Assert.Equal(300m, Field<NumericUpDown>(page, "numExp1").Value);
+            }
+            Set(carrier.Cam, "ExposureTime1", 500);
+            carrier.Close();
+        }
+
+        [Fact]
         public void ExposureAboveTheTriggerPeriodIsClamped()
         {
             // LS: one period of the 1000 Hz internal trigger, 1000 us. HS: the period less the

@@ -319,6 +319,7 @@ namespace Zennenex.LX.View.Utility
                 numControl.DecimalPlaces = (int)feature.Parameter.Precision;
                 numControl.Minimum = (decimal)Convert.ToSingle(feature.Parameter.FloatMin);
                 numControl.Maximum = (decimal)Convert.ToSingle(feature.Parameter.FloatMax);
+                value = (decimal)Convert.ToSingle(feature.Parameter.Value);
 
                 if (value < numControl.Minimum || value > numControl.Maximum)
                 {
