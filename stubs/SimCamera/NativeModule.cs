@@ -226,6 +226,7 @@ public static unsafe class NativeModule
             return SimDevice.NotInit;
         }
         *frame = s.Snap();
+        s.Received++;
         return SimDevice.Success;
     }
 

@@ -101,6 +101,8 @@ namespace Zennenex.Tests.Sdk
             Set(cam, "CameraMode", 0);
             Assert.Equal(LX_CAMERA_STATUS.SUCCESS, cam.SnapImage(out set));
             Assert.True(set.Image.ImageSourceData.Max() < 30);
+            // Each snapped frame reached the host, so each counts as received.
+            Assert.Equal(4UL, cam.TotalRecievedCount);
             Set(cam, "LaserOn", true);
             Set(cam, "ProfilesPerFrame", 100);
             Set(cam, "OffsetY", 0);
