@@ -1,11 +1,14 @@
 // Stand-in for the camera device: the simulated cameras. Each holds its network identity, power
 // state, feature values with their register semantics, user sets, an 8 KiB EEPROM, a 16 MiB
 // flash, the calibration block, temperatures and counters, and the handles opened on it.
-// Everything lives in memory for the lifetime of the process.
+// Everything lives in memory for the lifetime of the process. A camera leaves the factory as
+// LXFirmwareUpdate's Update All leaves it: firmware images of its own in the flash, listed in the
+// app table, and the URL of its zipped description in the EEPROM.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
 
@@ -60,6 +63,7 @@ internal class SimDevice
     readonly uint modelCode;
     readonly bool fast;
     byte[] flash;
+    readonly byte[] descriptionZip;
     int startupSet;
     DateTime poweredOn;
 
@@ -88,6 +92,19 @@ internal class SimDevice
         PutText(0x0064, serial);
         PutText(0x1040, "CM" + serial.Substring(3));
         PutText(0x1060, "LA" + serial.Substring(3));
+        // The device description, zipped as Update All flashes it, and its URL at 0x1C00.
+        using (var zip = new MemoryStream())
+        {
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create))
+            using (var xml = new StreamWriter(archive.CreateEntry("gvrd-tpg.xml").Open()))
+            {
+                xml.Write("<RegisterDescription ModelName=\"{0}\" VendorName=\"{1}\" />", serial, Vendor);
+            }
+            descriptionZip = zip.ToArray();
+        }
+        var url = new byte[512];
+        Encoding.ASCII.GetBytes(string.Format("Local:LS-1010.zip;FEC20000;{0:X8}", descriptionZip.Length)).CopyTo(url, 0);
+        url.CopyTo(Eeprom, 0x1C00);
         poweredOn = DateTime.UtcNow;
         Boot();
     }
@@ -454,10 +471,35 @@ internal class SimDevice
                 if (flash == null)
                 {
                     flash = Enumerable.Repeat((byte)0xFF, FlashSize).ToArray();
+                    // Bitstream at 0, application at 0xD00000, description at 0xC20000; the
+                    // bytes are synthetic and differ from camera to camera.
+                    var random = new Random((int)modelCode);
+                    var bitstream = new byte[6000 + (int)(modelCode >> 4)];
+                    var application = new byte[4000 + (int)(modelCode >> 4)];
+                    random.NextBytes(bitstream);
+                    random.NextBytes(application);
+                    FlashImage(0x000000, 0x00, bitstream);
+                    FlashImage(0xD00000, 0x28, application);
+                    FlashImage(0xC20000, 0x18, descriptionZip);
                 }
                 return flash;
             }
         }
+    }
+
+    /// <summary>
+    /// Writes an image into the flash and its entry into the app table at 0xC00000: the length,
+    /// then the sum of its bytes, both most significant byte first.
+    /// </summary>
+    void FlashImage(int address, int entry, byte[] image)
+    {
+        image.CopyTo(flash, address);
+        uint sum = 0;
+        foreach (byte b in image)
+        {
+            sum += b;
+        }
+        Enumerable.Reverse(BitConverter.GetBytes(image.Length)).Concat(Enumerable.Reverse(BitConverter.GetBytes(sum))).ToArray().CopyTo(flash, 0xC00000 + entry);
     }
 
     /// <summary>The camera's settings for the next frame; advances the scan line.</summary>
