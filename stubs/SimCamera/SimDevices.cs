@@ -102,16 +102,15 @@ internal class SimDevice
             }
             descriptionZip = zip.ToArray();
         }
-        var url = new byte[512];
-        Encoding.ASCII.GetBytes(string.Format("Local:LS-1010.zip;FEC20000;{0:X8}", descriptionZip.Length)).CopyTo(url, 0);
-        url.CopyTo(Eeprom, 0x1C00);
+        PutText(0x1C00, string.Format("Local:LS-1010.zip;FEC20000;{0:X8}", descriptionZip.Length), 512);
         poweredOn = DateTime.UtcNow;
         Boot();
     }
 
-    void PutText(int address, string text)
+    /// <summary>Writes the text into the EEPROM field at the address, zero-padded to its length.</summary>
+    void PutText(int address, string text, int length = 16)
     {
-        var field = new byte[16];
+        var field = new byte[length];
         Encoding.ASCII.GetBytes(text).CopyTo(field, 0);
         field.CopyTo(Eeprom, address);
     }
