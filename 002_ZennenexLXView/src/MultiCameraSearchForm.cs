@@ -17,7 +17,11 @@ namespace Zennenex.LX.View
         public bool ShowSimulateBtn
         {
             get { return _showSimulateBtn; }
-            set { _showSimulateBtn = value; }
+            set
+            {
+                _showSimulateBtn = value;
+                btnSimulate.Enabled = value && !_searchingCamera;
+            }
         }
 
         /// <summary>
@@ -60,7 +64,7 @@ namespace Zennenex.LX.View
             _proTimer = new Timer { Interval = 50 };
             _proTimer.Tick += _proTimer_Tick;
 
-            // Later changes to ShowSimulateBtn reach the button only after a search stops.
+            // Later changes to ShowSimulateBtn reach the button at once unless a search is running.
             btnSimulate.Enabled = _showSimulateBtn;
 
             LXStyleManager.Instance.SetFormStyle(this, true);
@@ -152,11 +156,20 @@ namespace Zennenex.LX.View
 
         void UpdateSensorGrid(DeviceDiscovery devDiscover)
         {
-            if (InvokeRequired)
+            if (InvokeRequired || !IsHandleCreated)
             {
+                if (!IsHandleCreated || IsDisposed)
+                {
+                    return;
+                }
                 // Invoke is synchronous, so the search thread waits until the grid is rebuilt
                 // before checking the stop flag.
-                Invoke(new Action<DeviceDiscovery>(UpdateSensorGrid), devDiscover);
+                try
+                {
+                    Invoke(new Action<DeviceDiscovery>(UpdateSensorGrid), devDiscover);
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
                 return;
             }
 
