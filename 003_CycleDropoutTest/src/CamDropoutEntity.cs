@@ -223,7 +223,13 @@ namespace CycleDropoutTest
                 {
                     LogManager.Instance.Log(ex.Message + (ex.InnerException != null ? ex.InnerException.Message : string.Empty));
                     TestStatus = 255;
-                    continue;
+                    if (retryPerCount > 0)
+                    {
+                        retryPerCount--;
+                        continue;
+                    }
+
+                    break;
                 }
                 finally
                 {
