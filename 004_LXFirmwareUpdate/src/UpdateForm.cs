@@ -207,7 +207,7 @@ namespace LXFirmwareUpdate
         }
 
         /// <summary>
-        /// Refused while a single-image update is running, so the camera is not closed mid-write.
+        /// Refused while an update is running, so the camera is not closed mid-write.
         /// </summary>
         private void btnCloseCamera_Click(object sender, EventArgs e)
         {
@@ -250,8 +250,15 @@ namespace LXFirmwareUpdate
                 LogManager.Instance.Log("No camera!", LogLevel.Error);
                 return;
             }
+
+            if (isUpdating)
+            {
+                LogManager.Instance.Log("Updating now, please wait...", LogLevel.Warning);
+                return;
+            }
             _firmwareFolder = this.txtFirmwareFolder.Text;
 
+            isUpdating = true;
             Thread threadUpdate = new Thread(new ThreadStart(UpdateAllFirmware));
             threadUpdate.IsBackground = true;
             threadUpdate.Start();
@@ -620,12 +627,12 @@ namespace LXFirmwareUpdate
         /// <summary>
         /// Builds the last two MAC octets from the day and the product index. The day fills the top
         /// 5 bits and the index fills the low 11 bits (0..2047). For example, day 15 with index 1
-        /// gives 01111 00000000001 = 0x7801, which becomes "78:01". It returns null when the day is
-        /// empty.
+        /// gives 01111 00000000001 = 0x7801, which becomes "78:01". It returns null when the day or
+        /// the product index is empty.
         /// </summary>
         private string GetMacIndex()
         {
-            if (this.txtDate.Text == "")
+            if (this.txtDate.Text == "" || this.txtProductIndex.Text == "")
             {
                 return null;
             }
@@ -810,7 +817,7 @@ namespace LXFirmwareUpdate
         /// </summary>
         private void UpdateSerialNum()
         {
-            if (dataInfo.Count>0 && dataInfo.Count ==4)
+            if (dataInfo.Count>0 && dataInfo.Count ==4 && this.txtYear.Text.Length >= 2)
             {
                 string Date_Year = dataInfo[0];
                 string _Material = dataInfo[1].Substring(dataInfo[1].Length-2);
@@ -911,7 +918,13 @@ namespace LXFirmwareUpdate
         /// </summary>
         private void UpdateFirmwareInfo(ContentType firmwareType, UInt32 length, UInt32 checksum)
         {
-            LogManager.Instance.Log(string.Format("Read firmware {0} info, {1}", firmwareType, _curCam.ReadFromFlash(ApptableAddr, _appTable)), LogLevel.Success);
+            LX_CAMERA_STATUS readStatus = _curCam.ReadFromFlash(ApptableAddr, _appTable);
+            LogManager.Instance.Log(string.Format("Read firmware {0} info, {1}", firmwareType, readStatus), LogLevel.Success);
+            if (readStatus != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log(string.Format("Read firmware {0} info failed, {1}", firmwareType, readStatus), LogLevel.Error);
+                return;
+            }
             LogManager.Instance.Log(string.Format("Write firmware length 0x{0:X8}, checksum 0x{1:X8}",
                 length, checksum), LogLevel.Success);
 
@@ -1062,6 +1075,7 @@ namespace LXFirmwareUpdate
             if (!Directory.Exists(_firmwareFolder))
             {
                 LogManager.Instance.Log("Firmware folder does'nt exist!", LogLevel.Error);
+                isUpdating = false;
                 return;
             }
 
@@ -1080,6 +1094,7 @@ namespace LXFirmwareUpdate
                 UpdateFirmware(ContentType.Bitstream);
                 Thread.Sleep(2000);
             }
+            isUpdating = false;
         }
 
         /// <summary>
@@ -1457,7 +1472,7 @@ namespace LXFirmwareUpdate
 
 
         /// <summary>
-        /// Issues the save command and logs success without checking the returned status.
+        /// Issues the save command; success is logged only when the camera accepts it.
         /// </summary>
         private void SaveParam()
         {
@@ -1466,7 +1481,12 @@ namespace LXFirmwareUpdate
                 LogManager.Instance.Log("There Is No Camera", LogLevel.Error);
                 return;
             }
-            _curCam.SetCommand("UserSetSave", 11);
+            LX_CAMERA_STATUS status = _curCam.SetCommand("UserSetSave", 11);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                return;
+            }
             LogManager.Instance.Log("保存激光型号参数成功！", LogLevel.Information); ;
         }
     }
