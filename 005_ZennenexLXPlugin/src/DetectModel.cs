@@ -212,7 +212,7 @@ namespace Zennenex.LX.Plugin
             // gives center (2, 3) and radius 2.
             double A_coef = -D / 2.0;
             double B_coef = -E / 2.0;
-            double C_coef = -F;
+            double C_coef = F;
             double radiusSquared = A_coef * A_coef + B_coef * B_coef - C_coef;
 
             // Taking the absolute value of a negative r² gives a radius instead of failing; only
