@@ -67,13 +67,14 @@ namespace Zennenex.LX.Plugin
                     if (!string.IsNullOrWhiteSpace(line))
                     {
                         string[] parts = line.Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries); // 假设是空格或制表符分隔
-                        // Lines with fewer than three fields are skipped silently. Fields beyond
+                        // Lines with fewer than three fields, or with non-numeric fields, are skipped silently. Fields beyond
                         // the third are ignored.
-                        if (parts.Length >= 3)
+                        double x, y, z;
+                        if (parts.Length >= 3
+                            && double.TryParse(parts[0].Trim(), out x)
+                            && double.TryParse(parts[1].Trim(), out y)
+                            && double.TryParse(parts[2].Trim(), out z))
                         {
-                            double x = Convert.ToDouble(parts[0].Trim());
-                            double y = Convert.ToDouble(parts[1].Trim());
-                            double z = Convert.ToDouble(parts[2].Trim());
                             lxPoints.Add(new LXPoint { x = x, y = y, z = z });
                             // Points sharing an identical y value form one scan profile. Any
                             // floating-point jitter in y splits a profile in two.
@@ -100,9 +101,18 @@ namespace Zennenex.LX.Plugin
             // per-profile point counts, so profiles are told apart by exact y equality.
             int[] ind_prof = yValueStates.Values.ToArray();
             int i_prof_num = yValueStates.Keys.Count();
-            // This step is fixed here and the profile batch size of 10 is passed as a literal, so
-            // the two text boxes have no effect on the calculation.
-            float prof_xy = 0.025f;
+            // The step and the profile batch size are read from the two text boxes; text that
+            // cannot be read falls back to 0.025 and 10.
+            int perCalProfileNum;
+            if (!int.TryParse(txtPerCalProfileNum.Text.Trim(), out perCalProfileNum))
+            {
+                perCalProfileNum = 10;
+            }
+            float prof_xy;
+            if (!float.TryParse(txtYAxisSteps.Text.Trim(), out prof_xy))
+            {
+                prof_xy = 0.025f;
+            }
             // Output arrays hold one slot per profile. When no file is loaded their length is
             // zero.
             LXPoint[] p_zlim = new LXPoint[i_prof_num];
@@ -113,7 +123,7 @@ namespace Zennenex.LX.Plugin
             float e_vz = 0;
             int e_valid = 0;
             FeatureDetector detector = new FeatureDetector();
-            if (!detector.mult_profile_glue_detect(lXPoints, ind_prof, 10, prof_xy, ref p_zlim, ref p_wlim, ref e_wz, ref e_ty, ref e_tz, ref e_vz, ref e_valid))
+            if (!detector.mult_profile_glue_detect(lXPoints, ind_prof, perCalProfileNum, prof_xy, ref p_zlim, ref p_wlim, ref e_wz, ref e_ty, ref e_tz, ref e_vz, ref e_valid))
             {
                 MessageBox.Show("计算失败！");
             }
