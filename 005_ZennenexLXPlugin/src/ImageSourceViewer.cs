@@ -144,13 +144,13 @@ namespace Zennenex.LX.Plugin
 
                 rect1.Width *= scale;
                 rect1.Height *= scale;
-                rect1.X = rect1.X * scale + destRect.X;
-                rect1.Y = rect1.Y * scale + destRect.Y;
+                rect1.X = (rect1.X - sourceRect.X) * scale + destRect.X;
+                rect1.Y = (rect1.Y - sourceRect.Y) * scale + destRect.Y;
 
                 rect2.Width *= scale;
                 rect2.Height *= scale;
-                rect2.X = rect2.X * scale + destRect.X;
-                rect2.Y = rect2.Y * scale + destRect.Y;
+                rect2.X = (rect2.X - sourceRect.X) * scale + destRect.X;
+                rect2.Y = (rect2.Y - sourceRect.Y) * scale + destRect.Y;
 
                 // Alpha 125 keeps the bands semi-transparent, so the image under them stays
                 // visible.
@@ -166,14 +166,14 @@ namespace Zennenex.LX.Plugin
                 PointF startPoint2 = new PointF(1024 - _roiRect.X, 580 - _roiRect.Y);
                 PointF endPoint2 = new PointF(1024 - _roiRect.X, 620 - _roiRect.Y);
 
-                startPoint.X = startPoint.X * scale + destRect.X;
-                startPoint.Y = startPoint.Y * scale + destRect.Y;
-                endPoint.X = endPoint.X * scale + destRect.X;
-                endPoint.Y = endPoint.Y * scale + destRect.Y;
-                startPoint2.X = startPoint2.X * scale + destRect.X;
-                startPoint2.Y = startPoint2.Y * scale + destRect.Y;
-                endPoint2.X = endPoint2.X * scale + destRect.X;
-                endPoint2.Y = endPoint2.Y * scale + destRect.Y;
+                startPoint.X = (startPoint.X - sourceRect.X) * scale + destRect.X;
+                startPoint.Y = (startPoint.Y - sourceRect.Y) * scale + destRect.Y;
+                endPoint.X = (endPoint.X - sourceRect.X) * scale + destRect.X;
+                endPoint.Y = (endPoint.Y - sourceRect.Y) * scale + destRect.Y;
+                startPoint2.X = (startPoint2.X - sourceRect.X) * scale + destRect.X;
+                startPoint2.Y = (startPoint2.Y - sourceRect.Y) * scale + destRect.Y;
+                endPoint2.X = (endPoint2.X - sourceRect.X) * scale + destRect.X;
+                endPoint2.Y = (endPoint2.Y - sourceRect.Y) * scale + destRect.Y;
 
                 // 선 그리기
                 using (Pen pen = new Pen(Color.Blue, 3)) // Blue 색상, 굵기 3
