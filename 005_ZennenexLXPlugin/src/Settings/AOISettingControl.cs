@@ -195,6 +195,9 @@ namespace Zennenex.LX.Plugin.Settings
             Common.UnInitIntControl(numThreshold);
             Common.UnInitControl(chkEnableAOI);
 
+            if (null != _hCam)
+                _hCam.CameraEventChanged -= HCam_CameraEventChanged;
+
             // After removal InitParams returns early, so showing the panel again reads nothing.
             _hCam = null;
         }
