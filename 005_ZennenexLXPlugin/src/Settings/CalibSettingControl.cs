@@ -119,7 +119,7 @@ namespace Zennenex.LX.Plugin.Settings
                 {
                     // A device name ending in "N" hides the shell-temperature choice. If the name
                     // cannot be read, the choice stays visible.
-                    if (deviceName.Trim().Substring(deviceName.Length - 1, 1) == "N")
+                    if (deviceName.Trim().EndsWith("N", StringComparison.Ordinal))
                     {
                         rbIsShellTemp.Visible = false;
                     }
@@ -310,7 +310,7 @@ namespace Zennenex.LX.Plugin.Settings
                 {
                     // FileMode.Open requires an existing file. Its whole content is sent to the
                     // camera, however long it is.
-                    using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open))
+                    using (FileStream fs = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read))
                     {
                         using (BinaryReader br = new BinaryReader(fs, System.Text.Encoding.ASCII))
                         {
@@ -749,6 +749,8 @@ namespace Zennenex.LX.Plugin.Settings
             this.numOffsetX.ValueChanged -= new System.EventHandler(this.numStartX_ValueChanged);
             this.numStartY.ValueChanged -= new System.EventHandler(this.numStartY_ValueChanged);
             this.numYInternal.ValueChanged -= new System.EventHandler(this.numYInternal_ValueChanged);
+            if (_hCam != null)
+                _hCam.CameraEventChanged -= CameraEventChanged;
         }
 
         private void numUniformStep_ValueChanged(object sender, EventArgs e)
