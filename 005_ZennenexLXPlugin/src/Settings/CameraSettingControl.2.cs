@@ -256,7 +256,7 @@ namespace Zennenex.LX.Plugin.Settings
                 float curvalue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
                 label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), Convert.ToSingle(curvalue).ToString("F1"));
 
-                numericUp.Minimum = (decimal)laserLight.Parameter.FloatMin;
+                numericUp.Minimum = (decimal)(laserLight.Parameter.FloatMin / FloatToIntScale);
                 numericUp.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
                 numericUp.Increment = (decimal)(laserLight.Parameter.Inc / 10f);
                 numericUp.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / 10f);
@@ -683,6 +683,10 @@ namespace Zennenex.LX.Plugin.Settings
             numOffX.ValueChanged -= ROIParams_ValueChanged;
             numOffY.ValueChanged -= ROIParams_ValueChanged;
             numExp.ValueChanged -= NumExp_ValueChanged;
+            if (this._hCam != null)
+            {
+                this._hCam.CameraEventChanged -= CameraEventChanged;
+            }
             this._hCam = null;
         }
         private void btnBinning_CheckedChanged(object sender, EventArgs e)
@@ -712,7 +716,11 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 return;
             }
-            int value = Convert.ToInt32(txtFpgaDelay1.Text);
+            int value;
+            if (!int.TryParse(txtFpgaDelay1.Text, out value))
+            {
+                return;
+            }
             if (_hCam == null)
             {
                 LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
@@ -731,10 +739,13 @@ namespace Zennenex.LX.Plugin.Settings
         }
         private void btnSetFpgaDelay_Click(object sender, EventArgs e)
         {
-            int value = Convert.ToInt32(txtFpgaDelay1.Text);
-            int value2 = Convert.ToInt32(txtFpgaDelay2.Text);
-            int value3 = Convert.ToInt32(txtFpgaDelay3.Text);
-            int value4 = Convert.ToInt32(txtFpgaDelay4.Text);
+            int value, value2, value3, value4;
+            if (!int.TryParse(txtFpgaDelay1.Text, out value) || !int.TryParse(txtFpgaDelay2.Text, out value2)
+                || !int.TryParse(txtFpgaDelay3.Text, out value3) || !int.TryParse(txtFpgaDelay4.Text, out value4))
+            {
+                MessageBox.Show("INVALID PARAMETER!");
+                return;
+            }
             if (value < 0 || value > 31)
             {
                 MessageBox.Show("Fpga延时1的值设置超过限制。");
@@ -835,6 +846,10 @@ namespace Zennenex.LX.Plugin.Settings
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && this._hCam != null)
+            {
+                this._hCam.CameraEventChanged -= CameraEventChanged;
             }
             base.Dispose(disposing);
         }
