@@ -181,7 +181,7 @@ namespace Zennenex.LX.Plugin.Settings
                 var value = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
                 lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(value).ToString("F1"));
 
-                numLight.Minimum = (decimal)laserLight.Parameter.FloatMin;
+                numLight.Minimum = (decimal)(laserLight.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
                 numLight.Increment = (decimal)(laserLight.Parameter.Inc / 10.0f);
                 numLight.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / 10.0f);
@@ -352,8 +352,12 @@ namespace Zennenex.LX.Plugin.Settings
             // version is read only as a check; its value is not used.
             for (var i = 0; i < hUserSetSelector.Parameter.EnumerationCount; i++)
             {
-                hUserSetSelector.Parameter.SetParameterValue(i);
-                _hCam.SetCommand("UserSetSave", SaveUserset);
+                if (hUserSetSelector.Parameter.SetParameterValue(i) != LX_CAMERA_STATUS.LX_OK
+                    || _hCam.SetCommand("UserSetSave", SaveUserset) != LX_CAMERA_STATUS.LX_OK)
+                {
+                    LogManager.Instance.Log("Save UserSet Failed", LogLevel.Error);
+                    return;
+                }
             }
             LogManager.Instance.Log("CMOS标定完成", LogLevel.Info);
         }
