@@ -230,7 +230,7 @@ namespace Zennenex.LX.Plugin.Settings
                 float brightness = Convert.ToSingle(laserBrightness.Parameter.Value) / FloatToIntScale;
                 lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(brightness).ToString("F1"));
 
-                numLight.Minimum = (decimal)laserBrightness.Parameter.FloatMin;
+                numLight.Minimum = (decimal)(laserBrightness.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserBrightness.Parameter.FloatMax / FloatToIntScale);
                 numLight.Increment = (decimal)(laserBrightness.Parameter.Inc / 10f);
                 numLight.Value = (decimal)(Convert.ToSingle(laserBrightness.Parameter.Value) / 10f);
@@ -535,8 +535,16 @@ namespace Zennenex.LX.Plugin.Settings
             // logged.
             for (int i = 0; i < userSetFeature.Parameter.EnumerationCount; i++)
             {
-                userSetFeature.Parameter.SetParameterValue(i);
-                _hCam.SetCommand("UserSetSave", SaveUserset);
+                LX_CAMERA_STATUS status = userSetFeature.Parameter.SetParameterValue(i);
+                if (status == LX_CAMERA_STATUS.SUCCESS)
+                {
+                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
+                }
+                if (status != LX_CAMERA_STATUS.SUCCESS)
+                {
+                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                    return;
+                }
             }
             LogManager.Instance.Log("CMOS标定完成", LogLevel.Information);
         }
@@ -844,6 +852,8 @@ namespace Zennenex.LX.Plugin.Settings
 
             numExp.ValueChanged -= NumExp_ValueChanged;
 
+            if (_hCam != null)
+                _hCam.CameraEventChanged -= CameraEventChanged;
             _hCam = null;
         }
         private ulong _fullWidth = 2048;//标准模式下
@@ -881,7 +891,11 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 return;
             }
-            int newValue = Convert.ToInt32(txtFpgaDelay.Text);
+            int newValue;
+            if (!int.TryParse(txtFpgaDelay.Text, out newValue))
+            {
+                return;
+            }
             if (null == _hCam)
             {
                 LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
