@@ -245,7 +245,7 @@ namespace Zennenex.LX.Plugin.Settings
                 float value = Convert.ToSingle(laserlight.Parameter.Value) / FloatToIntScale;
                 lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(value).ToString("F1"));
 
-                numLight.Minimum = (decimal)laserlight.Parameter.FloatMin;
+                numLight.Minimum = (decimal)(laserlight.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserlight.Parameter.FloatMax / FloatToIntScale);
                 numLight.Increment = (decimal)(laserlight.Parameter.Inc / FloatToIntScale);
                 numLight.Value = (decimal)(Convert.ToSingle(laserlight.Parameter.Value) / FloatToIntScale);
@@ -530,8 +530,16 @@ namespace Zennenex.LX.Plugin.Settings
 
             for (int i = 0; i < userSetSelector.Parameter.EnumerationCount; i++)
             {
-                userSetSelector.Parameter.SetParameterValue(i);
-                _hCam.SetCommand("UserSetSave", SaveUserset);
+                LX_CAMERA_STATUS status = userSetSelector.Parameter.SetParameterValue(i);
+                if (status == LX_CAMERA_STATUS.SUCCESS)
+                {
+                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
+                }
+                if (status != LX_CAMERA_STATUS.SUCCESS)
+                {
+                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                    return;
+                }
             }
             LogManager.Instance.Log("CMOS标定完成", LogLevel.Information);
         }
@@ -794,6 +802,10 @@ namespace Zennenex.LX.Plugin.Settings
             numOffX.ValueChanged -= new System.EventHandler(this.ROIParams_ValueChanged);
             numOffY.ValueChanged -= new System.EventHandler(this.ROIParams_ValueChanged);
             numExp.ValueChanged -= new System.EventHandler(this.NumExp_ValueChanged);
+            if (_hCam != null)
+            {
+                _hCam.CameraEventChanged -= new CameraEventHandle(CameraEventChanged);
+            }
             _hCam = null;
         }
 
@@ -1121,6 +1133,10 @@ namespace Zennenex.LX.Plugin.Settings
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (_hCam != null))
+            {
+                _hCam.CameraEventChanged -= new CameraEventHandle(CameraEventChanged);
             }
             base.Dispose(disposing);
         }
