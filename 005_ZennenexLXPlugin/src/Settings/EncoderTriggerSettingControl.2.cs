@@ -65,6 +65,8 @@ namespace Zennenex.LX.Plugin.Settings
             this.cmbTriggerMode.SelectedIndexChanged += CmbTriggerMode_SelectedIndexChanged;
             this.numDivider.MouseWheel += NumMouseWheel;
             this.numIgnore.MouseWheel += NumMouseWheel;
+            this.numAEFilter.MouseWheel += NumMouseWheel;
+            this.numBEFilter.MouseWheel += NumMouseWheel;
             this.cmbCountMode.MouseWheel += NumMouseWheel;
             this.cmbTriggerMode.MouseWheel += NumMouseWheel;
         }
