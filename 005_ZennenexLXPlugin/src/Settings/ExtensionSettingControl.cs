@@ -147,6 +147,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // Correction is switched off for the measurement, then set from the two toggles
                 // afterwards rather than restored to its earlier state.
                 LXCalibHelper.Instance._laserCalib.EnableCorrection = false;
+                LXCalibHelper.Instance._laserCalib.EnableCorrectionX = false;
                 if (LXCalibHelper.Instance._laserCalib.DoAngleCorrection(imageData.ImageSourceData, out double angle, out double offset))
                 {
                     // F6 rounds to six decimals, e.g. 0.1234567 shows as "0.123457".
@@ -234,6 +235,11 @@ namespace Zennenex.LX.Plugin.Settings
             if (imageData == null)
             {
                 LogManager.Instance.Log(string.Format(CommonResource.Resource.GetString("DataIsEmpty"), LX_CAMERA_DATA_TYPE.Profile), LogLevel.Error);
+                return;
+            }
+            if (_hCam == null)
+            {
+                LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
             lock (imageData)
