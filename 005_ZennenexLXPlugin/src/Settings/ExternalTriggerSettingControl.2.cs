@@ -157,7 +157,7 @@ namespace Zennenex.LX.Plugin.Settings
         private void CmbSignalMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             numTimes.Enabled = (cmbSignalMode.SelectedIndex == 2) || (cmbSignalMode.SelectedIndex == 3);
-            this.toolTip.SetToolTip(cmbSignalMode, cmbSignalMode.SelectedItem.ToString());
+            this.toolTip.SetToolTip(cmbSignalMode, cmbSignalMode.SelectedItem?.ToString());
             ValidSignalMode();
 
         }
@@ -191,6 +191,10 @@ namespace Zennenex.LX.Plugin.Settings
         /// </summary>
         private void numCycle_ValueChanged(object sender, EventArgs e)
         {
+            if (_hCam == null)
+            {
+                return;
+            }
             //获取当前工作模式
             LXFeature featureCameraFeatrue;
             if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
