@@ -425,9 +425,10 @@ namespace Zennenex.LX.Plugin.Settings.Image {
 
             }
             //保存控制点
-            while (ControlPoints.Count < 10) {
+            List<Point> savedPoints = new List<Point>(ControlPoints);
+            while (savedPoints.Count < 10) {
                 Point point = new Point(0, 0);
-                ControlPoints.Add(point);
+                savedPoints.Add(point);
             }
             for (int i = 0; i < 10; i++) {
                 //1.设置地址
@@ -437,8 +438,8 @@ namespace Zennenex.LX.Plugin.Settings.Image {
                     return;
                 }
                 //2.设置数值
-                int resX = (int)(ControlPoints[i].X * Math.Pow(10, 6));
-                int resY = (int)(ControlPoints[i].Y * Math.Pow(10, 6));
+                int resX = (int)(savedPoints[i].X * Math.Pow(10, 6));
+                int resY = (int)(savedPoints[i].Y * Math.Pow(10, 6));
                 bool setXRes = Common.SetIntFeatureValue(_hCam, "GammaControlPointXAxis", resX);
                 if (!setXRes) {
                     LogManager.Instance.Log($"获取位置{i}的控制点X坐标参数失败！", LogLevel.Error);
@@ -468,6 +469,7 @@ namespace Zennenex.LX.Plugin.Settings.Image {
             // through the IPoints setter.
             _ipoints = new List<iPoint>() { ipoint1, ipoint2 };
             DrawChartCurve(_ipoints);
+            ri = GetBezierCurve(0, 0, new List<int>(), new List<int>(), 1023, 1023, 20480);
         }
     }
 }
