@@ -185,6 +185,10 @@ namespace Zennenex.LX.Plugin.Settings
         /// </summary>
         private void numCycle_ValueChanged(object sender, EventArgs e)
         {
+            if (_hCam == null)
+            {
+                return;
+            }
             //获取当前工作模式
             LXFeature featureCameraFeatrue;
             if (LX_CAMERA_STATUS.SUCCESS != _hCam.GetFeatureInfo("CameraMode", out featureCameraFeatrue))
