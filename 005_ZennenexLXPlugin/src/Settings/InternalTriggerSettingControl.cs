@@ -133,6 +133,10 @@ namespace Zennenex.LX.Plugin.Settings
         /// </summary>
         private void numCycle_ValueChanged(object sender, EventArgs e)
         {
+            if (_hCam == null)
+            {
+                return;
+            }
             LX_CAMERA_STATUS status = _hCam.GetFeatureInfo("CameraMode", out LXFeature feature);
             if (status != LX_CAMERA_STATUS.STATUS_OK)
             {
