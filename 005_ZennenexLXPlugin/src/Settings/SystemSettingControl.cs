@@ -243,7 +243,12 @@ namespace Zennenex.LX.Plugin.Settings
                 LogManager.Instance.Log(CommonResource.Resource.GetString("ThereIsNoCamera"), LogLevel.Error);
                 return;
             }
-            _hCam.SetCommand("UserSetSave", SaveUserset);
+            LX_CAMERA_STATUS status = _hCam.SetCommand("UserSetSave", SaveUserset);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                return;
+            }
             MessageBox.Show("Save Successfully!");
         }
 
@@ -357,9 +362,9 @@ namespace Zennenex.LX.Plugin.Settings
         private void btnWriteParams_Click(object sender, EventArgs e)
         {
             // Input is one register per line, as an address and a value separated by spaces or
-            // commas. Blank lines and lines without exactly two tokens are skipped. Both tokens
-            // are read as hex without a "0x" prefix, so "1004, 0000FFFF" writes 0xFFFF to address
-            // 0x1004.
+            // commas. Blank lines, lines without exactly two tokens and lines with a token that is
+            // not hex are skipped. Both tokens are read as hex without a "0x" prefix, so
+            // "1004, 0000FFFF" writes 0xFFFF to address 0x1004.
             var param = txtParams.Text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (var line in param)
             {
@@ -367,9 +372,11 @@ namespace Zennenex.LX.Plugin.Settings
                 if (item.Length == 2)
                 {
                     UInt32 reg;
-                    UInt32.TryParse(item[0], System.Globalization.NumberStyles.HexNumber, null, out reg);
+                    if (!UInt32.TryParse(item[0], System.Globalization.NumberStyles.HexNumber, null, out reg))
+                        continue;
                     UInt32 val;
-                    UInt32.TryParse(item[1], System.Globalization.NumberStyles.HexNumber, null, out val);
+                    if (!UInt32.TryParse(item[1], System.Globalization.NumberStyles.HexNumber, null, out val))
+                        continue;
 
                     LogManager.Instance.Log($"{reg:X4}\t{val:X8}", LogLevel.Information);
 
