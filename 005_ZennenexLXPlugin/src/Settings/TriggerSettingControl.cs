@@ -254,7 +254,7 @@ namespace Zennenex.LX.Plugin.Settings
                 numWidth.Enabled = true;
                 numTimes.Enabled = cmbSignalMode.SelectedIndex == 1 || cmbSignalMode.SelectedIndex == 2;
             }
-            toolTip.SetToolTip(cmbSignalMode, cmbSignalMode.SelectedItem.ToString());
+            toolTip.SetToolTip(cmbSignalMode, cmbSignalMode.SelectedItem?.ToString());
             // Re-reads the trigger source from the camera, because it is checked against the
             // signal mode and must match what the camera now holds.
             Common.UpdateControlValue(cmbTriggerMode);
@@ -264,6 +264,8 @@ namespace Zennenex.LX.Plugin.Settings
         {
             // Dropping the camera reference makes the handlers that check _hCam return early. The
             // sub-panels are told to release their own references too.
+            if (_hCam != null)
+                _hCam.CameraEventChanged -= CameraEventChanged;
             _hCam = null;
             _internalTriggerSC.OnPropertyRemoved();
             _externalTriggerSC.OnPropertyRemoved();
