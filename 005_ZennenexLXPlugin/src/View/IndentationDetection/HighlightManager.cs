@@ -139,15 +139,16 @@ namespace Zennenex.LX.Plugin.View.IndentationDetection
                         Interlocked.Increment(ref matched);
                     }
                 });
-                _entries = parsedEntries;
-                _highlightedPoints.Clear();
+                var newHighlightedPoints = new HashSet<PointCloudData>();
 
                 // ConcurrentBag has no order, but the HashSet does not depend on it; duplicate
                 // matches collapse into one entry.
                 foreach (var (entry, matchedPoint) in matchedEntries)
                 {
-                    _highlightedPoints.Add(matchedPoint);
+                    newHighlightedPoints.Add(matchedPoint);
                 }
+                _highlightedPoints = newHighlightedPoints;
+                _entries = parsedEntries;
 
                 result.MatchedCount = matched;
                 result.Message = $"Loaded {parsedEntries.Count} entries. " +
