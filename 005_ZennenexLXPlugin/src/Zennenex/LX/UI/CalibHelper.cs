@@ -19,7 +19,7 @@ namespace Zennenex.LX.UI
             if (calib == null || !calib.CalibInitialized)
                 return null;
 
-            if (!calib.CoordGetPointCloud(oriData, out pointArray, false))
+            if (!calib.CoordGetPointCloud(oriData, out pointArray, enableResample))
                 return null;
 
             return pointArray;
@@ -34,7 +34,7 @@ namespace Zennenex.LX.UI
                 return null;
 
             double[] zArray = new double[width * height];
-            if (!calib.CoordGetZValues(oriData, out zArray, false))
+            if (!calib.CoordGetZValues(oriData, out zArray, enableResample))
                 return null;
 
             return zArray;
