@@ -40,6 +40,7 @@ namespace Zennenex.LX.UI
         private string _tempTimeStamp = string.Empty;
         private string InfoFormat = CommonResource.Resource.GetString("InfoFormat");
         private bool _saveAsTrigger;
+        private readonly List<Task> _saveTasks = new List<Task>();
 
         public SaveImageInBatchForm(LXCamera camera)
         {
@@ -67,6 +68,7 @@ namespace Zennenex.LX.UI
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             base.OnFormClosing(e);
+            _captureTimer.Stop();
             if (_hCamera != null)
             {
                 // Unsubscribing before stopping keeps late frames from starting saves while the
@@ -90,7 +92,12 @@ namespace Zennenex.LX.UI
                         // The index is taken and advanced here, before the task starts, so
                         // concurrent trigger saves each get their own number.
                         int idx = _curIdx++;
-                        Task.Run(() => { SaveImage(_tmpImgDS,idx); });
+                        var imgDS = _tmpImgDS;
+                        lock (_saveTasks)
+                        {
+                            _saveTasks.RemoveAll(t => t.IsCompleted);
+                            _saveTasks.Add(Task.Run(() => { SaveImage(imgDS, idx); }));
+                        }
                     }
                 }
             }
@@ -137,6 +144,7 @@ namespace Zennenex.LX.UI
                         if (clone != null)
                         {
                             clone.Save(fileName, ImageFormat.Bmp);
+                            clone.Dispose();
 
                             if (_saveProfile)
                             {
@@ -219,6 +227,14 @@ namespace Zennenex.LX.UI
                 _hCamera.StopVideo();
             }
 
+            Task[] pending;
+            lock (_saveTasks)
+            {
+                pending = _saveTasks.ToArray();
+                _saveTasks.Clear();
+            }
+            Task.WaitAll(pending);
+
             // When stop gathering images, combine the collected images to a large picture
             string rootPath = save_path + "\\Profile";
             // Every .tiff in the Profile folder is stitched, including ones left from earlier runs
@@ -227,7 +243,7 @@ namespace Zennenex.LX.UI
             {
                 DirectoryInfo TheFolder = new DirectoryInfo(rootPath);
                 //遍历文件夹
-                FileInfo[] files = TheFolder.GetFiles("*.tiff", SearchOption.TopDirectoryOnly);
+                FileInfo[] files = TheFolder.GetFiles("*.tiff", SearchOption.TopDirectoryOnly).OrderBy(f => f.Name.Length).ThenBy(f => f.Name, StringComparer.Ordinal).ToArray();
                 CombineImages(files, Path.Combine(save_path, "FinalImage_V.tiff"), ImageMergeOrientation.Vertical);
             }
         }
@@ -385,8 +401,11 @@ namespace Zennenex.LX.UI
             if (e.KeyCode == Keys.Return)
             {
                 // A value out of range is clamped to the track bar limits before it is applied.
-                txtInterval.Text = int.Parse(txtInterval.Text) < this.tbInterval.Minimum ? this.tbInterval.Minimum.ToString() : txtInterval.Text;
-                txtInterval.Text = int.Parse(txtInterval.Text) > this.tbInterval.Maximum ? this.tbInterval.Maximum.ToString() : txtInterval.Text;
+                int value;
+                if (!int.TryParse(txtInterval.Text, out value))
+                    value = this.tbInterval.Value;
+                txtInterval.Text = value < this.tbInterval.Minimum ? this.tbInterval.Minimum.ToString() : value.ToString();
+                txtInterval.Text = value > this.tbInterval.Maximum ? this.tbInterval.Maximum.ToString() : txtInterval.Text;
                 UpdateTrackBar(txtInterval, this.tbInterval);
                 txtInterval.ForeColor = Color.FromArgb(0, 0, 0);
             }
@@ -395,8 +414,11 @@ namespace Zennenex.LX.UI
         private void txtInterval_Leave(object sender, EventArgs e)
         {
             // An empty box falls back to the minimum when the focus leaves it.
-            txtInterval.Text = string.IsNullOrEmpty(txtInterval.Text) || int.Parse(txtInterval.Text) < this.tbInterval.Minimum ? this.tbInterval.Minimum.ToString() : txtInterval.Text;
-            txtInterval.Text = int.Parse(txtInterval.Text) > this.tbInterval.Maximum ? this.tbInterval.Maximum.ToString() : txtInterval.Text;
+            int value;
+            if (!int.TryParse(txtInterval.Text, out value))
+                value = string.IsNullOrEmpty(txtInterval.Text) ? this.tbInterval.Minimum : this.tbInterval.Value;
+            txtInterval.Text = value < this.tbInterval.Minimum ? this.tbInterval.Minimum.ToString() : value.ToString();
+            txtInterval.Text = value > this.tbInterval.Maximum ? this.tbInterval.Maximum.ToString() : txtInterval.Text;
             UpdateTrackBar(txtInterval, this.tbInterval);
         }
 
