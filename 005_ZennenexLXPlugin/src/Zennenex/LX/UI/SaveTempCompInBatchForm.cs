@@ -75,6 +75,10 @@ namespace Zennenex.LX.UI
         {
             base.OnFormClosing(e);
 
+            _saveImg = false;
+            _captureTimer.Stop();
+            _tempTimer.Stop();
+
             if (_hCamera != null)
             {
                 _hCamera.ImageCaptured -= _hCamera_ImageCaptured;
@@ -91,9 +95,10 @@ namespace Zennenex.LX.UI
         {
             if (e.ImageSet != null && e.ImageSet.ProfileData != null)
             {
-                if (_tmpImgDS != null)
+                ImageDataSet cur = _tmpImgDS;
+                if (cur != null)
                 {
-                    lock (_tmpImgDS)
+                    lock (cur)
                     {
                         _tmpImgDS = e.ImageSet;
                     }
