@@ -285,20 +285,23 @@ public Bitmap DisplayImage1
     get
     {
 
-        // Monitor.Exit is not in a finally block; if GetDisplayImage throws, the lock stays held.
+        // Monitor.Exit is in a finally block, so the lock is released even if GetDisplayImage throws.
         System.Threading.Monitor.Enter(_lock);
 
+        try
         {
             // The cached bitmap is passed by ref so the call can create or reuse it.
             Bitmap result = GetDisplayImage1(_imgData1, ref _img1);
 
             {
-                System.Threading.Monitor.Exit(_lock);
-
                 return result;
 
             }
 
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(_lock);
         }
 
     }
@@ -310,15 +313,18 @@ public Bitmap DisplayImage2
     {
         System.Threading.Monitor.Enter(_lock);
 
+        try
         {
             Bitmap result = GetDisplayImage1(_imgData2, ref _img2);
             {
-                System.Threading.Monitor.Exit(_lock);
-
                 return result;
 
             }
 
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(_lock);
         }
 
     }
@@ -330,15 +336,18 @@ public Bitmap DisplayImage3
     {
         System.Threading.Monitor.Enter(_lock);
 
+        try
         {
             Bitmap result = GetDisplayImage2(_imgData3, ref _img3);
             {
-                System.Threading.Monitor.Exit(_lock);
-
                 return result;
 
             }
 
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(_lock);
         }
 
     }
@@ -350,15 +359,18 @@ public Bitmap DisplayImage4
     {
         System.Threading.Monitor.Enter(_lock);
 
+        try
         {
             Bitmap result = GetDisplayImage2(_imgData4, ref _img4);
             {
-                System.Threading.Monitor.Exit(_lock);
-
                 return result;
 
             }
 
+        }
+        finally
+        {
+            System.Threading.Monitor.Exit(_lock);
         }
 
     }
