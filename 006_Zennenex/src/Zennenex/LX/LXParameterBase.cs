@@ -33,6 +33,7 @@ namespace Zennenex.LX
             if (name != null)
             {
                 Module1.delete((void*)name, 1);
+                this._name = null;
             }
             // Keeps this object reachable until the native delete has returned, so the finalizer
             // cannot run during the call.
