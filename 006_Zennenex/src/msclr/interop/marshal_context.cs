@@ -18,13 +18,14 @@ internal class char_context_node
     , IDisposable
 {
     /// <summary>
-    /// Native char buffer freed on dispose; the dispose paths never set it to null.
+    /// Native char buffer freed on dispose; an explicit dispose sets it to null.
     /// </summary>
     unsafe sbyte* _ptr;
 
     unsafe void Cleanup()
     {
         NativeModule.DeleteCharArray(_ptr);
+        _ptr = null;
 
         // Keeps this object reachable until the native free has returned.
         GC.KeepAlive(this);
@@ -78,10 +79,11 @@ internal class wchar_context_node
 
     void FreeString()
     {
-        // Guards against a zero handle; the handle is never cleared after freeing.
+        // Guards against a zero handle; the handle is cleared after freeing.
         if (_ip != IntPtr.Zero)
         {
             Marshal.FreeHGlobal(_ip);
+            _ip = IntPtr.Zero;
         }
     }
 
