@@ -89,9 +89,9 @@ namespace LxViewer
         public ViewForm(List<CarrierBase> carrierLst)
         {
             System.Diagnostics.Process currentProcess = System.Diagnostics.Process.GetCurrentProcess();
-            // Raises the whole process to the RealTime priority class before any UI is built, so
-            // every thread of the viewer competes with system threads.
-            currentProcess.PriorityClass = System.Diagnostics.ProcessPriorityClass.RealTime;
+            // Raises the whole process to the High priority class before any UI is built, so the
+            // viewer is favoured over normal processes but stays below system threads.
+            currentProcess.PriorityClass = System.Diagnostics.ProcessPriorityClass.High;
             InitializeComponent();
 
             KeyPreview = true;
