@@ -11,6 +11,7 @@ namespace ZENNENEX.LX.PMS.Core
     {
         private TestStatus _status = TestStatus.None;
         private AutoResetEvent _testWait = new AutoResetEvent(true);
+        private ManualResetEvent _workerIdle = new ManualResetEvent(true);
         private TestResult result;
         
         #region Test event
@@ -143,9 +144,15 @@ namespace ZENNENEX.LX.PMS.Core
                 #region Test...
                 // The event starts signaled and is left signaled after each run, so it must be
                 // reset before queuing the worker or WaitOne would return at once.
+                // A worker left running by an earlier Abort must finish before a new run starts.
+                this._workerIdle.WaitOne();
+                this._workerIdle.Reset();
                 this._testWait.Reset();
+                Exception workerError = null;
                 ThreadPool.QueueUserWorkItem(delegate
                 {
+                    try
+                    {
                     this.Status = TestStatus.None;
                     if (!Reset())
                     {
@@ -191,10 +198,24 @@ namespace ZENNENEX.LX.PMS.Core
                     this.Status = TestStatus.Done;
                     this.result = TestResult.OK;
                     this._testWait.Set();
+                    }
+                    catch (Exception ex)
+                    {
+                        workerError = ex;
+                        this._testWait.Set();
+                    }
+                    finally
+                    {
+                        this._workerIdle.Set();
+                    }
                 });
                 // Blocks the caller until the worker finishes a stage chain or Abort signals, so
                 // Test returns synchronously even though the stages run on a pool thread.
                 this._testWait.WaitOne();
+                if (workerError != null)
+                {
+                    throw workerError;
+                }
                 #endregion
                 this.OnTestStopped(this.result, err);
             }
