@@ -161,7 +161,10 @@ namespace ZENNENEX.LX.PMS.Core
 
             foreach (ITest sub in _subTests)
             {
-                if(sub.Test(ref errMsg) == TestResult.NG)
+                string subMsg = string.Empty;
+                TestResult subResult = sub.Test(ref subMsg);
+                errMsg += subMsg;
+                if(subResult == TestResult.NG)
                 {
                     errMsg += string.Format("\n{0} Test NG,\n", sub.Name);
                 }
