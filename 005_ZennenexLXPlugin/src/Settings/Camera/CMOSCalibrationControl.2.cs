@@ -162,8 +162,16 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             {
                 // The selector must be set before UserSetSave, because the save goes to whichever
                 // set is selected.
-                feature.Parameter.SetParameterValue(i);
-                _hCam.SetCommand("UserSetSave", SaveUserset);
+                LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(i);
+                if (status == LX_CAMERA_STATUS.SUCCESS)
+                {
+                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
+                }
+                if (status != LX_CAMERA_STATUS.SUCCESS)
+                {
+                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                    return;
+                }
             }
 
             LogManager.Instance.Log("CMOS 标定完成", LogLevel.Information);
