@@ -558,6 +558,8 @@ namespace Zennenex.LX.Plugin.Settings
         /// </summary>
         public void OnPropertyRemoved()
         {
+            if (_hCam != null)
+                _hCam.CameraEventChanged -= CameraEventChanged;
             _hCam = null;
         }
         /// <summary>
