@@ -108,7 +108,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
 
                 // NumericUpDown throws if Value falls outside Minimum..Maximum, so the limits are
                 // set first.
-                numericUp.Minimum = (decimal)laserLight.Parameter.FloatMin;
+                numericUp.Minimum = (decimal)(laserLight.Parameter.FloatMin / FloatToIntScale);
                 numericUp.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
                 // Increment is Inc / 10, e.g. Inc 1 gives 0.1, which matches the box's single
                 // decimal place.
