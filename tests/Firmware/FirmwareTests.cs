@@ -111,6 +111,27 @@ namespace Zennenex.Tests.Firmware
         }
 
         [Fact]
+        public void CloseCameraIsRefusedWhileUpdateAllRuns()
+        {
+            string dir = TempFolder();
+            LXCamera cam;
+            using (UpdateForm form = Open(out cam))
+            {
+                Field<CheckBox>(form, "chkApplication").Checked = false;
+                Field<CheckBox>(form, "chkXML").Checked = false;
+                Field<Control>(form, "txtFirmwareFolder").Text = dir;
+                Invoke(form, "btnUpdate_Click");
+                Invoke(form, "btnCloseCamera_Click");
+                Assert.Same(cam, Field<LXCamera>(form, "_curCam"));
+
+                Pump(() => !Field<bool>(form, "isUpdating"), 10);
+                Invoke(form, "btnCloseCamera_Click");
+                Assert.Null(Field<LXCamera>(form, "_curCam"));
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void ProductInfoBuildsTheMacAndSerialThatUpdateEepromWrites()
         {
             LXCamera cam;
@@ -132,6 +153,11 @@ namespace Zennenex.Tests.Firmware
                 // 2023-03 -> 0x33; day 5, index 7 -> 5 << 11 | 7 = 0x2807.
                 Assert.Equal(new byte[] { 0x00, 0x5A, 0x54, 0x33, 0x28, 0x07 }, Read(cam, 0x0000, 6, true));
                 Assert.Equal("LX10A1230305007\0", Encoding.ASCII.GetString(Read(cam, 0x0064, 16, true)));
+
+                // Enter in the day box with the index cleared leaves the MAC's last octets out.
+                Field<Control>(form, "txtProductIndex").Text = "";
+                Call(form, "txtDate_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal("00:5A:54:33:", Field<Control>(form, "txtMac").Text);
                 Invoke(form, "btnCloseCamera_Click");
             }
         }

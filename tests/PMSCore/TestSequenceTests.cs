@@ -11,6 +11,7 @@ namespace Zennenex.Tests.PMSCore
             public readonly List<string> Log;
             public TestStatus DoTestAnswer = TestStatus.Testing;
             public System.Threading.ManualResetEvent Hold;
+            public System.Exception Fault;
 
             public Step(string name, List<string> log) { Name = name; Log = log; }
 
@@ -20,6 +21,7 @@ namespace Zennenex.Tests.PMSCore
             {
                 Log.Add(Name + ":Do");
                 Hold?.WaitOne();
+                if (Fault != null) throw Fault;
                 return DoTestAnswer;
             }
             protected override TestStatus PostTest(ref string err) { Log.Add(Name + ":Post"); return base.PostTest(ref err); }
@@ -56,6 +58,17 @@ namespace Zennenex.Tests.PMSCore
         }
 
         [Fact]
+        public void A_stage_that_throws_ends_the_run_as_NG_with_status_exception()
+        {
+            var step = new Step("a", new List<string>()) { Fault = new System.InvalidOperationException("sensor lost") };
+            string err = null;
+
+            Assert.Equal(TestResult.NG, step.Test(ref err));
+            Assert.Equal(TestStatus.Exception, step.Status);
+            Assert.Contains("sensor lost", err);
+        }
+
+        [Fact]
         public void A_list_runs_its_sub_tests_in_order_and_skips_a_disabled_one()
         {
             var log = new List<string>();
@@ -71,6 +84,17 @@ namespace Zennenex.Tests.PMSCore
             Assert.DoesNotContain("off:Do", log);
             Assert.True(log.IndexOf("first:Post") < log.IndexOf("second:Do"));
             Assert.Equal(TestResult.OK, second.Result);
+        }
+
+        [Fact]
+        public void A_list_keeps_the_message_of_a_failing_sub_test_that_later_ones_pass()
+        {
+            var log = new List<string>();
+            var group = new Group { new Step("first", log) { DoTestAnswer = TestStatus.Error }, new Step("second", log) };
+            string err = null;
+
+            Assert.Equal(TestResult.NG, group.Test(ref err));
+            Assert.Contains("first Test NG", err);
         }
 
         [Fact]

@@ -61,6 +61,13 @@ namespace Zennenex.Tests.Plugin
             using (var final = new Bitmap(Path.Combine(folder, "FinalImage_V.tiff")))
             {
                 Assert.Equal(new Size(2048, bitmaps.Length), final.Size);
+                for (int i = 0; i < bitmaps.Length; i++)
+                {
+                    using (var profile = (Bitmap)Image.FromFile(Path.Combine(folder, "Profile", i + "_1.tiff")))
+                    {
+                        Assert.All(new[] { 500, 1000, 1500 }, x => Assert.Equal(profile.GetPixel(x, 0), final.GetPixel(x, i)));
+                    }
+                }
             }
             Directory.Delete(folder, true);
         }

@@ -57,6 +57,7 @@ namespace Zennenex.Tests.Settings
                 Assert.Equal(form.IPoints[300].Y, GammaEntry(carrier.Cam, 300));
                 Assert.True(GammaEntry(carrier.Cam, 300) > 450);
                 Assert.Equal(1023, GammaEntry(carrier.Cam, 1023));
+                Assert.Equal(new Point(300, 700), Assert.Single(form.ControlPoints));
             }
             using (var form = new GammaCoefficientForm(carrier.Cam))
             {

@@ -39,7 +39,7 @@ namespace Zennenex.Tests.Settings
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
             using (var page = new SystemSettingControl(carrier))
             {
-                Field<Control>(page, "txtParams").Text = "1004, 8000FFFF\r\n2008 12";
+                Field<Control>(page, "txtParams").Text = "1004, 8000FFFF\r\n2008 12\r\nG004 5";
                 Invoke(page, "btnWriteParams_Click");
                 ModalDialogs.Answer(file, () => Invoke(page, "btnExportParams_Click"));
             }
@@ -49,6 +49,7 @@ namespace Zennenex.Tests.Settings
             Assert.Equal(126, Array.IndexOf(lines, "") - Array.IndexOf(lines, "CMOS Register:") - 1);
             Assert.Contains("1004\t8000FFFF", lines);
             Assert.Contains("2008\t00000012", lines);
+            Assert.DoesNotContain("0000\t00000005", lines);
         }
     }
 }
