@@ -472,7 +472,7 @@ namespace Zennenex.LX.Plugin.Settings
             numOffX.Value = 0;
             numOffY.Value = 0;
             numWidth.Value = _fullWidth;
-            //#4622 解决在黄色模式下切换为彩色模式 切换为全分辨率，高度没有归位的问题
+            //解决在黄色模式下切换为彩色模式 切换为全分辨率，高度没有归位的问题
             if (_fullHeight > 1200)
             {
                 // This caps the height at 1200, the height maximum when binning is off, and lowers
@@ -1178,7 +1178,6 @@ namespace Zennenex.LX.Plugin.Settings
         /// </summary>
         private void numHeight_ValueChanged(object sender, EventArgs e)
         {
-            //BUG #4480
             ResetMaskFilter();
         }
 
