@@ -30,13 +30,13 @@ public static unsafe class Module1
     }
 
     /// <summary>Firewall exception for the application: nothing to do here, so it succeeds.</summary>
-    public static bool bfa(sbyte* appName, sbyte* ruleName)
+    public static bool AddAppToFirewallException(sbyte* appName, sbyte* ruleName)
     {
         return true;
     }
 
     /// <summary>Start video.</summary>
-    public static ushort ben(lxCameraLib* cam)
+    public static ushort lxCameraLib_StartVideo(lxCameraLib* cam)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -48,7 +48,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Stop video.</summary>
-    public static ushort bem(lxCameraLib* cam)
+    public static ushort lxCameraLib_StopVideo(lxCameraLib* cam)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -60,7 +60,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Close the connection; the handle stays until bev.</summary>
-    public static ushort bej(lxCameraLib* cam)
+    public static ushort lxCameraLib_Close(lxCameraLib* cam)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -72,7 +72,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Destroy the handle.</summary>
-    public static void bev(lxCameraLib* cam)
+    public static void lxCameraLib_Release(lxCameraLib* cam)
     {
         SimSession s = SimSession.Find(cam);
         if (s != null)
@@ -82,7 +82,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Stop the heartbeat watchdog (the camera then never drops the connection).</summary>
-    public static void bfb(lxCameraLib* cam)
+    public static void lxCameraLib_CloseWatchDog(lxCameraLib* cam)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s != null)
@@ -92,7 +92,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Heartbeat rate in ms.</summary>
-    public static ushort beu(lxCameraLib* cam, uint rate)
+    public static ushort lxCameraLib_SetHeartBeatRate(lxCameraLib* cam, uint rate)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -104,12 +104,12 @@ public static unsafe class Module1
     }
 
     /// <summary>Filter driver: the simulated link needs none.</summary>
-    public static ushort bdr(lxCameraLib* cam)
+    public static ushort lxCameraLib_InitFilterDriver(lxCameraLib* cam)
     {
         return SimSession.FindOpen(cam) == null ? SimDevice.NotInit : SimDevice.Success;
     }
 
-    public static ushort bdq(lxCameraLib* cam)
+    public static ushort lxCameraLib_CloseFilterDriver(lxCameraLib* cam)
     {
         return SimSession.FindOpen(cam) == null ? SimDevice.NotInit : SimDevice.Success;
     }
@@ -121,21 +121,21 @@ public static unsafe class Module1
     }
 
     /// <summary>Frames the host received on this handle.</summary>
-    public static ulong bfd(lxCameraLib* cam)
+    public static ulong lxCameraLib_GetTotalReceivedCount(lxCameraLib* cam)
     {
         SimSession s = SimSession.Find(cam);
         return s == null ? 0 : s.Received;
     }
 
     /// <summary>Frames the camera produced since power-on.</summary>
-    public static ulong bfc(lxCameraLib* cam)
+    public static ulong lxCameraLib_GetTotalFrameCount(lxCameraLib* cam)
     {
         SimSession s = SimSession.Find(cam);
         return s == null ? 0 : (ulong)s.Device.FrameCount;
     }
 
     /// <summary>Non-zero while the camera description (XML) is not loaded.</summary>
-    public static int beb(lxCameraLib* cam)
+    public static int lxCameraLib_IsXmlError(lxCameraLib* cam)
     {
         SimSession s = SimSession.FindOpen(cam);
         return s == null || !s.XmlLoaded ? 1 : 0;
@@ -147,20 +147,20 @@ public static unsafe class Module1
         return Native(s == null ? string.Empty : field(s.Device));
     }
 
-    public static sbyte* bea(lxCameraLib* cam) { return Info(cam, d => d.Serial); }
+    public static sbyte* lxCameraLib_GetCameraName(lxCameraLib* cam) { return Info(cam, d => d.Serial); }
 
-    public static sbyte* bdz(lxCameraLib* cam) { return Info(cam, d => d.UserName); }
+    public static sbyte* lxCameraLib_GetCameraUserName(lxCameraLib* cam) { return Info(cam, d => d.UserName); }
 
-    public static sbyte* bdy(lxCameraLib* cam) { return Info(cam, d => SimDevice.Version); }
+    public static sbyte* lxCameraLib_GetCameraVersion(lxCameraLib* cam) { return Info(cam, d => SimDevice.Version); }
 
-    public static sbyte* bdx(lxCameraLib* cam) { return Info(cam, d => SimDevice.Vendor); }
+    public static sbyte* lxCameraLib_GetCameraVendorName(lxCameraLib* cam) { return Info(cam, d => SimDevice.Vendor); }
 
-    public static sbyte* bdw(lxCameraLib* cam) { return Info(cam, d => d.Serial); }
+    public static sbyte* lxCameraLib_GetCameraModelName(lxCameraLib* cam) { return Info(cam, d => d.Serial); }
 
-    public static sbyte* bdv(lxCameraLib* cam) { return Info(cam, d => SimDevice.Vendor + " 3D laser line profiler " + d.Serial); }
+    public static sbyte* lxCameraLib_GetCameraManufacturerInfo(lxCameraLib* cam) { return Info(cam, d => SimDevice.Vendor + " 3D laser line profiler " + d.Serial); }
 
     /// <summary>Set the user-defined name.</summary>
-    public static void bdu(lxCameraLib* cam, sbyte* name)
+    public static void lxCameraLib_SetCameraUserName(lxCameraLib* cam, sbyte* name)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s != null)
@@ -170,7 +170,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Load the camera description from a file.</summary>
-    public static ushort ber(lxCameraLib* cam, sbyte* path)
+    public static ushort lxCameraLib_LoadConfiguration(lxCameraLib* cam, sbyte* path)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -182,7 +182,7 @@ public static unsafe class Module1
     }
 
     /// <summary>Load parameters from a text file.</summary>
-    public static ushort bet(lxCameraLib* cam, sbyte* path)
+    public static ushort lxCameraLib_LoadParamsFromFile(lxCameraLib* cam, sbyte* path)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -199,14 +199,14 @@ public static unsafe class Module1
     }
 
     /// <summary>Save parameters to a text file.</summary>
-    public static ushort bes(lxCameraLib* cam, sbyte* path)
+    public static ushort lxCameraLib_SaveParamsToFile(lxCameraLib* cam, sbyte* path)
     {
         SimSession s = SimSession.FindOpen(cam);
         return s == null ? SimDevice.NotInit : s.Device.SaveParameters(Text(path));
     }
 
     /// <summary>Run a command feature.</summary>
-    public static ushort bep(lxCameraLib* cam, sbyte* name, uint argument)
+    public static ushort lxCameraLib_SetCommand(lxCameraLib* cam, sbyte* name, uint argument)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)
@@ -218,14 +218,14 @@ public static unsafe class Module1
     }
 
     /// <summary>Temperature in degrees C: 0 FPGA, 1 sensor, 2 PHY, 3 shell.</summary>
-    public static double bcs(lxCameraLib* cam, int index)
+    public static double lxCameraLib_GetTemp(lxCameraLib* cam, int index)
     {
         SimSession s = SimSession.Find(cam);
         return s == null ? double.NaN : s.Device.Temperature(index);
     }
 
     /// <summary>Network settings (addresses in host byte order); the camera answers on the new address.</summary>
-    public static ushort bds(lxCameraLib* cam, byte dhcp, uint ip, uint mask, uint gateway)
+    public static ushort lxCameraLib_SetNetConfig(lxCameraLib* cam, byte dhcp, uint ip, uint mask, uint gateway)
     {
         SimSession s = SimSession.FindOpen(cam);
         if (s == null)

@@ -130,7 +130,7 @@ namespace Zennenex.LX
             bool result;
             IntPtr ruleNamePtr = Marshal.StringToHGlobalAnsi(ruleName);
             ruleNameStr = (sbyte*)ruleNamePtr.ToPointer();
-            result = Module1.bfa(appNameStr, ruleNameStr);
+            result = Module1.AddAppToFirewallException(appNameStr, ruleNameStr);
             appNameHandle = new IntPtr((void*)appNameStr);
             Marshal.FreeHGlobal(appNameHandle);
             IntPtr ruleNameHandle = new IntPtr((void*)ruleNameStr);
@@ -161,21 +161,21 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS SetHeartBeatRate(uint heartbear_rate)
         {
             // Status codes come back as ushort and are cast straight onto LX_CAMERA_STATUS.
-            ushort status = Module1.beu(this.lxCam, heartbear_rate);
+            ushort status = Module1.lxCameraLib_SetHeartBeatRate(this.lxCam, heartbear_rate);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
 
         public unsafe LX_CAMERA_STATUS InitFilterDriver()
         {
-            ushort status = Module1.bdr(this.lxCam);
+            ushort status = Module1.lxCameraLib_InitFilterDriver(this.lxCam);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
 
         public unsafe LX_CAMERA_STATUS CloseFilterDriver()
         {
-            ushort status = Module1.bdq(this.lxCam);
+            ushort status = Module1.lxCameraLib_CloseFilterDriver(this.lxCam);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -186,7 +186,7 @@ namespace Zennenex.LX
             // reach native code intact.
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
-            ushort status = Module1.bet(this.lxCam, pathStr);
+            ushort status = Module1.lxCameraLib_LoadParamsFromFile(this.lxCam, pathStr);
             IntPtr pathHandle = new IntPtr((void*)pathStr);
             Marshal.FreeHGlobal(pathHandle);
             GC.KeepAlive(this);
@@ -197,7 +197,7 @@ namespace Zennenex.LX
         {
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
-            ushort status = Module1.bes(this.lxCam, pathStr);
+            ushort status = Module1.lxCameraLib_SaveParamsToFile(this.lxCam, pathStr);
             IntPtr pathHandle = new IntPtr((void*)pathStr);
             Marshal.FreeHGlobal(pathHandle);
             GC.KeepAlive(this);
@@ -208,7 +208,7 @@ namespace Zennenex.LX
         {
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
-            ushort status = Module1.ber(this.lxCam, pathStr);
+            ushort status = Module1.lxCameraLib_LoadConfiguration(this.lxCam, pathStr);
             IntPtr pathHandle = new IntPtr((void*)pathStr);
             Marshal.FreeHGlobal(pathHandle);
             GC.KeepAlive(this);
@@ -217,7 +217,7 @@ namespace Zennenex.LX
 
         public unsafe double GetTemp(int idx)
         {
-            double temperature = Module1.bcs(this.lxCam, idx);
+            double temperature = Module1.lxCameraLib_GetTemp(this.lxCam, idx);
             GC.KeepAlive(this);
             return temperature;
         }
@@ -227,7 +227,7 @@ namespace Zennenex.LX
             IntPtr namePtr = Marshal.StringToHGlobalAnsi(name);
             sbyte* nameStr = (sbyte*)namePtr.ToPointer();
             // The command is truncated to 32 bits. For example, 0x1_0000_0001 arrives as 1.
-            ushort status = Module1.bep(this.lxCam, nameStr, (uint)command);
+            ushort status = Module1.lxCameraLib_SetCommand(this.lxCam, nameStr, (uint)command);
             IntPtr nameHandle = new IntPtr((void*)nameStr);
             Marshal.FreeHGlobal(nameHandle);
             GC.KeepAlive(this);
@@ -247,7 +247,7 @@ namespace Zennenex.LX
         {
             // The peak ROI is refreshed before capture starts and again before it stops.
             this.UpdatePeakROI();
-            ushort status = Module1.ben(this.lxCam);
+            ushort status = Module1.lxCameraLib_StartVideo(this.lxCam);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -255,7 +255,7 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS StopVideo()
         {
             this.UpdatePeakROI();
-            ushort status = Module1.bem(this.lxCam);
+            ushort status = Module1.lxCameraLib_StopVideo(this.lxCam);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -269,8 +269,8 @@ namespace Zennenex.LX
                 return LX_CAMERA_STATUS.CAMERA_NOT_INIT;
             }
             // Stops the video first and ignores its status, so only the close result is returned.
-            Module1.bem(cam);
-            ushort status = Module1.bej(this.lxCam);
+            Module1.lxCameraLib_StopVideo(cam);
+            ushort status = Module1.lxCameraLib_Close(this.lxCam);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -302,12 +302,12 @@ namespace Zennenex.LX
             camName = string.Empty;
             // When this check is non-zero the name stays empty and XML_NOT_INIT is returned. The
             // other Get* info methods follow the same rule.
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camName = new string(Module1.bea(this.lxCam));
+            camName = new string(Module1.lxCameraLib_GetCameraName(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -315,12 +315,12 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS GetCameraUserName(out string camUserName)
         {
             camUserName = string.Empty;
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camUserName = new string(Module1.bdz(this.lxCam));
+            camUserName = new string(Module1.lxCameraLib_GetCameraUserName(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -328,12 +328,12 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS GetCameraVersion(out string camVersion)
         {
             camVersion = string.Empty;
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camVersion = new string(Module1.bdy(this.lxCam));
+            camVersion = new string(Module1.lxCameraLib_GetCameraVersion(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -341,12 +341,12 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS GetCameraVendorName(out string camVendorName)
         {
             camVendorName = string.Empty;
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camVendorName = new string(Module1.bdx(this.lxCam));
+            camVendorName = new string(Module1.lxCameraLib_GetCameraVendorName(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -354,12 +354,12 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS GetCameraModelName(out string camModelName)
         {
             camModelName = string.Empty;
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camModelName = new string(Module1.bdw(this.lxCam));
+            camModelName = new string(Module1.lxCameraLib_GetCameraModelName(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -367,12 +367,12 @@ namespace Zennenex.LX
         public unsafe LX_CAMERA_STATUS GetCameraManufacturerInfo(out string camManufacturerInfo)
         {
             camManufacturerInfo = string.Empty;
-            if (Module1.beb(this.lxCam) != 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) != 0)
             {
                 GC.KeepAlive(this);
                 return LX_CAMERA_STATUS.XML_NOT_INIT;
             }
-            camManufacturerInfo = new string(Module1.bdv(this.lxCam));
+            camManufacturerInfo = new string(Module1.lxCameraLib_GetCameraManufacturerInfo(this.lxCam));
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -384,7 +384,7 @@ namespace Zennenex.LX
         {
             IntPtr namePtr = Marshal.StringToHGlobalAnsi(camUserName);
             sbyte* nameStr = (sbyte*)namePtr.ToPointer();
-            Module1.bdu(this.lxCam, nameStr);
+            Module1.lxCameraLib_SetCameraUserName(this.lxCam, nameStr);
             IntPtr nameHandle = new IntPtr((void*)nameStr);
             Marshal.FreeHGlobal(nameHandle);
             GC.KeepAlive(this);
@@ -418,7 +418,7 @@ namespace Zennenex.LX
             gatewayHandle = new IntPtr((void*)gatewayStr);
             Marshal.FreeHGlobal(gatewayHandle);
             // dhcp is passed as the byte 1 or 0.
-            ushort status = Module1.bds(this.lxCam, (byte)(dhcp ? 1 : 0), Module1.ntohl(ipAddr), Module1.ntohl(subnetAddr), Module1.ntohl(gatewayAddr));
+            ushort status = Module1.lxCameraLib_SetNetConfig(this.lxCam, (byte)(dhcp ? 1 : 0), Module1.ntohl(ipAddr), Module1.ntohl(subnetAddr), Module1.ntohl(gatewayAddr));
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -427,7 +427,7 @@ namespace Zennenex.LX
         public unsafe bool IsXmlError()
         {
             int error;
-            if (Module1.beb(this.lxCam) == 0)
+            if (Module1.lxCameraLib_IsXmlError(this.lxCam) == 0)
             {
                 error = 0;
             }
@@ -483,7 +483,7 @@ namespace Zennenex.LX
                 {
                     return 0UL;
                 }
-                ulong count = Module1.bfd(cam);
+                ulong count = Module1.lxCameraLib_GetTotalReceivedCount(cam);
                 GC.KeepAlive(this);
                 return count;
             }
@@ -498,7 +498,7 @@ namespace Zennenex.LX
                 {
                     return 0UL;
                 }
-                ulong count = Module1.bfc(cam);
+                ulong count = Module1.lxCameraLib_GetTotalFrameCount(cam);
                 GC.KeepAlive(this);
                 return count;
             }
@@ -535,7 +535,7 @@ namespace Zennenex.LX
             if (cam != null)
             {
                 // Native cleanup runs last, after Close and after the handles are freed.
-                Module1.bev(cam);
+                Module1.lxCameraLib_Release(cam);
                 this.lxCam = null;
             }
             GC.KeepAlive(this);
@@ -652,7 +652,7 @@ namespace Zennenex.LX
             lxCameraLib* cam = this.lxCam;
             if (cam != null)
             {
-                Module1.bfb(cam);
+                Module1.lxCameraLib_CloseWatchDog(cam);
             }
             GC.KeepAlive(this);
         }

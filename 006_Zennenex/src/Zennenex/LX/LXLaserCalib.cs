@@ -149,7 +149,7 @@ public partial class LXLaserCalib
         LaserCalibBase* t = _calibHandle;
         if (t->TempEnabled == 0 || _lxCam == null || t->TempType < 1 || t->TempType > 4)
             return 0;
-        double temperature = Module1.bcs(_lxCam, t->TempType - 1);
+        double temperature = Module1.lxCameraLib_GetTemp(_lxCam, t->TempType - 1);
         return double.IsNaN(temperature) ? 0 : t->TempRatio * (temperature - t->TempBase + t->TempDelta);
     }
 
