@@ -119,8 +119,7 @@ namespace Zennenex.LX.Core
 
             // _enableCalib follows the result of InitCalib, so a failed load turns calibrated
             // output off and frames fall back to raw heights.
-            bool b = _laserCalib.InitCalib(calibFile);
-            _enableCalib = b;
+            _enableCalib = _laserCalib.InitCalib(calibFile);
         }
 
         public void LoadCalib(byte[] calibContent)
@@ -128,8 +127,7 @@ namespace Zennenex.LX.Core
             if (calibContent == null || calibContent.Length == 0)
             { return; }
 
-            bool b = _laserCalib.InitCalib(calibContent);
-            _enableCalib = b;
+            _enableCalib = _laserCalib.InitCalib(calibContent);
         }
 
         /// <summary>
@@ -205,8 +203,7 @@ namespace Zennenex.LX.Core
             {
                 // On failure an empty array is returned instead of null, so callers can test
                 // Length without a null check.
-                bool b = _laserCalib.CoordGetPointCloud(oriData, out points, EnableResample);
-                if (!b)
+                if (!_laserCalib.CoordGetPointCloud(oriData, out points, EnableResample))
                 {
                     return new double[0];
                 }
@@ -253,8 +250,7 @@ namespace Zennenex.LX.Core
             else
             {
                 // 获取Z值
-                bool b = _laserCalib.CoordGetZValues(oriData, out zValue, EnableResample);
-                if (!b)
+                if (!_laserCalib.CoordGetZValues(oriData, out zValue, EnableResample))
                 {
                     return new double[0];
                 }
@@ -303,8 +299,7 @@ namespace Zennenex.LX.Core
             else
             {
                 // 获取Z值
-                bool b = _laserCalib.CoordGetZValues(oriData, pixelLevel, intensityData, out zValue, out laserStation, EnableResample);
-                if (!b)
+                if (!_laserCalib.CoordGetZValues(oriData, pixelLevel, intensityData, out zValue, out laserStation, EnableResample))
                 {
                     return new double[0];
                 }
