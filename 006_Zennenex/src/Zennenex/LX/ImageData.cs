@@ -291,12 +291,7 @@ public Bitmap DisplayImage1
         try
         {
             // The cached bitmap is passed by ref so the call can create or reuse it.
-            Bitmap result = GetDisplayImage1(_imgData1, ref _img1);
-
-            {
-                return result;
-
-            }
+            return GetDisplayImage1(_imgData1, ref _img1);
 
         }
         finally
@@ -315,11 +310,7 @@ public Bitmap DisplayImage2
 
         try
         {
-            Bitmap result = GetDisplayImage1(_imgData2, ref _img2);
-            {
-                return result;
-
-            }
+            return GetDisplayImage1(_imgData2, ref _img2);
 
         }
         finally
@@ -338,11 +329,7 @@ public Bitmap DisplayImage3
 
         try
         {
-            Bitmap result = GetDisplayImage2(_imgData3, ref _img3);
-            {
-                return result;
-
-            }
+            return GetDisplayImage2(_imgData3, ref _img3);
 
         }
         finally
@@ -361,11 +348,7 @@ public Bitmap DisplayImage4
 
         try
         {
-            Bitmap result = GetDisplayImage2(_imgData4, ref _img4);
-            {
-                return result;
-
-            }
+            return GetDisplayImage2(_imgData4, ref _img4);
 
         }
         finally

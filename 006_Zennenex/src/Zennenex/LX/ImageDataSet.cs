@@ -65,21 +65,21 @@ public void LoadFromFile(string[] imgFile, LX_CAMERA_DATA_TYPE type)
     {
 
         case LX_CAMERA_DATA_TYPE.Profile:
-            _profile = new ProfileImageData(imgFile, 2);
+            _profile = new ProfileImageData(imgFile, (int)LX_CAMERA_DATA_TYPE.Profile);
 
             _dataType = type;
 
             break;
 
         case LX_CAMERA_DATA_TYPE.Intensity:
-            _intensity = new ImageData(imgFile, 4);
+            _intensity = new ImageData(imgFile, (int)LX_CAMERA_DATA_TYPE.Intensity);
 
             _dataType = type;
 
             break;
 
         case LX_CAMERA_DATA_TYPE.Image:
-            _image = new ImageData(imgFile, 1);
+            _image = new ImageData(imgFile, (int)LX_CAMERA_DATA_TYPE.Image);
 
             _dataType = type;
 
@@ -130,9 +130,7 @@ public ImageDataSet()
 
     _dataType = LX_CAMERA_DATA_TYPE.Image;
 
-    System.DateTime now = System.DateTime.Now;
-
-    _timeStamp = now.ToString("yyyyMMddHHmmssffff");
+    _timeStamp = System.DateTime.Now.ToString("yyyyMMddHHmmssffff");
 
 }
 
@@ -151,9 +149,7 @@ unsafe internal void UpdateData(lxCamData* camData)
 
     if (camData != null)
     {
-        long timeStamp = NativeModule.lxCamData_GetTimeStamp(camData);
-
-        _timeStamp = timeStamp.ToString();
+        _timeStamp = NativeModule.lxCamData_GetTimeStamp(camData).ToString();
 
         int dataType = NativeModule.lxCamData_GetDataType(camData);
 

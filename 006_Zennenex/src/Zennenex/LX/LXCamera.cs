@@ -56,14 +56,14 @@ namespace Zennenex.LX
         }
 
         [SpecialName]
-        protected void raise_ImageCaptured(object value0, ImageEventArgs value1)
+        protected void raise_ImageCaptured(object sender, ImageEventArgs e)
         {
             // Copies the handler to a local first, so a concurrent unsubscribe cannot null it
             // between the check and the invoke.
             ImageEventHandler handler = this.imageCapturedHandler;
             if (handler != null)
             {
-                handler.Invoke(value0, value1);
+                handler.Invoke(sender, e);
             }
         }
 
@@ -82,12 +82,12 @@ namespace Zennenex.LX
         }
 
         [SpecialName]
-        protected void raise_LogOutput(object value0, LogOutputEventArgs value1)
+        protected void raise_LogOutput(object sender, LogOutputEventArgs e)
         {
             LogEventHandle handler = this.logOutputHandler;
             if (handler != null)
             {
-                handler.Invoke(value0, value1);
+                handler.Invoke(sender, e);
             }
         }
 
@@ -106,12 +106,12 @@ namespace Zennenex.LX
         }
 
         [SpecialName]
-        protected void raise_CameraEventChanged(object value0, CameraEventArgs value1)
+        protected void raise_CameraEventChanged(object sender, CameraEventArgs e)
         {
             CameraEventHandle handler = this.cameraEventHandler;
             if (handler != null)
             {
-                handler.Invoke(value0, value1);
+                handler.Invoke(sender, e);
             }
         }
 
@@ -126,15 +126,12 @@ namespace Zennenex.LX
             IntPtr appNamePtr = Marshal.StringToHGlobalAnsi(appName);
             sbyte* appNameStr = (sbyte*)appNamePtr.ToPointer();
             sbyte* ruleNameStr;
-            IntPtr appNameHandle;
             bool result;
             IntPtr ruleNamePtr = Marshal.StringToHGlobalAnsi(ruleName);
             ruleNameStr = (sbyte*)ruleNamePtr.ToPointer();
             result = Module1.AddAppToFirewallException(appNameStr, ruleNameStr);
-            appNameHandle = new IntPtr((void*)appNameStr);
-            Marshal.FreeHGlobal(appNameHandle);
-            IntPtr ruleNameHandle = new IntPtr((void*)ruleNameStr);
-            Marshal.FreeHGlobal(ruleNameHandle);
+            Marshal.FreeHGlobal(appNamePtr);
+            Marshal.FreeHGlobal(ruleNamePtr);
             return result;
         }
 
@@ -158,10 +155,10 @@ namespace Zennenex.LX
         /// <summary>
         /// Set heartbeat rate
         /// </summary>
-        public unsafe LX_CAMERA_STATUS SetHeartBeatRate(uint heartbear_rate)
+        public unsafe LX_CAMERA_STATUS SetHeartBeatRate(uint heartbeatRate)
         {
             // Status codes come back as ushort and are cast straight onto LX_CAMERA_STATUS.
-            ushort status = Module1.lxCameraLib_SetHeartBeatRate(this.lxCam, heartbear_rate);
+            ushort status = Module1.lxCameraLib_SetHeartBeatRate(this.lxCam, heartbeatRate);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -187,8 +184,7 @@ namespace Zennenex.LX
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
             ushort status = Module1.lxCameraLib_LoadParamsFromFile(this.lxCam, pathStr);
-            IntPtr pathHandle = new IntPtr((void*)pathStr);
-            Marshal.FreeHGlobal(pathHandle);
+            Marshal.FreeHGlobal(pathPtr);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -198,8 +194,7 @@ namespace Zennenex.LX
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
             ushort status = Module1.lxCameraLib_SaveParamsToFile(this.lxCam, pathStr);
-            IntPtr pathHandle = new IntPtr((void*)pathStr);
-            Marshal.FreeHGlobal(pathHandle);
+            Marshal.FreeHGlobal(pathPtr);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -209,8 +204,7 @@ namespace Zennenex.LX
             IntPtr pathPtr = Marshal.StringToHGlobalAnsi(filePath);
             sbyte* pathStr = (sbyte*)pathPtr.ToPointer();
             ushort status = Module1.lxCameraLib_LoadConfiguration(this.lxCam, pathStr);
-            IntPtr pathHandle = new IntPtr((void*)pathStr);
-            Marshal.FreeHGlobal(pathHandle);
+            Marshal.FreeHGlobal(pathPtr);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -228,8 +222,7 @@ namespace Zennenex.LX
             sbyte* nameStr = (sbyte*)namePtr.ToPointer();
             // The command is truncated to 32 bits. For example, 0x1_0000_0001 arrives as 1.
             ushort status = Module1.lxCameraLib_SetCommand(this.lxCam, nameStr, (uint)command);
-            IntPtr nameHandle = new IntPtr((void*)nameStr);
-            Marshal.FreeHGlobal(nameHandle);
+            Marshal.FreeHGlobal(namePtr);
             GC.KeepAlive(this);
             return (LX_CAMERA_STATUS)status;
         }
@@ -281,7 +274,7 @@ namespace Zennenex.LX
             BinaryWriter writer;
             // The calibration block has a fixed size of 2048 bytes.
             byte[] calibData = new byte[2048];
-            if ((int)(this.ReadCalibData(calibData)) == 0)
+            if (this.ReadCalibData(calibData) == LX_CAMERA_STATUS.SUCCESS)
             {
                 stream = new FileStream(filePath, FileMode.Create);
                 writer = new BinaryWriter(stream, System.Text.Encoding.ASCII);
@@ -385,8 +378,7 @@ namespace Zennenex.LX
             IntPtr namePtr = Marshal.StringToHGlobalAnsi(camUserName);
             sbyte* nameStr = (sbyte*)namePtr.ToPointer();
             Module1.lxCameraLib_SetCameraUserName(this.lxCam, nameStr);
-            IntPtr nameHandle = new IntPtr((void*)nameStr);
-            Marshal.FreeHGlobal(nameHandle);
+            Marshal.FreeHGlobal(namePtr);
             GC.KeepAlive(this);
             return LX_CAMERA_STATUS.SUCCESS;
         }
@@ -398,25 +390,19 @@ namespace Zennenex.LX
         {
             IntPtr ipPtr = Marshal.StringToHGlobalAnsi(ip);
             sbyte* ipStr = (sbyte*)ipPtr.ToPointer();
-            IntPtr ipHandle;
-            IntPtr subnetHandle;
             uint subnetAddr;
             uint ipAddr;
-            IntPtr gatewayHandle;
             uint gatewayAddr;
             IntPtr subnetPtr = Marshal.StringToHGlobalAnsi(subnet);
             sbyte* subnetStr = (sbyte*)subnetPtr.ToPointer();
             sbyte* gatewayStr;
             gatewayStr = (sbyte*)(Marshal.StringToHGlobalAnsi(gateway)).ToPointer();
             ipAddr = Module1.inet_addr(ipStr);
-            ipHandle = new IntPtr((void*)ipStr);
-            Marshal.FreeHGlobal(ipHandle);
+            Marshal.FreeHGlobal(ipPtr);
             subnetAddr = Module1.inet_addr(subnetStr);
-            subnetHandle = new IntPtr((void*)subnetStr);
-            Marshal.FreeHGlobal(subnetHandle);
+            Marshal.FreeHGlobal(subnetPtr);
             gatewayAddr = Module1.inet_addr(gatewayStr);
-            gatewayHandle = new IntPtr((void*)gatewayStr);
-            Marshal.FreeHGlobal(gatewayHandle);
+            Marshal.FreeHGlobal((IntPtr)gatewayStr);
             // dhcp is passed as the byte 1 or 0.
             ushort status = Module1.lxCameraLib_SetNetConfig(this.lxCam, (byte)(dhcp ? 1 : 0), Module1.ntohl(ipAddr), Module1.ntohl(subnetAddr), Module1.ntohl(gatewayAddr));
             GC.KeepAlive(this);
@@ -426,16 +412,7 @@ namespace Zennenex.LX
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsXmlError()
         {
-            int error;
-            if (Module1.lxCameraLib_IsXmlError(this.lxCam) == 0)
-            {
-                error = 0;
-            }
-            else
-            {
-                error = 1;
-            }
-            bool result = error != 0;
+            bool result = Module1.lxCameraLib_IsXmlError(this.lxCam) != 0;
             GC.KeepAlive(this);
             return result;
         }
@@ -615,9 +592,9 @@ namespace Zennenex.LX
             {
                 handler.Invoke(this, e);
             }
-            // Event id 1 means access was denied. Handlers are notified first, then the camera is
+            // On an access-denied event, handlers are notified first, then the camera is
             // closed from inside this callback.
-            if (1 == eventId)
+            if (e.EventType == LX_CAMERA_EVENT.CAMERA_EVENT_ACCESS_DENIED)
             {
                 Debugger.Log(0, null, "CAMERA_CONNECT_ACCESS_DENIED, Close camera!");
                 this.Close();

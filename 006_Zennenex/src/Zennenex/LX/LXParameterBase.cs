@@ -201,16 +201,7 @@ namespace Zennenex.LX
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IntegerValueInvalid(Int64 val)
         {
-            int inRange;
-            if (val >= this._min && val <= this._max)
-            {
-                inRange = 1;
-            }
-            else
-            {
-                inRange = 0;
-            }
-            return (byte)inRange != 0;
+            return val >= this._min && val <= this._max;
         }
 
         /// <summary>
@@ -220,16 +211,7 @@ namespace Zennenex.LX
         [return: MarshalAs(UnmanagedType.U1)]
         public bool FloatValueInvalid(double val)
         {
-            int inRange;
-            if (val >= this._floatMin && val <= this._floatMax)
-            {
-                inRange = 1;
-            }
-            else
-            {
-                inRange = 0;
-            }
-            return (byte)inRange != 0;
+            return val >= this._floatMin && val <= this._floatMax;
         }
 
         /// <summary>
