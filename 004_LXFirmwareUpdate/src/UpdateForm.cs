@@ -74,10 +74,10 @@ namespace LXFirmwareUpdate
         /// Cached copy of the app table. It is overwritten by every read, and UpdateFirmwareInfo
         /// and ReadbackFirmwareInfo share it.
         /// </summary>
-        private byte[] _appTable = new byte[80];
+        private byte[] _appTable = new byte[ValidAppTableLength];
         private string _firmwareFolder = string.Empty;
         private string _readbackFolder = string.Empty;
-        private string path = Path.Combine(Application.StartupPath.ToString(), @"LxCam\LaserModeManl.xml");
+        private string path = Path.Combine(Application.StartupPath, @"LxCam\LaserModeManl.xml");
         private List<string> dataInfo = new List<string>();
         public UpdateForm()
         {
@@ -327,41 +327,41 @@ namespace LXFirmwareUpdate
                 return;
             }
 
-            byte[] LASERRUNSECONDS1VALUE = new byte[4];
-            LX_CAMERA_STATUS Status = _curCam.WriteToEEPROM(LASERRUNSECONDS1ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.SUCCESS)
+            byte[] zeroWord = new byte[4];
+            LX_CAMERA_STATUS status = _curCam.WriteToEEPROM(LASERRUNSECONDS1ADDR, zeroWord);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
-                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS1ADDR address error, {0}", Status), LogLevel.Error);
+                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS1ADDR address error, {0}", status), LogLevel.Error);
             }
             else
             {
                 LogManager.Instance.Log("Update LASERRUNSECONDS1ADDR address success!", LogLevel.Success);
             }
 
-            Status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK1ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.SUCCESS)
+            status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK1ADDR, zeroWord);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
-                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK1ADDR address error, {0}", Status), LogLevel.Error);
+                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK1ADDR address error, {0}", status), LogLevel.Error);
             }
             else
             {
                 LogManager.Instance.Log("Update LASERRUNSECONDSCHECK1ADDR address success!", LogLevel.Success);
             }
 
-            Status = _curCam.WriteToEEPROM(LASERRUNSECONDS2ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.SUCCESS)
+            status = _curCam.WriteToEEPROM(LASERRUNSECONDS2ADDR, zeroWord);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
-                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS2ADDR address error, {0}", Status), LogLevel.Error);
+                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDS2ADDR address error, {0}", status), LogLevel.Error);
             }
             else
             {
                 LogManager.Instance.Log("Update LASERRUNSECONDS2ADDR address success!", LogLevel.Success);
             }
 
-            Status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK2ADDR, LASERRUNSECONDS1VALUE);
-            if (Status != LX_CAMERA_STATUS.SUCCESS)
+            status = _curCam.WriteToEEPROM(LASERRUNSECONDSCHECK2ADDR, zeroWord);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
             {
-                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK2ADDR address error, {0}", Status), LogLevel.Error);
+                LogManager.Instance.Log(string.Format("Set LASERRUNSECONDSCHECK2ADDR address error, {0}", status), LogLevel.Error);
             }
             else
             {
@@ -392,8 +392,8 @@ namespace LXFirmwareUpdate
         /// </summary>
         private string GetSerialNumber()
         {
-            byte[] serialAddr = new byte[SerialNumberLength];
-            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(SerialNumberAddr, serialAddr);
+            byte[] serialBytes = new byte[SerialNumberLength];
+            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(SerialNumberAddr, serialBytes);
             if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get Serial number error, {0}", status), LogLevel.Error);
@@ -402,14 +402,14 @@ namespace LXFirmwareUpdate
             else
             {
                 LogManager.Instance.Log("Get Serial number success!", LogLevel.Success);
-                return Encoding.ASCII.GetString(serialAddr);
+                return Encoding.ASCII.GetString(serialBytes);
             }
         }
 
         private string GetCMOSSerialNumber()
         {
-            byte[] serialAddr = new byte[CMOSSerialNumberLength];
-            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(CMOSSerialNumberAddr, serialAddr);
+            byte[] serialBytes = new byte[CMOSSerialNumberLength];
+            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(CMOSSerialNumberAddr, serialBytes);
             if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get CMOS Serial number error, {0}", status), LogLevel.Error);
@@ -418,14 +418,14 @@ namespace LXFirmwareUpdate
             else
             {
                 LogManager.Instance.Log("Get CMOS Serial number success!", LogLevel.Success);
-                return Encoding.ASCII.GetString(serialAddr);
+                return Encoding.ASCII.GetString(serialBytes);
             }
         }
 
         private string GetLaserSerialNumber()
         {
-            byte[] serialAddr = new byte[LaserSerialNumberLength];
-            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(LaserSerialNumberAddr, serialAddr);
+            byte[] serialBytes = new byte[LaserSerialNumberLength];
+            LX_CAMERA_STATUS status = _curCam.ReadFromEEPROM(LaserSerialNumberAddr, serialBytes);
             if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log(string.Format("Get Laser Serial number error, {0}", status), LogLevel.Error);
@@ -434,7 +434,7 @@ namespace LXFirmwareUpdate
             else
             {
                 LogManager.Instance.Log("Get Laser Serial number success!", LogLevel.Success);
-                return Encoding.ASCII.GetString(serialAddr);
+                return Encoding.ASCII.GetString(serialBytes);
             }
         }
 
@@ -461,15 +461,15 @@ namespace LXFirmwareUpdate
         private bool UpdateMac(string macInfo)
         {
             string[] macStrs = macInfo.Split(new char[]{ ':' }, StringSplitOptions.RemoveEmptyEntries);
-            if (macStrs.Length != 6)
+            if (macStrs.Length != MacLength)
             {
                 LogManager.Instance.Log("Mac address error!", LogLevel.Error);
                 return false;
             }
 
-            byte[] macArray = new byte[6];
+            byte[] macArray = new byte[MacLength];
             byte byteValue;
-            for (int i=0; i < 6; ++i)
+            for (int i=0; i < MacLength; ++i)
             {
                 if (byte.TryParse(macStrs[i], System.Globalization.NumberStyles.HexNumber, null, out byteValue))
                 {
@@ -637,23 +637,23 @@ namespace LXFirmwareUpdate
                 return null;
             }
 
-            int d = Convert.ToInt32(this.txtDate.Text);
-            string DateString = Convert.ToString(d, 2).PadLeft(5, '0');
+            int day = Convert.ToInt32(this.txtDate.Text);
+            string DateString = Convert.ToString(day, 2).PadLeft(5, '0');
             string ProductIndexString = Convert.ToString(int.Parse(this.txtProductIndex.Text), 2).PadLeft(11, '0');
             int MacIndex = Convert.ToInt32(DateString + ProductIndexString, 2);
-            string MacIndexString_H = MacIndex.ToString("X").PadLeft(2, '0');
+            string macIndexHex = MacIndex.ToString("X").PadLeft(2, '0');
             // The colon is inserted in the middle of the hex text. For days 2..31 the value has
             // four hex digits, so the result is "XX:XX".
-            int m = MacIndexString_H.Length / 2;
-            string MacIndexString_S = MacIndexString_H.Insert(m, ":");
+            int colonPos = macIndexHex.Length / 2;
+            string macIndexWithColon = macIndexHex.Insert(colonPos, ":");
             // Day 1 yields only three hex digits, for example 0x0801 becomes "801" and then
             // "8:01". The leading "0" restores "08:01". No other day can produce three digits,
             // because the day bits start at 0x0800.
-            if (d == 1)
+            if (day == 1)
             {
-                return "0" + MacIndexString_S;
+                return "0" + macIndexWithColon;
             }
-            return MacIndexString_S;
+            return macIndexWithColon;
         }
 
         /// <summary>
@@ -668,13 +668,13 @@ namespace LXFirmwareUpdate
                 return null;
             }
 
-            int Year_Text = Convert.ToInt32(this.txtYear.Text) - 2020;
-            if (Year_Text >15)
+            int yearOffset = Convert.ToInt32(this.txtYear.Text) - 2020;
+            if (yearOffset >15)
             {
-                Year_Text = 15;
+                yearOffset = 15;
                 MessageBox.Show("当前年份超过使用期限，请联系技术人员！");
             }
-            string macYearString = Convert.ToString(Year_Text, 16);
+            string macYearString = Convert.ToString(yearOffset, 16);
             string macMonthString = Convert.ToString(Convert.ToInt32(this.txtMonth.Text), 16);
             return macYearString + macMonthString;
         }
@@ -819,11 +819,11 @@ namespace LXFirmwareUpdate
         {
             if (dataInfo.Count>0 && dataInfo.Count ==4 && this.txtYear.Text.Length >= 2)
             {
-                string Date_Year = dataInfo[0];
-                string _Material = dataInfo[1].Substring(dataInfo[1].Length-2);
-                string Year = dataInfo[2];
-                string Month = dataInfo[3];
-                this.txtSerialNumber.Text = Date_Year + _Material + Year +Month + this.txtYear.Text.Substring(this.txtYear.Text.Length - 2) + this.txtMonth.Text.PadLeft(2, '0') + this.txtDate.Text.PadLeft(2, '0') + this.txtProductIndex.Text.PadLeft(3, '0');
+                string series = dataInfo[0];
+                string laserModelSuffix = dataInfo[1].Substring(dataInfo[1].Length-2);
+                string version = dataInfo[2];
+                string variant = dataInfo[3];
+                this.txtSerialNumber.Text = series + laserModelSuffix + version +variant + this.txtYear.Text.Substring(this.txtYear.Text.Length - 2) + this.txtMonth.Text.PadLeft(2, '0') + this.txtDate.Text.PadLeft(2, '0') + this.txtProductIndex.Text.PadLeft(3, '0');
             }
         }
         private void btnSetProductInfo_Click(object sender, EventArgs e)
@@ -958,11 +958,11 @@ namespace LXFirmwareUpdate
             // The table is read back only after a one-second pause following the write.
             Thread.Sleep(1000);
             UInt32 readLength = 0;
-            UInt32 readCheckChum = 0;
-            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readCheckChum))
+            UInt32 readChecksum = 0;
+            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readChecksum))
             {
                 LogManager.Instance.Log(string.Format("Check Firmware {0} length 0x{1:X8}, checksum 0x{2:X8}",
-                                            firmwareType, readLength, readCheckChum), LogLevel.Success);
+                                            firmwareType, readLength, readChecksum), LogLevel.Success);
                 // A stored length of zero is reported as an error, because no image can be read
                 // back with it.
                 if (readLength == 0)
@@ -1165,11 +1165,11 @@ namespace LXFirmwareUpdate
         private void ReadbackFirmware(ContentType firmwareType)
         {
             UInt32 readLength = 0;
-            UInt32 readCheckChum = 0;
-            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readCheckChum))
+            UInt32 readChecksum = 0;
+            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readChecksum))
             {
                 LogManager.Instance.Log(string.Format("Firmware {0} length 0x{1:X8}, checksum 0x{2:X8}",
-                                            firmwareType, readLength, readCheckChum), LogLevel.Success);
+                                            firmwareType, readLength, readChecksum), LogLevel.Success);
                 if (readLength == 0)
                 {
                     LogManager.Instance.Log("Firmware length is error!", LogLevel.Error);
@@ -1219,10 +1219,10 @@ namespace LXFirmwareUpdate
                     firmwareType), LogLevel.Success);
 
             UInt32 checkSum = CalcBytesCheckSum(firmwareData);
-            if (checkSum != readCheckChum)
+            if (checkSum != readChecksum)
             {
                 LogManager.Instance.Log(string.Format("Checksum not the same, base 0x{0:X8}, real 0x{1:X8}!",
-                    readCheckChum, checkSum), LogLevel.Error);
+                    readChecksum, checkSum), LogLevel.Error);
             }
 
             if (File.Exists(firmFullFile))
@@ -1256,11 +1256,11 @@ namespace LXFirmwareUpdate
         private void ReadAndLogFirmwareInfo(ContentType firmwareType)
         {
             UInt32 readLength = 0;
-            UInt32 readCheckChum = 0;
-            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readCheckChum))
+            UInt32 readChecksum = 0;
+            if (ReadbackFirmwareInfo(firmwareType, out readLength, out readChecksum))
             {
                 LogManager.Instance.Log(string.Format("Firmware {0} length 0x{1:X8}, checksum 0x{2:X8}",
-                                            firmwareType, readLength, readCheckChum), LogLevel.Success);
+                                            firmwareType, readLength, readChecksum), LogLevel.Success);
                 if (readLength == 0)
                 {
                     LogManager.Instance.Log("Firmware length is error!", LogLevel.Error);
@@ -1385,12 +1385,12 @@ namespace LXFirmwareUpdate
 
                             sw.WriteLine("CMOS Register:");
                             // Sensor registers 0..125 inclusive, 126 lines in total.
-                            for (UInt32 startReg = 0; startReg <= 125; ++startReg)
+                            for (UInt32 reg = 0; reg <= 125; ++reg)
                             {
                                 regValue = 0;
-                                Common.SetIntFeatureValue(_curCam, "SensorRegisterAddress", (int)startReg);
+                                Common.SetIntFeatureValue(_curCam, "SensorRegisterAddress", (int)reg);
                                 Common.GetIntFeatureValue(_curCam, "SensorRegisterValueHex", ref regValue);
-                                sw.WriteLine("{0:X4}\t{1:X4}", startReg, regValue);
+                                sw.WriteLine("{0:X4}\t{1:X4}", reg, regValue);
                             }
                             sw.WriteLine();
 
@@ -1458,8 +1458,7 @@ namespace LXFirmwareUpdate
             LXLaserType laserType;
             if (Enum.TryParse(this.cmbLaserMode.SelectedItem.ToString(), true, out laserType))
             {
-                int value = (int)laserType;
-                if (Common.SetIntFeatureValue(_curCam, "LaserType", value))
+                if (Common.SetIntFeatureValue(_curCam, "LaserType", (int)laserType))
                 {
                     LogManager.Instance.Log("设置激光型号成功！", LogLevel.Success);
                     SaveParam();
@@ -1481,7 +1480,7 @@ namespace LXFirmwareUpdate
                 LogManager.Instance.Log("There Is No Camera", LogLevel.Error);
                 return;
             }
-            LX_CAMERA_STATUS status = _curCam.SetCommand("UserSetSave", 11);
+            LX_CAMERA_STATUS status = _curCam.SetCommand("UserSetSave", SaveUserset);
             if (status != LX_CAMERA_STATUS.SUCCESS)
             {
                 LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
