@@ -135,20 +135,20 @@ namespace LxViewer
             _profileList = new List<ImageViewerSelectData>() { _profileViewer1, _profileViewer2, _profileViewer3, _profileViewer4 };
             // All four profile viewers share one handler. The number they pass picks which profile
             // panes are shown, not which viewer raised the event.
-            _profileViewer1.DataPassed += _profileViewer1_DataPassed;
-            _profileViewer2.DataPassed += _profileViewer1_DataPassed;
-            _profileViewer3.DataPassed += _profileViewer1_DataPassed;
-            _profileViewer4.DataPassed += _profileViewer1_DataPassed;
+            _profileViewer1.DataPassed += ProfileViewer_DataPassed;
+            _profileViewer2.DataPassed += ProfileViewer_DataPassed;
+            _profileViewer3.DataPassed += ProfileViewer_DataPassed;
+            _profileViewer4.DataPassed += ProfileViewer_DataPassed;
 
             _intensityViewer1 = new IntensityViewer1() { Dock = System.Windows.Forms.DockStyle.Fill, DataSelector = _analyzeViewer, CmosIndex = 1 };
             _intensityViewer2 = new IntensityViewer2() { Dock = System.Windows.Forms.DockStyle.Fill, DataSelector = _analyzeViewer, CmosIndex = 2 };
             _intensityViewer3 = new IntensityViewer3() { Dock = System.Windows.Forms.DockStyle.Fill, DataSelector = _analyzeViewer, CmosIndex = 3 };
             _intensityViewer4 = new IntensityViewer4() { Dock = System.Windows.Forms.DockStyle.Fill, DataSelector = _analyzeViewer, CmosIndex = 4 };
             _intensityList = new List<ImageViewerSelectData>() { _intensityViewer1, _intensityViewer2, _intensityViewer3, _intensityViewer4 };
-            _intensityViewer1.DataPassed += _intensityViewer1_DataPassed;
-            _intensityViewer2.DataPassed += _intensityViewer1_DataPassed;
-            _intensityViewer3.DataPassed += _intensityViewer1_DataPassed;
-            _intensityViewer4.DataPassed += _intensityViewer1_DataPassed;
+            _intensityViewer1.DataPassed += IntensityViewer_DataPassed;
+            _intensityViewer2.DataPassed += IntensityViewer_DataPassed;
+            _intensityViewer3.DataPassed += IntensityViewer_DataPassed;
+            _intensityViewer4.DataPassed += IntensityViewer_DataPassed;
             // The property pages are anchored to the left edge only. They are placed below
             // metroPanel1 and sized to fill the strip left of scViewer, down to the bottom of
             // tbLogger.
@@ -192,7 +192,7 @@ namespace LxViewer
 
             InitCamList(carrierLst);
             InitControls();
-            SetVedioStyle(btnVideoPic, false);
+            SetVideoStyle(btnVideoPic, false);
             ChangeLanguage();
         }
 
@@ -366,11 +366,11 @@ namespace LxViewer
         {
             if (InvokeRequired)
             {
-                Invoke(new Action<int>(UpdataFresh), new object[] { index });
+                Invoke(new Action<int>(UpdateFresh), new object[] { index });
             }
             else
             {
-                UpdataFresh(index);
+                UpdateFresh(index);
             }
         }
 
@@ -378,7 +378,7 @@ namespace LxViewer
         /// index 0..3 maps to viewer 1..4. Only the viewers on the currently selected tab are
         /// refreshed, and other tabs catch up when they are selected.
         /// </summary>
-        private void UpdataFresh(int index)
+        private void UpdateFresh(int index)
         {
             if (tabViewers.SelectedIndex == 2)
             {
@@ -420,7 +420,7 @@ namespace LxViewer
             }
         }
 
-        private void _intensityViewer1_DataPassed(int num)
+        private void IntensityViewer_DataPassed(int num)
         {
             if (InvokeRequired)
             {
@@ -435,25 +435,25 @@ namespace LxViewer
         /// 0 shows all four panes, and 1..4 shows that single pane. Any other value keeps the
         /// previous list but still rebuilds the page.
         /// </summary>
-        private void UpdateIntensityDisplay(int data)
+        private void UpdateIntensityDisplay(int pane)
         {
-            if (data == 0)
+            if (pane == 0)
             {
                 _intensityList = new List<ImageViewerSelectData>() { _intensityViewer1, _intensityViewer2, _intensityViewer3, _intensityViewer4 };
             }
-            if (data == 1)
+            if (pane == 1)
             {
                 _intensityList = new List<ImageViewerSelectData>() { _intensityViewer1 };
             }
-            if (data == 2)
+            if (pane == 2)
             {
                 _intensityList = new List<ImageViewerSelectData>() { _intensityViewer2 };
             }
-            if (data == 3)
+            if (pane == 3)
             {
                 _intensityList = new List<ImageViewerSelectData>() { _intensityViewer3 };
             }
-            if (data == 4)
+            if (pane == 4)
             {
                 _intensityList = new List<ImageViewerSelectData>() { _intensityViewer4 };
             }
@@ -469,7 +469,7 @@ namespace LxViewer
             this.tabViewers.SelectedTab = view;
         }
 
-        private void _profileViewer1_DataPassed(int num)
+        private void ProfileViewer_DataPassed(int num)
         {
             if (InvokeRequired)
             {
@@ -483,25 +483,25 @@ namespace LxViewer
         /// <summary>
         /// Same mapping as UpdateIntensityDisplay: 0 shows all four panes, and 1..4 shows one.
         /// </summary>
-        private void UpdateProfileDisplay(int data)
+        private void UpdateProfileDisplay(int pane)
         {
-            if (data == 0)
+            if (pane == 0)
             {
                 _profileList = new List<ImageViewerSelectData>() { _profileViewer1, _profileViewer2, _profileViewer3, _profileViewer4 };
             }
-            if (data == 1)
+            if (pane == 1)
             {
                 _profileList = new List<ImageViewerSelectData>() { _profileViewer1 };
             }
-            if (data == 2)
+            if (pane == 2)
             {
                 _profileList = new List<ImageViewerSelectData>() { _profileViewer2 };
             }
-            if (data == 3)
+            if (pane == 3)
             {
                 _profileList = new List<ImageViewerSelectData>() { _profileViewer3 };
             }
-            if (data == 4)
+            if (pane == 4)
             {
                 _profileList = new List<ImageViewerSelectData>() { _profileViewer4 };
             }
@@ -592,7 +592,7 @@ namespace LxViewer
             _tempTimer.Stop();
             VerComTimer.Stop();
             chkVideo.Checked = false;
-            SetVedioStyle(btnVideoPic, chkVideo.Checked);
+            SetVideoStyle(btnVideoPic, chkVideo.Checked);
             SetConnectStyle(btnConnectPic, false);
 
 
@@ -837,10 +837,10 @@ namespace LxViewer
         /// Called with the received count and the chunk count. A gap of 12 is yellow and a gap of
         /// 20 is red.
         /// </summary>
-        private void ShowIOFrameRateDiffStatus(ulong totalRecievedCount, ulong tempTotalFrameCount)
+        private void ShowIOFrameRateDiffStatus(ulong totalRecievedCount, ulong totalChunkCount)
         {
 
-            var diff = (int)(totalRecievedCount - tempTotalFrameCount);
+            var diff = (int)(totalRecievedCount - totalChunkCount);
             if (Math.Abs((float)diff) <= minIODiff)
             {
                 picFPSNumWarn.Image = Zennenex.LX.UI.Properties.Resources.warningG1;
@@ -887,7 +887,7 @@ namespace LxViewer
                         _propertyViewer.Update();
 
                         InitControls();
-                        SetVedioStyle(btnVideoPic, false);
+                        SetVideoStyle(btnVideoPic, false);
                         // Shown as connected only when the first carrier is a real camera and not
                         // analog data.
                         SetConnectStyle(btnConnectPic, form.CarrierLst[0].CarrierType == LXCarrierType.LXCameraCarrier);
@@ -969,7 +969,7 @@ namespace LxViewer
         /// </summary>
         private void chkVideo_CheckedChanged(object sender, EventArgs e)
         {
-            SetVedioStyle(btnVideoPic, chkVideo.Checked);
+            SetVideoStyle(btnVideoPic, chkVideo.Checked);
             var cam = ActiveCam;
             if (cam == null)
             {
@@ -1027,7 +1027,7 @@ namespace LxViewer
         /// The Tag mirrors the image, "Stop" while capturing and "Video" otherwise, and the hover
         /// tooltip reads it.
         /// </summary>
-        private void SetVedioStyle(PictureBox pictureBox, bool status)
+        private void SetVideoStyle(PictureBox pictureBox, bool status)
         {
             if (status)
             {
@@ -1162,7 +1162,7 @@ namespace LxViewer
                 if (this.chkVideo.Checked)
                 {
                     this.chkVideo.Checked = false;
-                    SetVedioStyle(btnVideoPic, chkVideo.Checked);
+                    SetVideoStyle(btnVideoPic, chkVideo.Checked);
                 }
                 _pluginMananer.Carrier = _carrierLst[cmbMultiCams.SelectedIndex];
                 this.LoadCalibration(_pluginMananer.Carrier);
