@@ -319,8 +319,8 @@ namespace Zennenex.LX.View
                         }
 
 
-                        CarrierBase carrier = new CameraDataCarrier();
-                        (carrier as CameraDataCarrier).OpenCamera(lxCamera);
+                        CameraDataCarrier carrier = new CameraDataCarrier();
+                        carrier.OpenCamera(lxCamera);
 
                         CarrierLst.Add(carrier);
                     }

@@ -97,7 +97,7 @@ namespace Zennenex.LX.View.Utility
                 return false;
             }
             var res = hCam.GetFeatureInfo(featureName, out var feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 value = Convert.ToSingle(feature.Parameter.Value);
                 return true;
@@ -121,10 +121,9 @@ namespace Zennenex.LX.View.Utility
                 return false;
             }
             var res = hCam.GetFeatureInfo(featureName, out var feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
-                var setRes = feature.Parameter.SetParameterValue(value);
-                return 0 == setRes;
+                return LX_CAMERA_STATUS.SUCCESS == feature.Parameter.SetParameterValue(value);
             }
             else
             {
@@ -145,7 +144,7 @@ namespace Zennenex.LX.View.Utility
                 return false;
             }
             var res = hCam.GetFeatureInfo(featureName, out var feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 value = Convert.ToUInt64(feature.Parameter.Value);
                 return true;
@@ -167,10 +166,9 @@ namespace Zennenex.LX.View.Utility
                 return false;
             }
             var res = hCam.GetFeatureInfo(featureName, out var feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
-                var setRes = feature.Parameter.SetParameterValue(value);
-                return 0 == setRes;
+                return LX_CAMERA_STATUS.SUCCESS == feature.Parameter.SetParameterValue(value);
             }
             else
             {
@@ -222,7 +220,7 @@ namespace Zennenex.LX.View.Utility
                 return;
             }
             var res = hCam.GetFeatureInfo(featureName, out LXFeature feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 checkBox.Tag = feature;
                 checkBox.Checked = Convert.ToBoolean(feature.Parameter.Value);
@@ -313,7 +311,7 @@ namespace Zennenex.LX.View.Utility
             }
             decimal value = 0;
             var res = hCam.GetFeatureInfo(featureName, out LXFeature feature);
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 numControl.Tag = feature;
                 numControl.DecimalPlaces = (int)feature.Parameter.Precision;
@@ -482,7 +480,7 @@ namespace Zennenex.LX.View.Utility
             }
             var res = hCam.GetFeatureInfo(featureName, out LXFeature feature);
 
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 if ("numPeakNoise" == numControl.Name)
                 {
@@ -600,7 +598,7 @@ namespace Zennenex.LX.View.Utility
                     var res = feature.Parameter.SetParameterValue(numControl.Value);
                     // MemoryValueUpDown reports success and a 0x8002 rejection in message boxes,
                     // while other failures are only logged.
-                    if ((0 == res) && ( "MemoryValueUpDown" == numControl.Name))
+                    if ((LX_CAMERA_STATUS.SUCCESS == res) && ( "MemoryValueUpDown" == numControl.Name))
                     {
                         MessageBox.Show("Set  MemoryValueUpDown PRRAMETER  successfully!");                     
                     }
@@ -674,7 +672,7 @@ namespace Zennenex.LX.View.Utility
             }
             var res = hCam.GetFeatureInfo(featureName, out var feature);
 
-            if (0 == res)
+            if (LX_CAMERA_STATUS.SUCCESS == res)
             {
                 cbControl.Tag = feature;
                 //拾取枚举子项的说明 到control
