@@ -115,7 +115,7 @@ namespace CycleDropoutTest
                     break;
                 }
 
-                LXCamera m_LXCamera = new LXCamera();
+                LXCamera camera = new LXCamera();
                 string subDir = string.Format("{0}\\{1}", SaveDir, SN);
                 if (!Directory.Exists(subDir))
                 {
@@ -125,12 +125,12 @@ namespace CycleDropoutTest
                 try
                 {
                     LX_CAMERA_STATUS ret =
-                        LXCamera.OpenDevice(ref m_LXCamera, findIndex, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR);
+                        LXCamera.OpenDevice(ref camera, findIndex, LX_CAMERA_OPEN_MODE.LX_CAMERA_OPEN_MONITOR);
                     if (ret != LX_CAMERA_STATUS.SUCCESS)
                     {
                         TestStatus = 2;
                         LogManager.Instance.Log(string.Format("打开相机失败,{0}！", ret));
-                        m_LXCamera = null;
+                        camera = null;
 
                         if (retryPerCount > 0)
                         {
@@ -141,17 +141,17 @@ namespace CycleDropoutTest
                         break;
                     }
 
-                    if (m_LXCamera == null)
+                    if (camera == null)
                     {
                         break;
                     }
 
-                    if (m_LXCamera.IsXmlError())
+                    if (camera.IsXmlError())
                     {
-                        m_LXCamera.LoadConfiguration(Application.StartupPath + "\\LxCam\\gvrd-tpg.xml");
+                        camera.LoadConfiguration(Application.StartupPath + "\\LxCam\\gvrd-tpg.xml");
                     }
 
-                    if (m_LXCamera.IsXmlError())
+                    if (camera.IsXmlError())
                     {
                         TestStatus = 3;
                         LogManager.Instance.Log("初始化 XML 异常！");
@@ -159,15 +159,15 @@ namespace CycleDropoutTest
                     }
 
                     ulong sensorWidth = 2048;
-                    ulong sensorHeigth = 1200;
+                    ulong sensorHeight = 1200;
                     ulong width = 0;
                     ulong height = 0;
-                    Common.GetIntFeatureValue(m_LXCamera, "Width", ref width);
-                    Common.GetIntFeatureValue(m_LXCamera, "Height", ref height);
-                    Common.GetIntFeatureValue(m_LXCamera, "SensorWidth", ref sensorWidth);
-                    Common.GetIntFeatureValue(m_LXCamera, "SensorHeight", ref sensorHeigth);
+                    Common.GetIntFeatureValue(camera, "Width", ref width);
+                    Common.GetIntFeatureValue(camera, "Height", ref height);
+                    Common.GetIntFeatureValue(camera, "SensorWidth", ref sensorWidth);
+                    Common.GetIntFeatureValue(camera, "SensorHeight", ref sensorHeight);
 
-                    if (width != sensorWidth || height != sensorHeigth)
+                    if (width != sensorWidth || height != sensorHeight)
                     {
                         TestStatus = 4;
                         LogManager.Instance.Log("图像宽高异常！");
@@ -175,7 +175,7 @@ namespace CycleDropoutTest
                     }
 
                     LXFeature laserOn;
-                    ret = m_LXCamera.GetFeatureInfo("LaserOn", out laserOn);
+                    ret = camera.GetFeatureInfo("LaserOn", out laserOn);
                     if (ret == LX_CAMERA_STATUS.SUCCESS)
                     {
                         laserOn.Parameter.SetParameterValue(true);
@@ -188,11 +188,11 @@ namespace CycleDropoutTest
                     }
 
                     ImageDataSet imageData;
-                    ret = m_LXCamera.SnapImage(out imageData);
+                    ret = camera.SnapImage(out imageData);
                     int takeTimes = 0;
                     while (takeTimes < 5 && ret != LX_CAMERA_STATUS.SUCCESS)
                     {
-                        ret = m_LXCamera.SnapImage(out imageData);
+                        ret = camera.SnapImage(out imageData);
                         takeTimes++;
                         Thread.Sleep(100);
                     }
@@ -233,9 +233,9 @@ namespace CycleDropoutTest
                 }
                 finally
                 {
-                    if (m_LXCamera != null)
+                    if (camera != null)
                     {
-                        m_LXCamera.Close();
+                        camera.Close();
                     }
                 }
             }

@@ -34,10 +34,10 @@ namespace CycleDropoutTest
             _cycleTimer.Tick += CycleTimer_Tick;
 
             CommonResource.GetLanguage();
-            ChangLanguage();
+            ChangeLanguage();
         }
 
-        private void ChangLanguage()
+        private void ChangeLanguage()
         {
             btnTestPort.Text = CommonResource.Resource.GetString("Test");
             btnStopTest.Text = CommonResource.Resource.GetString("StopTesting");
