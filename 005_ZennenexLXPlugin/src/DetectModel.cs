@@ -135,22 +135,22 @@ namespace Zennenex.LX.Plugin
                 throw new ArgumentException("公差值不能为负数");
 
             // 过滤无效点
-            var rawPoints = points.Where(p =>
+            var validPoints = points.Where(p =>
                 !(Math.Abs(p.X) < 1e-6 && Math.Abs(p.Y) < 1e-6 && Math.Abs(p.Z + 9999) < 1e-6)
             ).ToList();
 
             // Three points may survive the filter and still fail later if they are collinear,
             // because the linear solve then becomes singular.
-            if (rawPoints.Count < 3)
+            if (validPoints.Count < 3)
                 throw new ArgumentException("有效点不足3个");
 
-            int n = rawPoints.Count;
+            int n = validPoints.Count;
             // These moment sums feed the normal equations of x² + z² + D·x + E·z + F = 0, solved
             // for D, E and F.
             double Sum_X = 0, Sum_Z = 0, Sum_X2 = 0, Sum_Z2 = 0;
             double Sum_X3 = 0, Sum_Z3 = 0, Sum_X_Z = 0, Sum_X2_Z = 0, Sum_X_Z2 = 0;
 
-            foreach (var p in rawPoints)
+            foreach (var p in validPoints)
             {
                 double x = p.X;
                 double z = p.Z;
@@ -227,7 +227,7 @@ namespace Zennenex.LX.Plugin
 
             // 计算拟合标准差
             double totalError = 0;
-            foreach (var p in rawPoints)
+            foreach (var p in validPoints)
             {
                 double distance = Math.Sqrt(Math.Pow(p.X - A_coef, 2) + Math.Pow(p.Z - B_coef, 2));
                 totalError += Math.Pow(distance - radius, 2);
@@ -242,7 +242,7 @@ namespace Zennenex.LX.Plugin
             double maxDistanceAngle = 0;
             double minDistanceAngle = 0;
 
-            foreach (var p in rawPoints)
+            foreach (var p in validPoints)
             {
                 double dx = p.X - A_coef;
                 double dz = p.Z - B_coef; // 注意：Z 对应原 Y 坐标
@@ -294,7 +294,7 @@ namespace Zennenex.LX.Plugin
                 MinDiameter = 2 * minDistance,
                 MaxDiameterAngle = maxDistanceAngle,
                 MinDiameterAngle = minDistanceAngle,
-                InputPoints = rawPoints,
+                InputPoints = validPoints,
                 RMSE = rmse,
                 NominalDiameter = nominalDiameter,
                 MaxToleranceDiameter = maxToleranceDiameter,

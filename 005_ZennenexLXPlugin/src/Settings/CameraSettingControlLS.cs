@@ -358,20 +358,20 @@ namespace Zennenex.LX.Plugin.Settings
                         numControl.Value = LastHeightPara;
                     }
 
-                    LXFeature lXFeature_01;
+                    LXFeature modeFeature;
                     // The height limit applies only in trigger mode 0 (InternalTriggerCycle) or
                     // mode 1 (TriggerCycle). Any other mode, or an unreadable TriggerModeSelector,
                     // skips it.
                     if ((numControl == numHeight)
-                        && (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS))
+                        && (_hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature) == LX_CAMERA_STATUS.SUCCESS))
                     {
-                        if (lXFeature_01.Parameter.SelectedIndex == 0)
+                        if (modeFeature.Parameter.SelectedIndex == 0)
                         {
-                            LXFeature lXFeature_02;
+                            LXFeature cycleFeature;
                             double valueFromCamera;
-                            if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
+                            if (_hCam.GetFeatureInfo("InternalTriggerCycle", out cycleFeature) == LX_CAMERA_STATUS.SUCCESS)
                             {
-                                valueFromCamera = Convert.ToDouble(lXFeature_02.Parameter.Value);
+                                valueFromCamera = Convert.ToDouble(cycleFeature.Parameter.Value);
                                 // A zero cycle skips the limit rather than dividing by zero.
                                 if (valueFromCamera != 0)
                                 {
@@ -392,13 +392,13 @@ namespace Zennenex.LX.Plugin.Settings
                                 }
                             }
                         }
-                        if (lXFeature_01.Parameter.SelectedIndex == 1)
+                        if (modeFeature.Parameter.SelectedIndex == 1)
                         {
-                            LXFeature lXFeature_02;
+                            LXFeature cycleFeature;
                             double valueFromCamera;
-                            if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
+                            if (_hCam.GetFeatureInfo("TriggerCycle", out cycleFeature) == LX_CAMERA_STATUS.SUCCESS)
                             {
-                                valueFromCamera = Convert.ToDouble(lXFeature_02.Parameter.Value);
+                                valueFromCamera = Convert.ToDouble(cycleFeature.Parameter.Value);
                                 if (valueFromCamera != 0)
                                 {
                                     // Same formula and 1200 cap as for mode 0.
@@ -552,38 +552,38 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 // Both cycle values are read whatever the mode. Each stays 0 when its feature
                 // cannot be read, which turns the clamp off for that mode.
-                double ExposureTimeMaxTemp2 = 0;
-                double ExposureTimeMaxTemp3 = 0;
-                LXFeature lXFeature_01;
-                if (_hCam.GetFeatureInfo("InternalTriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS)
+                double internalTriggerCycle = 0;
+                double triggerCycle = 0;
+                LXFeature cycleFeature;
+                if (_hCam.GetFeatureInfo("InternalTriggerCycle", out cycleFeature) == LX_CAMERA_STATUS.SUCCESS)
                 {
-                    ExposureTimeMaxTemp2 = Convert.ToDouble(lXFeature_01.Parameter.Value);
+                    internalTriggerCycle = Convert.ToDouble(cycleFeature.Parameter.Value);
                 }
-                if (_hCam.GetFeatureInfo("TriggerCycle", out lXFeature_01) == LX_CAMERA_STATUS.SUCCESS)
+                if (_hCam.GetFeatureInfo("TriggerCycle", out cycleFeature) == LX_CAMERA_STATUS.SUCCESS)
                 {
-                    ExposureTimeMaxTemp3 = Convert.ToDouble(lXFeature_01.Parameter.Value);
+                    triggerCycle = Convert.ToDouble(cycleFeature.Parameter.Value);
                 }
-                LXFeature lXFeature_02;
-                if (_hCam.GetFeatureInfo("TriggerModeSelector", out lXFeature_02) == LX_CAMERA_STATUS.SUCCESS)
+                LXFeature modeFeature;
+                if (_hCam.GetFeatureInfo("TriggerModeSelector", out modeFeature) == LX_CAMERA_STATUS.SUCCESS)
                 {
-                    if (lXFeature_02.Parameter.SelectedIndex == 0)
+                    if (modeFeature.Parameter.SelectedIndex == 0)
                     {
                         // Exposure / 1000000 times the cycle value must not exceed 1. With cycle
                         // 1000, exposure 1500 gives 0.0015 * 1000 = 1.5, so it is cut to 1 / 1000
                         // * 1000000 = 1000. A cycle of 0 leaves the exposure unclamped.
-                        if ((double)((numExp.Value) / 1000000) * ExposureTimeMaxTemp2 > 1 && ExposureTimeMaxTemp2 > 0)
+                        if ((double)((numExp.Value) / 1000000) * internalTriggerCycle > 1 && internalTriggerCycle > 0)
                         {
                             // This assignment re-enters the handler with the clamped value, which
                             // passes the check and is written. The outer call then writes it
                             // again.
-                            numControl.Value = (decimal)(1 / ExposureTimeMaxTemp2 * 1000000);
+                            numControl.Value = (decimal)(1 / internalTriggerCycle * 1000000);
                         }
                     }
-                    if (lXFeature_02.Parameter.SelectedIndex == 1)
+                    if (modeFeature.Parameter.SelectedIndex == 1)
                     {
-                        if ((double)((numExp.Value) / 1000000) * ExposureTimeMaxTemp3 > 1 && ExposureTimeMaxTemp3 > 0)
+                        if ((double)((numExp.Value) / 1000000) * triggerCycle > 1 && triggerCycle > 0)
                         {
-                            numControl.Value = (decimal)(1 / ExposureTimeMaxTemp3 * 1000000);
+                            numControl.Value = (decimal)(1 / triggerCycle * 1000000);
                         }
                     }
                 }

@@ -37,11 +37,11 @@ namespace Zennenex.LX.Plugin.Settings
             numUDsetCofficent.Controls[0].Visible = false;
 
             _carrier = carrier;
-            bool b = false;
+            bool isCamera = false;
             if (carrier != null)
             {
-                b = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
-                if (b)
+                isCamera = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
+                if (isCamera)
                 {
                     _hCam = (carrier as ICamera).Cam;
                     _hCam.CameraEventChanged += CameraEventChanged;
@@ -51,14 +51,14 @@ namespace Zennenex.LX.Plugin.Settings
 
             // The camera panels work only for a camera carrier. The load buttons are enabled in
             // exactly the opposite case.
-            pnlImage.Enabled = b;
-            pnlPeaks.Enabled = b;
-            pnlImageStyle.Enabled = b;
-            pnlCmosImgProcess.Enabled = b;
+            pnlImage.Enabled = isCamera;
+            pnlPeaks.Enabled = isCamera;
+            pnlImageStyle.Enabled = isCamera;
+            pnlCmosImgProcess.Enabled = isCamera;
 
-            btnLoadImage.Enabled = !b;
-            btnLoadProfile.Enabled = !b;
-            btnLoadIntensity.Enabled = !b;
+            btnLoadImage.Enabled = !isCamera;
+            btnLoadProfile.Enabled = !isCamera;
+            btnLoadIntensity.Enabled = !isCamera;
 
             InitFeature();
 

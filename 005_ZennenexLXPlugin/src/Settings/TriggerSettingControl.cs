@@ -51,11 +51,11 @@ namespace Zennenex.LX.Plugin.Settings
         {
             InitializeComponent();
 
-            var featureInfo = false;
+            var isCamera = false;
             if (carrier != null)
             {
-                featureInfo = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
-                if (featureInfo)
+                isCamera = carrier.CarrierType == LXCarrierType.LXCameraCarrier;
+                if (isCamera)
                 {
                     _hCam = (carrier as ICamera).Cam;
                     _hCam.CameraEventChanged += CameraEventChanged;
@@ -68,14 +68,14 @@ namespace Zennenex.LX.Plugin.Settings
             }
             // Without a camera carrier, the whole panel is disabled and _hCam stays null. Every
             // path that reaches the camera has to cope with that.
-            Enabled = featureInfo;
+            Enabled = isCamera;
 
             // The sub-panels are built even when _hCam is null, so OnPropertyRemoved can always
             // forward to all three.
             _internalTriggerSC = new InternalTriggerSettingControl(_hCam) { Dock = System.Windows.Forms.DockStyle.Fill };
             _externalTriggerSC = new ExternalTriggerSettingControl(_hCam) { Dock = System.Windows.Forms.DockStyle.Fill };
             _encoderTriggerSC = new EncoderTriggerSettingControl(_hCam) { Dock = System.Windows.Forms.DockStyle.Fill };
-            if (featureInfo)
+            if (isCamera)
             {
                 Common.InitControl(_hCam, "TriggerModeSelector", cmbTriggerMode, false);
                 // An index of -1 (nothing selected after loading from the camera) falls back to

@@ -347,12 +347,12 @@ namespace Zennenex.LX.Plugin.View
 
                 // Spaces, tabs and commas all separate fields, and repeated separators count as
                 // one.
-                string[] items2 = line.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] fields = line.Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
 
-                if (items2.Length >= 3 &&
-                    double.TryParse(items2[0], out double x) &&
-                    double.TryParse(items2[1], out double y) &&
-                    double.TryParse(items2[2], out double z))
+                if (fields.Length >= 3 &&
+                    double.TryParse(fields[0], out double x) &&
+                    double.TryParse(fields[1], out double y) &&
+                    double.TryParse(fields[2], out double z))
                 {
                     points.Add(new LXPoint
                     {

@@ -282,18 +282,18 @@ namespace Zennenex.LX.Plugin.View
                 _pointCloudPanel.LoadPointCloud(xypoints);
 
                 // 检测数据，并在表格显示
-                (LXPoint[], float[]) dataes = CalculateData(points);
-                LXPoint[] points1 = dataes.Item1; float[] values = dataes.Item2;
+                (LXPoint[], float[]) detected = CalculateData(points);
+                LXPoint[] featurePoints = detected.Item1; float[] values = detected.Item2;
                 // No features means no highlight and no grid refresh. The finally block still
                 // resets the running flag and status.
-                if (points1.Count() == 0 && values.Count() == 0) 
+                if (featurePoints.Count() == 0 && values.Count() == 0) 
                 {
                     return;
                 }    
 
                 // 高亮点
                 var result = await _pointCloudPanel.Renderer.HighlightManager.LoadFromFileAsync(
-                 points1, _currentPoints, tolerance: 0.05f);
+                 featurePoints, _currentPoints, tolerance: 0.05f);
                 if (result.MatchedCount > 0)
                 {
                     _pointCloudPanel.Renderer.ApplyHighlights(result);
@@ -304,7 +304,7 @@ namespace Zennenex.LX.Plugin.View
                     Console.WriteLine($"未匹配到任何点！请检查坐标是否在主点云范围内，或调整容差值。");
                 }
                 // 刷新表格
-                this.BeginInvoke(new Action(() => RefreshGrid(points1, values)));
+                this.BeginInvoke(new Action(() => RefreshGrid(featurePoints, values)));
 
                 // Cancelling during this wait throws OperationCanceledException, which is caught
                 // below.
@@ -356,9 +356,9 @@ namespace Zennenex.LX.Plugin.View
 
                     // 检测数据，并在表格显示
                     {
-                        (LXPoint[], float[]) dataes = CalculateData(pts);
-                        LXPoint[] points1 = dataes.Item1; float[] values = dataes.Item2;
-                        if (points1.Count() == 0 && values.Count() == 0)
+                        (LXPoint[], float[]) detected = CalculateData(pts);
+                        LXPoint[] featurePoints = detected.Item1; float[] values = detected.Item2;
+                        if (featurePoints.Count() == 0 && values.Count() == 0)
                         {
                             // Skipping here also skips the 500 ms delay, so empty batches pass
                             // straight on to the next one.
@@ -366,11 +366,11 @@ namespace Zennenex.LX.Plugin.View
                         }
 
                         // 刷新表格
-                        this.BeginInvoke(new Action(() => RefreshGrid(points1, values)));
+                        this.BeginInvoke(new Action(() => RefreshGrid(featurePoints, values)));
                      
                         // 高亮点
                         var result = await _pointCloudPanel.Renderer.HighlightManager.LoadFromFileAsync(
-                         points1, _currentPoints, tolerance: 0.05f);
+                         featurePoints, _currentPoints, tolerance: 0.05f);
                         if (result.MatchedCount > 0)
                         {
                             _pointCloudPanel.Renderer.ApplyHighlights(result);

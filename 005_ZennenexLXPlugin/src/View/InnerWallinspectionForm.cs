@@ -379,7 +379,7 @@ namespace Zennenex.LX.Plugin.View
                         }
                 };
 
-                var col_width = new DataGridViewTextBoxColumn
+                var col_max_peak = new DataGridViewTextBoxColumn
                 {
                     Name = "Max_Peak_list",
                     HeaderText = "Max_Peak",
@@ -392,7 +392,7 @@ namespace Zennenex.LX.Plugin.View
                         }
                 };
 
-                var col_peak_value = new DataGridViewTextBoxColumn
+                var col_volume = new DataGridViewTextBoxColumn
                 {
                     Name = "Volume_list",
                     HeaderText = "Volume",
@@ -409,7 +409,7 @@ namespace Zennenex.LX.Plugin.View
                 dgvData.Columns.AddRange(
                     col_defect_type, col_Start_y,
                     col_End_y, col_Center_Angle,
-                    col_width, col_peak_value
+                    col_max_peak, col_volume
                 );
 
                 dgvData.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
@@ -2251,11 +2251,11 @@ namespace Zennenex.LX.Plugin.View
 
             // Layers are grouped by exact double equality of Y. Y values that differ only by
             // rounding noise form separate rows.
-            var layers_ = points.GroupBy(p => p.Y).OrderBy(g => g.Key);
+            var orderedLayers = points.GroupBy(p => p.Y).OrderBy(g => g.Key);
 
-            layerValues = layers_.Select(g => g.Key).ToList();
+            layerValues = orderedLayers.Select(g => g.Key).ToList();
 
-            foreach (var group in layers_)
+            foreach (var group in orderedLayers)
             {
                 layers[group.Key] = group.ToList();
             }

@@ -74,9 +74,9 @@ namespace Zennenex.LX.Plugin.View.IndentationDetection
 
                 // 解析标记点
                 var parsedEntries = new List<MarkedPointEntry>(points.Count());
-                foreach (var line in points)
+                foreach (var point in points)
                 {
-                    var entry = ParseEntry(line);
+                    var entry = ParseEntry(point);
                     if (entry != null)
                     {
                         parsedEntries.Add(entry);

@@ -304,8 +304,8 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                 // lies within half the Y spread of the midpoint (but at least 0.02), and its Z
                 // lies between the lower Z and that Z plus contour.Height. A point matching any
                 // valid contour stays marked.
-                double thresholdX = Math.Min(lx, rx);
-                double thresholdZ = Math.Max(lx, rx);
+                double thresholdXLower = Math.Min(lx, rx);
+                double thresholdXUpper = Math.Max(lx, rx);
                 double thresholdY = (ly + ry) / 2;
                 double thickness = Math.Max(Math.Abs(ly - ry) * 0.5, 0.02); // Y轴薄片厚度
                 
@@ -314,7 +314,7 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
 
                 foreach (var p in _data.Points)
                 {
-                    bool mx = p.X >= thresholdX && p.X <= thresholdZ;
+                    bool mx = p.X >= thresholdXLower && p.X <= thresholdXUpper;
                     bool my = Math.Abs(p.Y - thresholdY) <= thickness;
                     bool mz = p.Z >= thresholdZLower && p.Z <= thresholdZUpper;
                     
