@@ -259,7 +259,7 @@ namespace Zennenex.LX.Plugin.Settings
                 numericUp.Minimum = (decimal)(laserLight.Parameter.FloatMin / FloatToIntScale);
                 numericUp.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
                 numericUp.Increment = (decimal)(laserLight.Parameter.Inc / 10f);
-                numericUp.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / 10f);
+                numericUp.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale);
             }
             else
             {
@@ -285,7 +285,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // Width and X offset snap down to a multiple of 16, for example 1000 → 992.
                 // Setting Value raises this handler again with the snapped value, so the nested
                 // call has written it before the outer call continues.
-                num.Value = (int)(Convert.ToInt32(num.Value) / 16) * 16;
+                num.Value = Convert.ToInt32(num.Value) / 16 * 16;
             }
             LXFeature feature = num.Tag as LXFeature;
             if (feature != null)
@@ -329,9 +329,8 @@ namespace Zennenex.LX.Plugin.Settings
                                         if (Convert.ToInt32(numHeight.Value) > maxHeight)
                                         {
                                             string sTip = "The Height of the current ROI cannot be greater than：";
-                                            int readTip = Convert.ToInt32(maxHeight);
-                                            MessageBox.Show(sTip + readTip.ToString());
-                                            num.Value = (decimal)Convert.ToInt32(maxHeight);
+                                            MessageBox.Show(sTip + maxHeight.ToString());
+                                            num.Value = maxHeight;
                                         }
                                     }
                                 }
@@ -354,9 +353,8 @@ namespace Zennenex.LX.Plugin.Settings
                                         if (Convert.ToInt32(numHeight.Value) > maxHeight)
                                         {
                                             string sTip = "The Height of the current ROI cannot be greater than：";
-                                            int readTip = Convert.ToInt32(maxHeight);
-                                            MessageBox.Show(sTip + readTip.ToString());
-                                            num.Value = (decimal)Convert.ToInt32(maxHeight);
+                                            MessageBox.Show(sTip + maxHeight.ToString());
+                                            num.Value = maxHeight;
                                         }
                                     }
                                 }

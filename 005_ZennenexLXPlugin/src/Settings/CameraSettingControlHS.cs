@@ -233,7 +233,7 @@ namespace Zennenex.LX.Plugin.Settings
                 numLight.Minimum = (decimal)(laserBrightness.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserBrightness.Parameter.FloatMax / FloatToIntScale);
                 numLight.Increment = (decimal)(laserBrightness.Parameter.Inc / 10f);
-                numLight.Value = (decimal)(Convert.ToSingle(laserBrightness.Parameter.Value) / 10f);
+                numLight.Value = (decimal)(Convert.ToSingle(laserBrightness.Parameter.Value) / FloatToIntScale);
             }
             else
             {
@@ -395,11 +395,11 @@ namespace Zennenex.LX.Plugin.Settings
                                 }
                                 if (Convert.ToInt32(numHeight.Value) > maxValue)
                                 {
-                                    MessageBox.Show("当前ROI的Height值不能大于：" + Convert.ToInt32(maxValue));
+                                    MessageBox.Show("当前ROI的Height值不能大于：" + maxValue);
                                     // This assignment raises the handler again, so the capped
                                     // height is rounded to a multiple of 4 and sent to the camera
                                     // on that pass. For example, 857 would become 856.
-                                    numControl.Value = Convert.ToInt32(maxValue);
+                                    numControl.Value = maxValue;
                                 }
                             }
                         }
@@ -416,8 +416,8 @@ namespace Zennenex.LX.Plugin.Settings
                                 }
                                 if (Convert.ToInt32(numHeight.Value) > maxValue)
                                 {
-                                    MessageBox.Show("当前ROI的Height值不能大于：" + Convert.ToInt32(maxValue));
-                                    numControl.Value = Convert.ToInt32(maxValue);
+                                    MessageBox.Show("当前ROI的Height值不能大于：" + maxValue);
+                                    numControl.Value = maxValue;
                                 }
                             }
                         }

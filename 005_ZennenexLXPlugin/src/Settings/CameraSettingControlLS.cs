@@ -384,10 +384,10 @@ namespace Zennenex.LX.Plugin.Settings
 
                                     if (Convert.ToInt32(numHeight.Value) > nLine)
                                     {
-                                        MessageBox.Show("当前ROI的Height值不能大于：" + string.Format("{0}", Convert.ToInt32(nLine)));
+                                        MessageBox.Show("当前ROI的Height值不能大于：" + string.Format("{0}", nLine));
                                         // This assignment re-enters the handler, which writes the
                                         // reduced height to the camera.
-                                        numControl.Value = Convert.ToInt32(nLine);
+                                        numControl.Value = nLine;
                                     }
                                 }
                             }
@@ -406,8 +406,8 @@ namespace Zennenex.LX.Plugin.Settings
                                     if (nLine > 1200) { nLine = 1200; }
                                     if (Convert.ToInt32(numHeight.Value) > nLine)
                                     {
-                                        MessageBox.Show("当前ROI的Height值不能大于：" + string.Format("{0}", Convert.ToInt32(nLine)));
-                                        numControl.Value = Convert.ToInt32(nLine);
+                                        MessageBox.Show("当前ROI的Height值不能大于：" + string.Format("{0}", nLine));
+                                        numControl.Value = nLine;
                                     }
                                 }
                             }

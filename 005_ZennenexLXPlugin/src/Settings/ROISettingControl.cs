@@ -112,12 +112,12 @@ namespace Zennenex.LX.Plugin.Settings
             {
                 LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(numControl.Value);
 
-                if (status == LX_CAMERA_STATUS.SUCCESS || (int)status == (int)LX_CAMERA_STATUS.INVALID_PARAMETER)
+                if (status == LX_CAMERA_STATUS.SUCCESS || status == LX_CAMERA_STATUS.INVALID_PARAMETER)
                 {
                     // A minimum-boundary status for height restores the last height. That
                     // assignment raises ValueChanged again, which relies on LastHeightPara still
                     // holding the previous height.
-                    if (((int)status == (int)LX_CAMERA_STATUS.INVALID_PARAMETER) && numControl == numHeight)
+                    if ((status == LX_CAMERA_STATUS.INVALID_PARAMETER) && numControl == numHeight)
                     {
                         MessageBox.Show("INVALID  PARAMETER!");
                         numControl.Value = LastHeightPara;

@@ -113,7 +113,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
                 // Increment is Inc / 10, e.g. Inc 1 gives 0.1, which matches the box's single
                 // decimal place.
                 numericUp.Increment = (decimal)(laserLight.Parameter.Inc / 10f);
-                numericUp.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / 10);
+                numericUp.Value = (decimal)(Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale);
             }
             else
             {

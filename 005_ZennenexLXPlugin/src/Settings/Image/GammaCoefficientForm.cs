@@ -407,7 +407,7 @@ namespace Zennenex.LX.Plugin.Settings.Image {
                     // Each word packs the table address in the high 16 bits and the value in the
                     // low 16 bits. For example, j = 5 with Y = 40 gives (5 << 16) + 40 = 327720.
                     // The last entry is always written as 1023.
-                    int GammaParaxy = (((int)(j)) << 16) + (int)(1023);
+                    int GammaParaxy = (j << 16) + 1023;
                     //2.设置数值
                     bool setAddrRes = Common.SetIntFeatureValue(this._hCam, "GammaAddrValue", GammaParaxy);
                     if (!setAddrRes) {
@@ -415,7 +415,7 @@ namespace Zennenex.LX.Plugin.Settings.Image {
                     }
                 } else {
                     // ri needs an entry for every j below 1023.
-                    int GammParax = (((int)(j)) << 16) + (int)ri[j].Y;
+                    int GammParax = (j << 16) + ri[j].Y;
                     //2.设置数值
                     bool setAddrRes = Common.SetIntFeatureValue(this._hCam, "GammaAddrValue", GammParax);
                     if (!setAddrRes) {
