@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.CSharp;
 
 #region OpenMPWithMultipleAppdomainsException
-namespace b
+namespace CrtImplementationDetails
 {       
     /// <summary>
     /// Serializable exception that has no message or data of its own.

@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.CSharp;
 
 #region ModuleUninitializer
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Process-wide stack of cleanup handlers, run when the domain unloads or the process exits.

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.CSharp;
 
 #region ModuleLoadException
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Raised when the module fails to load. Nested holds the message text used when a second

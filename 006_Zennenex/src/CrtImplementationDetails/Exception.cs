@@ -2,11 +2,11 @@ using System;
 using System.Runtime.Serialization;
 
 #region Exception
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
-    /// Internal exception type. This name hides System.Exception inside namespace b, so other code
-    /// there must write the full name.
+    /// Internal exception type. This name hides System.Exception inside namespace
+    /// CrtImplementationDetails, so other code there must write the full name.
     /// </summary>
     [Serializable]
     internal class Exception : System.Exception

@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using Microsoft.CSharp;
 
 #region ModuleLoadExceptionHandlerException
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Carries both the primary load failure, as InnerException, and a second exception raised
