@@ -214,7 +214,7 @@ namespace Zennenex.LX.Plugin
                             uint g1 = srcData.ImageSourceData[i + 2];
                             uint b = srcData.ImageSourceData[i + 3];
 
-                            peakList[i / 4] = (uint)(
+                            peakList[i / 4] = (
                                 (hi << 24) |
                                 (r << 16) |
                                 (g1 << 8) |
@@ -243,9 +243,7 @@ namespace Zennenex.LX.Plugin
             {
                 ptRect.Width = scaleX;
                 ptRect.Height = scaleY;
-                float anXoffset = -scaleX / 2;
-                float anYoffset = -scaleY / 2;
-                ptOffset = anYoffset;
+                ptOffset = -scaleY / 2;
             }
             else
             {
@@ -282,9 +280,7 @@ namespace Zennenex.LX.Plugin
             {
                 ptRect.Width = scaleX;
                 ptRect.Height = scaleY;
-                float anXoffset = -scaleX / 2;
-                float anYoffset = -scaleY / 2;
-                ptOffset = anYoffset;
+                ptOffset = -scaleY / 2;
             }
             else
             {

@@ -254,7 +254,7 @@ namespace Zennenex.LX.Plugin.Settings
 
                 //update text
                 float curvalue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-                label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), Convert.ToSingle(curvalue).ToString("F1"));
+                label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), curvalue.ToString("F1"));
 
                 numericUp.Minimum = (decimal)(laserLight.Parameter.FloatMin / FloatToIntScale);
                 numericUp.Maximum = (decimal)(laserLight.Parameter.FloatMax / FloatToIntScale);
@@ -574,7 +574,7 @@ namespace Zennenex.LX.Plugin.Settings
         private void UpdateBrightnessInfo(LXFeature laserLight, MetroLabel label, string key)
         {
             var curvalue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-            label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), Convert.ToSingle(curvalue).ToString("F1"));
+            label.Text = string.Format(CommonResource.Resource.GetString(key.Replace("LightBrightness", "Brightness")), curvalue.ToString("F1"));
         }
         private void numLight_ValueChanged(object sender, EventArgs e)
         {

@@ -228,7 +228,7 @@ namespace Zennenex.LX.Plugin.Settings
                 tbLight.Value = (int)(Convert.ToSingle(laserBrightness.Parameter.Value) * FloatToIntScale);
                 tbLight.Tag = laserBrightness;
                 float brightness = Convert.ToSingle(laserBrightness.Parameter.Value) / FloatToIntScale;
-                lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(brightness).ToString("F1"));
+                lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), brightness.ToString("F1"));
 
                 numLight.Minimum = (decimal)(laserBrightness.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserBrightness.Parameter.FloatMax / FloatToIntScale);
@@ -709,7 +709,7 @@ namespace Zennenex.LX.Plugin.Settings
         private void UpdateBrightnessInfo(LXFeature laserLight)
         {
             float brightness = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-            lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(brightness).ToString("F1"));
+            lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), brightness.ToString("F1"));
         }
         /// <summary>
         /// 激光器模式改变事件

@@ -243,7 +243,7 @@ namespace Zennenex.LX.Plugin.Settings
                 this.tbLight.Tag = laserlight;
 
                 float value = Convert.ToSingle(laserlight.Parameter.Value) / FloatToIntScale;
-                lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(value).ToString("F1"));
+                lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), value.ToString("F1"));
 
                 numLight.Minimum = (decimal)(laserlight.Parameter.FloatMin / FloatToIntScale);
                 numLight.Maximum = (decimal)(laserlight.Parameter.FloatMax / FloatToIntScale);
@@ -674,7 +674,7 @@ namespace Zennenex.LX.Plugin.Settings
         {
             // A brightness of 25 is shown as 2.5.
             float value = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-            lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), Convert.ToSingle(value).ToString("F1"));
+            lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), value.ToString("F1"));
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace Zennenex.LX.Plugin.Settings
                 // The label shows the raw value divided by 100 with one decimal. For example, 50
                 // is shown as "0.5".
                 float persent = System.Convert.ToSingle(laserLight.Parameter.Value) / 100;
-                this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), System.Convert.ToSingle(persent).ToString("F1"));
+                this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), persent.ToString("F1"));
             }
             else
             {
@@ -154,7 +154,7 @@ namespace Zennenex.LX.Plugin.Settings
         private void UpdateBrightnessInfo(LXFeature laserLight)
         {
             float persent = System.Convert.ToSingle(laserLight.Parameter.Value) / 100;
-            this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), System.Convert.ToSingle(persent).ToString("F1"));
+            this.lblLight.Text = string.Format(CommonResource.Resource.GetString("Brightness"), persent.ToString("F1"));
         }
 
         private void chkLaserPower_CheckedChanged(object sender, EventArgs e)

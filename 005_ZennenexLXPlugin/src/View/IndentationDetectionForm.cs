@@ -276,13 +276,12 @@ namespace Zennenex.LX.Plugin.View
 
                 (LXPoint[] lxPoints, List<PointCloudData> xypoints) = doubleToLxpPoint(_cloudPoints);
 
-                LXPoint[] points = lxPoints;
                 // 绘制点云
                 _currentPoints = xypoints;
                 _pointCloudPanel.LoadPointCloud(xypoints);
 
                 // 检测数据，并在表格显示
-                (LXPoint[], float[]) detected = CalculateData(points);
+                (LXPoint[], float[]) detected = CalculateData(lxPoints);
                 LXPoint[] featurePoints = detected.Item1; float[] values = detected.Item2;
                 // No features means no highlight and no grid refresh. The finally block still
                 // resets the running flag and status.
@@ -464,7 +463,6 @@ namespace Zennenex.LX.Plugin.View
         {
             // Adds a fixed 150 ms to every calculation.
             Thread.Sleep(150); // 模拟耗时计算
-            LXPoint[] _points = points;
             
             num_points = 2048; //number of feature point
             // Output buffers hold up to num_points features. The detector fills the first
@@ -476,7 +474,7 @@ namespace Zennenex.LX.Plugin.View
             FeatureDetector detector = new FeatureDetector();
             // A failure is only logged. The arrays are still trimmed to valid_wave_num, which
             // stays 0 if the detector never sets it, giving empty results.
-            if (!detector.profile_wave_detect(_points, num_points, x_interval, width_feature, ref featpts, ref zhaos, ref valid_wave_num))
+            if (!detector.profile_wave_detect(points, num_points, x_interval, width_feature, ref featpts, ref zhaos, ref valid_wave_num))
             {
                 Console.WriteLine("计算失败！");
 

@@ -103,7 +103,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
 
                 // The label shows Value / 10 with one decimal, e.g. 100 shows "10.0".
                 float showValue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-                string info = Convert.ToSingle(showValue).ToString("F1");
+                string info = showValue.ToString("F1");
                 label.Text = string.Format(CommonResource.Resource.GetString("Brightness"), info);
 
                 // NumericUpDown throws if Value falls outside Minimum..Maximum, so the limits are
@@ -196,7 +196,7 @@ namespace Zennenex.LX.Plugin.Settings.Camera
         private void UpdateBrightnessInfo(LXFeature laserLight, MetroFramework.Controls.MetroLabel label, string key)
         {
             float showValue = Convert.ToSingle(laserLight.Parameter.Value) / FloatToIntScale;
-            string info = Convert.ToSingle(showValue).ToString("F1");
+            string info = showValue.ToString("F1");
             label.Text = string.Format(CommonResource.Resource.GetString("Brightness"), info);
         }
 
