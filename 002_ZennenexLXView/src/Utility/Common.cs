@@ -110,6 +110,29 @@ namespace Zennenex.LX.View.Utility
         }
 
         /// <summary>
+        /// Saves the current settings into every user set: each index of the selector is selected
+        /// in turn and saveCommand is sent as UserSetSave, which saves into the selected set. The first
+        /// step the camera refuses is logged and ends the save with false.
+        /// </summary>
+        static public bool SaveToAllUserSets(LXCamera hCam, LXFeature userSetSelector, int saveCommand)
+        {
+            for (int i = 0; i < userSetSelector.Parameter.EnumerationCount; i++)
+            {
+                LX_CAMERA_STATUS status = userSetSelector.Parameter.SetParameterValue(i);
+                if (status == LX_CAMERA_STATUS.SUCCESS)
+                {
+                    status = hCam.SetCommand("UserSetSave", saveCommand);
+                }
+                if (status != LX_CAMERA_STATUS.SUCCESS)
+                {
+                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
         /// A failed lookup is logged, but a failed write only shows up as false; the camera's error
         /// code is dropped.
         /// </summary>

@@ -533,18 +533,9 @@ namespace Zennenex.LX.Plugin.Settings
             // The current settings are saved into every user set by selecting index i and then
             // issuing UserSetSave. With zero entries nothing is saved, but completion is still
             // logged.
-            for (int i = 0; i < userSetFeature.Parameter.EnumerationCount; i++)
+            if (!Common.SaveToAllUserSets(_hCam, userSetFeature, SaveUserset))
             {
-                LX_CAMERA_STATUS status = userSetFeature.Parameter.SetParameterValue(i);
-                if (status == LX_CAMERA_STATUS.SUCCESS)
-                {
-                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
-                }
-                if (status != LX_CAMERA_STATUS.SUCCESS)
-                {
-                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
-                    return;
-                }
+                return;
             }
             LogManager.Instance.Log("CMOS标定完成", LogLevel.Information);
         }

@@ -528,18 +528,9 @@ namespace Zennenex.LX.Plugin.Settings
                 return;
             }
 
-            for (int i = 0; i < userSetSelector.Parameter.EnumerationCount; i++)
+            if (!Common.SaveToAllUserSets(_hCam, userSetSelector, SaveUserset))
             {
-                LX_CAMERA_STATUS status = userSetSelector.Parameter.SetParameterValue(i);
-                if (status == LX_CAMERA_STATUS.SUCCESS)
-                {
-                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
-                }
-                if (status != LX_CAMERA_STATUS.SUCCESS)
-                {
-                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
-                    return;
-                }
+                return;
             }
             LogManager.Instance.Log("CMOS标定完成", LogLevel.Information);
         }

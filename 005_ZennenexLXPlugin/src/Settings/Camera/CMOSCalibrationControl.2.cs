@@ -158,20 +158,9 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             // Each user set is written in index order, 0 to EnumerationCount - 1, so every profile
             // ends up with the same calibration. A count of zero writes nothing but still logs
             // completion.
-            for (int i = 0; i < feature.Parameter.EnumerationCount; i++)
+            if (!Common.SaveToAllUserSets(_hCam, feature, SaveUserset))
             {
-                // The selector must be set before UserSetSave, because the save goes to whichever
-                // set is selected.
-                LX_CAMERA_STATUS status = feature.Parameter.SetParameterValue(i);
-                if (status == LX_CAMERA_STATUS.SUCCESS)
-                {
-                    status = _hCam.SetCommand("UserSetSave", SaveUserset);
-                }
-                if (status != LX_CAMERA_STATUS.SUCCESS)
-                {
-                    LogManager.Instance.Log("UserSetSave Failed: " + status.ToString(), LogLevel.Error);
-                    return;
-                }
+                return;
             }
 
             LogManager.Instance.Log("CMOS 标定完成", LogLevel.Information);
