@@ -156,12 +156,13 @@ namespace Zennenex.LX.View
 
         void UpdateSensorGrid(DeviceDiscovery devDiscover)
         {
-            if (InvokeRequired || !IsHandleCreated)
+            // A closed dialog has no handle left to show the result in.
+            if (!IsHandleCreated)
             {
-                if (!IsHandleCreated || IsDisposed)
-                {
-                    return;
-                }
+                return;
+            }
+            if (InvokeRequired)
+            {
                 // Invoke is synchronous, so the search thread waits until the grid is rebuilt
                 // before checking the stop flag.
                 try
