@@ -86,6 +86,9 @@ namespace CycleDropoutTest
                 LogManager.Instance.Log("串口未打开，或串口命令为空", LogLevel.Critical);
                 return;
             }
+            // Set before the relay wait, so a stop click during it waits for this cycle and asks
+            // it to stop.
+            _isTesting = true;
             SendData(_portData);
             // Gives the relay one second to act before discovery begins.
             System.Threading.Thread.Sleep(1000);
@@ -99,9 +102,6 @@ namespace CycleDropoutTest
                 // Not found until discovery finds every listed serial.
                 item.TestStatus = 1;
             }
-            // Set only after the stop flags are cleared, so a waiting tick or stop click sees the
-            // new cycle before it can ask it to stop.
-            _isTesting = true;
 
             LogManager.Instance.Log($"开始第{_testTimes}次测试：", LogLevel.Information);
             // Repeats discovery until every listed serial is found or a stop is requested; with no
