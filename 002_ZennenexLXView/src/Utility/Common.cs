@@ -344,7 +344,7 @@ namespace Zennenex.LX.View.Utility
 
                 if (value < numControl.Minimum || value > numControl.Maximum)
                 {
-                    value = (int)numControl.Minimum;
+                    value = numControl.Minimum;
                 }
                 numControl.Value = value;
             }
