@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using Zennenex.LX.Plugin.View;
+using Zennenex.LX.Plugin.View.GlueDetection.Controls;
 using static Zennenex.Tests.TestSupport;
 
 namespace Zennenex.Tests.Plugin
@@ -19,6 +21,18 @@ namespace Zennenex.Tests.Plugin
         {
             Pump(done, 20);
             Pump(() => false, 0.1);
+        }
+
+        /// <summary>Whether the dashed blue box of the contour metrics has a pixel within 3 of the column.</summary>
+        static bool BoxEdgeAt(Bitmap bmp, float x)
+        {
+            for (int col = (int)x - 3; col <= (int)x + 3; col++)
+                for (int row = 0; row < bmp.Height; row++)
+                {
+                    Color c = bmp.GetPixel(col, row);
+                    if (c.B > 150 && c.R < 80 && c.G < 80) return true;
+                }
+            return false;
         }
 
         static double Cell(DataGridView grid, int row, string column)
@@ -38,6 +52,7 @@ namespace Zennenex.Tests.Plugin
                     double x = -3 + k * 0.01, a = 0.6 + 0.04 * i, h = 0.3 + 0.02 * i;
                     xyz.AddRange(new[] { x, i * 0.025, 5 + 0.01 * x + (Math.Abs(x) < a ? h * (1 - x * x / (a * a)) : 0) });
                 }
+            PointCloudPanel xz;
             using (var form = new GlueDetectionForm())
             {
                 form.Show();
@@ -58,7 +73,20 @@ namespace Zennenex.Tests.Plugin
                 }
                 Assert.Equal("10", Field<Control>(form, "txtValidProfileNum").Text);
                 Assert.Equal(volume, double.Parse(Field<Control>(form, "txtVolumn").Text), 1e-3);
+
+                // The metrics box of profile 0 spans its own bead (x within 0.6), not the widest (0.96).
+                xz = Field<PointCloudPanel>(form, "panelXZ");
+                xz.SelectedContourIndex = 0;
+                using (var bmp = new Bitmap(xz.Width, xz.Height))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    Call(xz, "DrawContourMetrics", g);
+                    Assert.True(BoxEdgeAt(bmp, ((PointF)Call(xz, "WorldToScreen", -0.6, 0.0, 5.0)).X));
+                    Assert.False(BoxEdgeAt(bmp, ((PointF)Call(xz, "WorldToScreen", -0.96, 0.0, 5.0)).X));
+                }
             }
+            // Disposing the dialog disposes its panels, which stop their timers.
+            Assert.False(Field<Timer>(xz, "_mouseTimer").Enabled);
         }
 
         [Fact]

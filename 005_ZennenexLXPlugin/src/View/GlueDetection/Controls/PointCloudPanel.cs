@@ -33,6 +33,7 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
         // ✅ 双缓冲和线程锁
         private Bitmap _backBuffer;
         private readonly object _bufferLock = new object();
+        private readonly object _renderLock = new object();
         private bool _needsRender = true;
         
         // ✅ 空间索引
@@ -329,11 +330,13 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
         {
             _needsRender = true;
             // Renders off the UI thread into a fresh bitmap, then swaps it in under _bufferLock so
-            // OnPaint never draws a bitmap that is being disposed. A run that finds _needsRender
-            // already cleared returns, so several quick triggers can collapse into one render. Any
-            // exception is swallowed, and in that case the old buffer is kept.
+            // OnPaint never draws a bitmap that is being disposed. Renders run one at a time under
+            // _renderLock, so the last one swapped in saw the latest state. A run that finds
+            // _needsRender already cleared returns, so several quick triggers can collapse into one
+            // render. Any exception is swallowed, and in that case the old buffer is kept.
             Task.Run(() =>
             {
+                lock (_renderLock)
                 try
                 {
                     // 双重检查，避免重复渲染
@@ -841,8 +844,11 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
             {
                 foreach (var contour in selectedContour)
                 {
-                    // 使用整个轮廓胶团的范围
-                    var colloidPointsList = _data.Points.Where(p => p.IsColloid).ToList();
+                    // This contour's colloid: the marked points in its X span and its Y slice
+                    double thresholdY = (contour.LeftPoint.Y + contour.RightPoint.Y) / 2;
+                    double thickness = Math.Max(Math.Abs(contour.LeftPoint.Y - contour.RightPoint.Y) * 0.5, 0.02);
+                    var colloidPointsList = _data.Points.Where(p => p.IsColloid && Math.Abs(p.Y - thresholdY) <= thickness
+                        && p.X >= Math.Min(contour.LeftPoint.X, contour.RightPoint.X) && p.X <= Math.Max(contour.LeftPoint.X, contour.RightPoint.X)).ToList();
                     if (colloidPointsList.Count > 0)
                     {
                         double minX = colloidPointsList.Min(p => p.X);
@@ -860,7 +866,7 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                         float rectTop = (float)Math.Min(topLeft.Y, topRight.Y);
                         float rectBottom = (float)Math.Max(bottomLeft.Y, bottomRight.Y);
 
-                        // 外侧矩形框（包围所有胶团）
+                        // 外侧矩形框（包围该轮廓胶团）
                         g.DrawRectangle(dashPen, rectLeft, rectTop, rectRight - rectLeft, rectBottom - rectTop);
 
                         // 宽度标注（下方，增加偏移）
@@ -1024,21 +1030,23 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
         }
         
         /// <summary>
-        /// This hides Control.Dispose instead of overriding it. It runs only when called through a
-        /// PointCloudPanel reference, and it stops both timers before freeing the buffer under the
-        /// lock.
+        /// Runs however the panel is disposed, also through its parent, and stops both timers
+        /// before freeing the buffer under the lock.
         /// </summary>
-        public new void Dispose()
+        protected override void Dispose(bool disposing)
         {
-            _mouseTimer?.Stop();
-            _mouseTimer?.Dispose();
-            _zoomTimer?.Stop();
-            _zoomTimer?.Dispose();
-            lock (_bufferLock)
+            if (disposing)
             {
-                _backBuffer?.Dispose();
+                _mouseTimer?.Stop();
+                _mouseTimer?.Dispose();
+                _zoomTimer?.Stop();
+                _zoomTimer?.Dispose();
+                lock (_bufferLock)
+                {
+                    _backBuffer?.Dispose();
+                }
             }
-            base.Dispose();
+            base.Dispose(disposing);
         }
     }
 }
