@@ -171,6 +171,7 @@ namespace Zennenex.Tests.Settings
             {
                 using (var pages = new PropertyPages())
                 {
+                    pages.IsCustomerManage = false;
                     pages.CurData = c.Item1.GetData();
                     // The calibration page greets an unset base temperature with a message box.
                     ModalDialogs.Answer(null, pages.InitConfig);
@@ -178,6 +179,9 @@ namespace Zennenex.Tests.Settings
                     Assert.Equal(6, list.Count);
                     Assert.IsType(c.Item2, list[0]);
                     Assert.Equal(c.Item1 is CameraDataCarrier, list[0].Enabled);
+                    // IsCustomerManage set before the build reaches a camera's camera and trigger sections.
+                    foreach (MetroUserControl section in c.Item1 is CameraDataCarrier ? list.GetRange(0, 2) : new List<MetroUserControl>())
+                        Assert.Equal(false, section.GetType().GetProperty("IsCustomer").GetValue(section));
                 }
                 c.Item1.Close();
             }

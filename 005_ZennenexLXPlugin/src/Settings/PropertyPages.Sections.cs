@@ -109,6 +109,8 @@ namespace Zennenex.LX.Plugin.Settings
                 systemSet = new SystemSettingControl(_carrier);
                 (systemSet as SystemSettingControl).languageChange += LanguageChange;
                 AddPropertyControl(CommonResource.Resource.GetString("System"), systemSet);
+                // The sections just built take the current value.
+                IsCustomerManage = _isCustomerManage;
             }
             ReloadControl();
         }
