@@ -120,6 +120,14 @@ namespace Zennenex.Tests
             While(handler, form => ((Button)form.AcceptButton).PerformClick());
         }
 
+        /// <summary>How many message boxes the handler opened; each is closed.</summary>
+        public static int Count(Action handler)
+        {
+            var seen = new HashSet<Form>();
+            While(handler, form => { seen.Add(form); form.Close(); });
+            return seen.Count;
+        }
+
         static void While(Action handler, Action<Form> answer)
         {
             using (var timer = new Timer { Interval = 100 })

@@ -157,8 +157,15 @@ namespace Zennenex.Tests.Settings
                 Assert.Equal(3000m, max.Value);
                 max.Value = 3500;
                 Assert.Equal(3500L, Feature(carrier.Cam, "MaxLaserDac1").Value);
+                Set(carrier.Cam, "MaxLaserDac1", 3000);
+
+                // A camera that dropped out refuses the save: logged, and no success shown.
+                SimDevices.PowerCycle(TimeSpan.Zero);
+                int shown = 0;
+                List<string> errors = ErrorsLogged(() => shown = ModalDialogs.Count(() => Invoke(form, "btnSaveParams_Click")));
+                Assert.Equal(0, shown);
+                Assert.Contains(errors, m => m.Contains("SaveLaserDacCommand"));
             }
-            Set(carrier.Cam, "MaxLaserDac1", 3000);
             carrier.Close();
         }
 

@@ -160,6 +160,16 @@ namespace Zennenex.Tests.Viewer
                 Set(cam, "PeakMode", "Max");
                 Set(cam, "EncoderDiv", 1);
             }
+
+            // Cameras that dropped out refuse Save: logged, and no completion shown.
+            using (var form = new MultiCamSettingForm(master, new List<LXCamera> { master, slave }))
+            {
+                SimDevices.PowerCycle(TimeSpan.Zero);
+                int shown = 0;
+                List<string> errors = ErrorsLogged(() => shown = ModalDialogs.Count(() => Invoke(form, "btnSave_Click")));
+                Assert.Equal(0, shown);
+                Assert.Contains(errors, m => m.Contains("参数保存失败"));
+            }
         }
 
         [Fact]

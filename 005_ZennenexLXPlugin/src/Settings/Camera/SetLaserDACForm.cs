@@ -294,8 +294,13 @@ namespace Zennenex.LX.Plugin.Settings.Camera
             }
 
             // This persists the DAC and brightness settings on the device before the confirmation
-            // is shown.
-            _hCam.SetCommand("SaveLaserDacCommand", 1);
+            // is shown; a refused save is logged and the dialog stays open.
+            LX_CAMERA_STATUS status = _hCam.SetCommand("SaveLaserDacCommand", 1);
+            if (status != LX_CAMERA_STATUS.SUCCESS)
+            {
+                LogManager.Instance.Log("SaveLaserDacCommand Failed: " + status.ToString(), LogLevel.Error);
+                return;
+            }
             MessageBox.Show("Save Successfully!");
             // Closing raises FormClosed, which notifies formClosedEvent subscribers.
             this.Close();

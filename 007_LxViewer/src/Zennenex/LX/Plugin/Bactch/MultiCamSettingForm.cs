@@ -426,7 +426,8 @@ namespace Zennenex.LX.Plugin.Bactch
         private void btnSave_Click(object sender, EventArgs e)
         {
             // Saves on every sensor in the list, not just the selected pair. Null entries are
-            // logged and skipped, and the completion message shows regardless.
+            // logged and skipped; a refused save is logged and the completion message is not shown.
+            bool saved = true;
             foreach (var c in this._slaveCams)
             {
                 if (c == null)
@@ -435,10 +436,18 @@ namespace Zennenex.LX.Plugin.Bactch
                 }
                 else
                 {
-                    c.SetCommand("UserSetSave", SaveUserset);
+                    var status = c.SetCommand("UserSetSave", SaveUserset);
+                    if (status != LX_CAMERA_STATUS.SUCCESS)
+                    {
+                        LogManager.Instance.Log("参数保存失败，" + status.ToString(), LogLevel.Error);
+                        saved = false;
+                    }
                 }
             }
-            MessageBox.Show("参数保存完成！", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (saved)
+            {
+                MessageBox.Show("参数保存完成！", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         /// <summary>
