@@ -119,6 +119,15 @@ namespace Zennenex.Tests.Plugin
                 send();
                 Assert.Equal(3, grid.Rows.Count);
                 Assert.Equal(0.05, Cell(grid, 1, "ColValue"), 1e-3);
+
+                // A cloud cut short of its last z, and the desktop file this machine lacks: each is
+                // reported in a message box.
+                Assert.Equal(1, ModalDialogs.Count(() =>
+                {
+                    form.CloudPoints = xyz.Take(3 * 2048 - 1).ToArray();
+                    PumpUntil(() => !Field<bool>(form, "_isRunning"));
+                }));
+                Assert.Equal(1, ModalDialogs.Count(() => Invoke(form, "btnCalculate_Click")));
             }
         }
 

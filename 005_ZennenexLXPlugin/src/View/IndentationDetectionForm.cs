@@ -189,7 +189,16 @@ namespace Zennenex.LX.Plugin.View
         private void btnCalculate_Click(object sender, EventArgs e)
         {
             string file = @"C:\Users\operator\Desktop\点胶检测\压痕\纵向\041501.csv";
-            cloudPoints = LoadPointFromCsv(file);
+            try
+            {
+                cloudPoints = LoadPointFromCsv(file);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("加载点云文件失败: " + ex.Message, "Error",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             // 每次取2048个点
             int pointsPerCycle = 2048;
@@ -312,6 +321,12 @@ namespace Zennenex.LX.Plugin.View
             catch(OperationCanceledException ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+            catch (Exception ex)
+            {
+                // Shown before the finally block ends the run, so no new run starts while it is open.
+                this.Invoke(new Action(() => MessageBox.Show("计算失败: " + ex.Message, "Error",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
             finally
             {
