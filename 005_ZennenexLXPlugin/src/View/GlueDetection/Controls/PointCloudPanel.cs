@@ -304,7 +304,8 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                 // A point is marked when its X lies between the two inflection X values, its Y
                 // lies within half the Y spread of the midpoint (but at least 0.02), and its Z
                 // lies between the lower Z and that Z plus contour.Height. A point matching any
-                // valid contour stays marked.
+                // valid contour stays marked; each contour keeps the indices of the points it
+                // marked, swapped in whole so a render never reads a list being filled.
                 double thresholdXLower = Math.Min(lx, rx);
                 double thresholdXUpper = Math.Max(lx, rx);
                 double thresholdY = (ly + ry) / 2;
@@ -313,8 +314,10 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                 double thresholdZLower = Math.Min(lz, rz);
                 double thresholdZUpper = thresholdZLower + contour.Height;
 
-                foreach (var p in _data.Points)
+                var indices = new List<int>();
+                for (int i = 0; i < _data.Points.Count; i++)
                 {
+                    var p = _data.Points[i];
                     bool mx = p.X >= thresholdXLower && p.X <= thresholdXUpper;
                     bool my = Math.Abs(p.Y - thresholdY) <= thickness;
                     bool mz = p.Z >= thresholdZLower && p.Z <= thresholdZUpper;
@@ -322,8 +325,10 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
                     if (mx && my && mz)
                     {
                         p.IsColloid = true;
+                        indices.Add(i);
                     }
                 }
+                contour.ColloidPointIndices = indices;
             }
         }
         public void TriggerRender()
@@ -844,11 +849,8 @@ namespace Zennenex.LX.Plugin.View.GlueDetection.Controls
             {
                 foreach (var contour in selectedContour)
                 {
-                    // This contour's colloid: the marked points in its X span and its Y slice
-                    double thresholdY = (contour.LeftPoint.Y + contour.RightPoint.Y) / 2;
-                    double thickness = Math.Max(Math.Abs(contour.LeftPoint.Y - contour.RightPoint.Y) * 0.5, 0.02);
-                    var colloidPointsList = _data.Points.Where(p => p.IsColloid && Math.Abs(p.Y - thresholdY) <= thickness
-                        && p.X >= Math.Min(contour.LeftPoint.X, contour.RightPoint.X) && p.X <= Math.Max(contour.LeftPoint.X, contour.RightPoint.X)).ToList();
+                    // This contour's colloid: the points MarkColloidPointsByContours marked for it
+                    var colloidPointsList = contour.ColloidPointIndices.Select(i => _data.Points[i]).ToList();
                     if (colloidPointsList.Count > 0)
                     {
                         double minX = colloidPointsList.Min(p => p.X);
